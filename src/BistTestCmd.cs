@@ -1,0 +1,99 @@
+using System.Collections.Generic;
+using RALMEDEX.DASLib.Communication;
+using System;
+
+namespace RALMEDEX.DASLib.Command.SLICE
+{
+    /// <summary>
+    /// Runs the built-in self-test selected by SubCmd and decodes the report when the first reply
+    /// byte is 0.
+    /// </summary>
+    public class BistTestCmd : QAandUtilityCommands
+    {
+        protected override Commands _Command { get { return Commands.BistTestCmd; } }
+
+        private bist_report_t _bist_report_t;
+
+        private byte _subcmd;
+
+        public byte SubCmd
+        {
+            set
+            {
+                _subcmd = Convert.ToByte(value);
+                command.SetParameter(0, value);
+            }
+        }
+
+
+        public BistTestCmd(ICommunication sock) : base(sock)
+        {
+            command.Parameter = new byte[1];
+        }
+
+        public BistTestCmd(ICommunication sock, int TimeoutMillisec) : base(sock, TimeoutMillisec)
+        {
+            command.Parameter = new byte[1];
+        }
+
+        public bist_report_t bist_report_t()
+        {
+            return _bist_report_t;
+        }
+
+        public override void CommandToString(ref List<List<string>> lines)
+        {
+            base.CommandToString(ref lines);
+            // The sub-command is only shown for device id 0.
+            if (DeviceID == 0)
+            {
+                lines.Add(new List<string>() { String.Format("Cmd: {0}", _subcmd.ToString()) });
+            }
+        }
+
+        override protected CommandReceiveAction WholePackage()
+        {
+            if (response.Status == CommandPacket.CommandStatus.Pass && response.Parameter[0] == 0)
+            {
+                bist_fpga_err_report_t[] fpgaBitReport = new bist_fpga_err_report_t[16];
+                _bist_report_t.fpgaBitReport = fpgaBitReport;
+                bist_err_report_t[] excitationReport = new bist_err_report_t[6];
+                _bist_report_t.excitationReport = excitationReport;
+                ushort nResponse = this.response.ParameterLength;
+                byte[] ResponseTemp = new byte[nResponse];
+                // The reply is regrouped into little-endian 16-bit words; an odd trailing byte is
+                // dropped. Each 32-bit field is two words with the low word first, so words
+                // 0x0001,0x0002 give 0x00020001. The reply must hold at least 21 words or the
+                // indexing throws.
+                ushort[] Response = new ushort[nResponse / 2];
+                for (int i = 0; i < nResponse; i++)
+                {
+                    response.GetParameter(i, out ResponseTemp[i]);
+                }
+                for (int i = 0; i < nResponse / 2; i++)
+                {
+                    Response[i] = (ushort)((ResponseTemp[2*i+1] << 8) | (ResponseTemp[2*i+0]));
+                }
+                _bist_report_t.totalCount = ((uint)Response[1] << 16) | Response[0];
+                _bist_report_t.startBootCount = ((uint)Response[3] << 16) | Response[2];
+                _bist_report_t.fpga_total_err = ((uint)Response[5] << 16) | Response[4];
+                _bist_report_t.nandReport.errCount = ((uint)Response[7] << 16) | Response[6];
+                _bist_report_t.nandReport.faultValue = ((uint)Response[9] << 16) | Response[8];
+                _bist_report_t.nandReport.errPattern = Response[8];
+                _bist_report_t.nandReport.first.bootCount = ((uint)Response[11] << 16) | Response[10];
+                _bist_report_t.nandReport.first.loopCount = ((uint)Response[13] << 16) | Response[12];
+                _bist_report_t.nandReport.first.secSinceBoot = ((uint)Response[15] << 16) | Response[14];
+                _bist_report_t.nandReport.first.timestamp = ((uint)Response[17] << 16) | Response[16];
+                _bist_report_t.nandReport.first.tempreture = ((uint)Response[19] << 16) | Response[18];
+                // The flag is the top bit of word 20.
+                _bist_report_t.nandReport.first.recorded = (Response[20] >> 15) == 1 ? true : false;
+
+            }
+
+           return CommandReceiveAction.Continue;
+        }
+
+    }
+
+
+}

@@ -1,0 +1,95 @@
+using RALMEDEX.DASLib.Communication;
+using System.Collections.Generic;
+using System.Resources;
+
+namespace RALMEDEX.DASLib.Command.SLICE
+{
+    /// <summary>
+    /// Get Multicast slice communication Ip Address
+    /// </summary>
+    public class MulticastGetIpAddress : MulticastCommands
+    {
+        /// <summary>
+        /// Stays null until a reply with Good status is parsed. A failed or missing reply leaves
+        /// the previous value in place.
+        /// </summary>
+        private string _ip;
+
+        protected override Commands _Command
+        {
+            get
+            {
+                return Commands.GetIpAddress;
+            }
+        }
+        /// <summary>
+        /// Returns the Ip for the mulicast communication
+        /// </summary>
+        public string Ip
+        {
+            get
+            {
+                return _ip;
+            }
+        }
+
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        /// <param name="sock"></param>
+        public MulticastGetIpAddress(ICommunication sock):base(sock)
+        {
+        }
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        /// <param name="sock"></param>
+        /// <param name="TimeoutMillisec"></param>
+        public MulticastGetIpAddress(ICommunication sock, int TimeoutMillisec) : base(sock, TimeoutMillisec)
+        {
+        }
+
+        /// <summary>
+        /// Manually processed, parses the command response
+        /// </summary>
+        /// <returns></returns>
+        protected override CommandReceiveAction WholePackage()
+        {
+            // Only a Good reply is parsed. For any other status the shared handling is skipped as
+            // well and the address stays unchanged.
+            if(response.Status == CommandStatus.Good)
+            {
+                base.WholePackage();
+                // Read after the shared handling has run. The same 36 is used by every command of
+                // this set.
+                response.GetParameter(36, ref _ip);
+            }
+
+            // None is returned whatever the status.
+            return CommandReceiveAction.None;
+        }
+        #region Debug
+        /// <summary>
+        /// Produces a string used for debug to display the command
+        /// </summary>
+        /// <param name="lines"></param>
+        public override void CommandToString(ref List<List<string>> lines)
+        {
+            base.CommandToString(ref lines);
+            lines.Add(new List<string>() { string.Format("MAC: {0} ", _commandClientMac) });
+        }
+
+        /// <summary>
+        /// Produces a string used for debug to display the response
+        /// </summary>
+        /// <param name="lines"></param>
+        public override void ResponseToString(ref List<List<string>> lines)
+        {
+            base.ResponseToString(ref lines);
+            // A null address formats as empty text, so an unanswered command prints "IP: " with
+            // nothing after it.
+            lines.Add(new List<string>() { string.Format("MAC: {0} IP: {1}", _commandClientMac, _ip) });
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,397 @@
+namespace RALMEDEX.DASLib.Command.SLICE
+{
+    using RALMEDEX.DASLib.Communication;
+    using RALMEDEX.Utilities;
+    using System.Collections.Generic;
+    using System.Net;
+
+    /// <summary>
+    /// This command prepares the module for shutdown over multicast UDP and returns its status.
+    /// class responsible for sending and receiving the response from that command
+    /// </summary>
+    public class MulticastPrepareToShutdown : MulticastCommands
+    {
+        // Command constants
+        private const int COMMAND_PAYLOAD_SIZE = 63;
+
+        // Response constants
+        private const int RESPONSE_PAYLOAD_SIZE = 215;
+
+        /// <summary>
+        /// Device class MulticastCommands.cs
+        /// </summary>
+        private uint _deviceClass;
+
+        /// <summary>
+        /// Response Option MulticastCommands.cs
+        /// </summary>
+        private byte _responseOption;
+
+        /// <summary>
+        /// Address (multicast group) needs to be wrapped for construction purpose
+        /// </summary>
+        private IPAddress _address;
+
+        //response values
+        private byte _armState;
+        private byte _armMode;
+        private byte _startRecordedFlag;
+        private byte _eventTriggerFlag;
+        private byte _faultFlag;
+        private uint _sampleRate;
+        private ulong _totalSampleCount;
+        private ulong _eventCurrentSample;
+        private ushort _eventNumber;
+        private ulong _faultSampleNumber;
+        private ushort _legacyFaultFlag;
+        
+        private float _inputVoltage;
+        private float _backupVoltage;
+        private float _batterSoC;
+        private ulong _actualCurrentSample;
+        private ulong _estimateMaxSampleCount;
+        
+        private short _tiltSensorCh1;
+        private short _tiltSensorCh2;
+        private short _tiltSensorCh3;
+        private float _sysTempC;
+
+        private byte _syncClkEnable;
+        private byte _adcExtClkSyncEnable;
+        private byte _syncClkStatus;
+        private byte _adcExtClkSyncStatus;
+        private ulong _eventTriggerSample;
+        private string _qatsSerialNumber;
+        private SortableBindingList<DiscoveredSlice> _discoveredDevices;
+        
+        protected const int QATS_OFFSET = 74;
+
+        /// <summary>
+        /// Command ID
+        /// </summary>
+        protected override Commands _Command
+        { get { return Commands.UdpPrepareToShutdown; } }
+
+        /// <summary>
+        /// Receiving continues after the first message so that replies from several modules can be
+        /// collected.
+        /// </summary>
+        protected override bool StopAfterFirstMessage
+        { get { return false; } }
+
+
+        /// <summary>
+        /// Constructs the specific multicast configuration command parameter
+        /// </summary>
+        private void SetMulticastConfig()
+        {
+            System.Net.IPAddress.TryParse(RxMulticastAddress, out this._address);
+            string multicastConfig = this._address.ToString() + ":" + _port.ToString();
+            this.command.SetParameter(41, multicastConfig);
+        }
+
+        /// <summary>
+        /// Device Class
+        /// </summary>
+        public MulticastCommands.DeviceClasses DeviceClass
+        { set { _deviceClass = (uint)value; command.SetParameter(36, (int)_deviceClass); } }
+
+        /// <summary>
+        /// Response Option
+        /// </summary>
+        public MulticastCommands.ResponseOptions ResponseOption
+        { set { _responseOption = (byte)value; command.SetParameter(40, _responseOption); } }
+
+        /// <summary>
+        /// Multicast IP Address
+        /// </summary>
+        public IPAddress Address
+        {
+            set { this._address = value; SetMulticastConfig(); }
+        }
+
+        /// <summary>
+        /// Multicast IP Port Number
+        /// </summary>
+        public int Port
+        {
+            set { this._port = value; SetMulticastConfig(); }
+        }
+
+        /// <summary>
+        /// Multicast IP Port
+        /// </summary>
+        private int _port = 8503;
+        private readonly short[] _sensorData = new short[6];
+
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        /// <param name="sock"></param>
+        public MulticastPrepareToShutdown(RALMEDEX.DASLib.Communication.ICommunication sock)
+            : base(sock)
+        {
+            // Allocate the 63-byte buffer first, because the setters below write into it at
+            // offsets 36, 40 and 41.
+            this.command.Parameter = new byte[COMMAND_PAYLOAD_SIZE];           
+            // _deviceClass has not been assigned yet, so the enum member with value zero is
+            // written at offset 36.
+            this.DeviceClass =(MulticastCommands.DeviceClasses)this._deviceClass;
+            this.ResponseOption = MulticastCommands.ResponseOptions.AlwaysRespond;
+            // Writes the group and port text at offset 41, with 8503 as the default port.
+            SetMulticastConfig();
+        }
+
+        /// <summary>
+        /// Constructor with specified timeout setting
+        /// </summary>
+        /// <param name="sock"></param>
+        /// <param name="TimeoutMillisec"></param>
+        public MulticastPrepareToShutdown(RALMEDEX.DASLib.Communication.ICommunication sock, int TimeoutMillisec)
+            : base(sock, TimeoutMillisec)
+        {
+            // Identical setup to the other constructor, except that the base receives the timeout.
+            this.command.Parameter = new byte[COMMAND_PAYLOAD_SIZE];
+
+            this.DeviceClass = (MulticastCommands.DeviceClasses)this._deviceClass;
+            this.ResponseOption = MulticastCommands.ResponseOptions.AlwaysRespond;
+            SetMulticastConfig();
+        }
+
+
+        /// <summary>
+        /// Handles response messages
+        /// </summary>
+        /// <returns></returns>
+        protected override CommandReceiveAction WholePackage()
+        {
+            if (this.response.Status == CommandStatus.SUCCESS)
+            {
+                //Retrive Response Host MAC
+                this.response.GetParameter(0, ref this._responseHostMac);
+
+                //Check to make sure packet came from a DAS
+                if ((null == this._responseHostMac) || (!this._commandHostMac.Equals(this._responseHostMac)))
+                {
+                    // The echoed host MAC at offset 0 must equal the one sent. A null or different
+                    // MAC ends handling with an invalid status.
+                    this.response.Status = CommandStatus.INVALID_RESPONSE;
+                    return CommandReceiveAction.NO_RESPONSE;
+                }
+
+                // Is the payload big enough
+                if (this.response.ParameterLength < RESPONSE_PAYLOAD_SIZE)
+                {
+                    // At least 215 bytes are required, because the last read covers bytes 207 to
+                    // 214.
+                    this.response.Status = CommandStatus.INVALID_RESPONSE_LENGTH;
+                    return CommandReceiveAction.NO_RESPONSE;
+                }
+
+                this.response.GetParameter(18, ref this._responseClientMac);
+
+                // The serial number starts at 74 and is followed by the status group at 84.
+                this.response.GetParameter(74, ref this._qatsSerialNumber);
+
+                //DEVICE STATUS GROUP
+                this.response.GetParameter(84, out this._armState);
+                this.response.GetParameter(85, out this._armMode);
+                this.response.GetParameter(86, out this._startRecordedFlag);
+                this.response.GetParameter(87, out this._eventTriggerFlag);
+                this.response.GetParameter(88, out this._faultFlag);
+                // The sample rate is four bytes at 89 to 92, so the eight-byte total count starts
+                // at 93.
+                this.response.GetParameter(89, out this._sampleRate);
+                this.response.GetParameter(93, out this._totalSampleCount);
+                this.response.GetParameter(101, out this._eventCurrentSample);
+                this.response.GetParameter(109, out this._eventNumber);
+                this.response.GetParameter(111, out this._faultSampleNumber);
+                this.response.GetParameter(119, out this._legacyFaultFlag);
+                
+                //HEALTH STATUS GROUP
+                this.response.GetParameter(121, ref this._inputVoltage);
+                // The three floats are four bytes each, at 121, 125 and 129.
+                this.response.GetParameter(125, ref this._backupVoltage);
+                this.response.GetParameter(129, ref this._batterSoC);
+                
+                //DATA STATUS GROUP
+                this.response.GetParameter(133, out this._actualCurrentSample);
+                this.response.GetParameter(141, out _estimateMaxSampleCount);
+                // The tilt values are two-byte shorts, and the temperature float follows at 155.
+                this.response.GetParameter(149, ref _tiltSensorCh1);
+                this.response.GetParameter(151, ref _tiltSensorCh2);
+                this.response.GetParameter(153, ref _tiltSensorCh3);
+                this.response.GetParameter(155, ref this._sysTempC);
+
+                // QATS CLOCK GROUP
+                this.response.GetParameter(203, out this._syncClkEnable);
+                // The clock flags are single bytes from 203 to 206, and the trigger sample is
+                // eight bytes at 207.
+                this.response.GetParameter(204, out this._adcExtClkSyncEnable);
+                this.response.GetParameter(205, out this._syncClkStatus);
+                this.response.GetParameter(206, out this._adcExtClkSyncStatus);
+                this.response.GetParameter(207, out this._eventTriggerSample);
+
+            }
+                    
+            // Returned on every path. Success or failure is carried only by response.Status.
+            return CommandReceiveAction.NO_RESPONSE;
+        }
+
+
+        /// <summary>
+        /// The command string
+        /// </summary>
+        /// <param name="lines"></param>
+        public override void CommandToString(ref System.Collections.Generic.List<System.Collections.Generic.List<string>> lines)
+        {
+            base.CommandToString(ref lines);
+            lines.Add(new System.Collections.Generic.List<string> { string.Format("UdpPrepareToShutdown: [{0}] {1} : {2}", this._commandHostMac, this._address, _port) });
+        }
+
+
+        /// <summary>
+        /// These getters return what the last accepted response held, or zero or null before any
+        /// response.
+        /// </summary>
+        public byte ArmState
+        {
+            get { return this._armState; }
+        }
+
+        public byte ArmMode
+        {
+            get { return this._armMode; }
+        }
+
+        public byte StartRec
+        {
+            get { return this._startRecordedFlag; }
+        }
+
+        public byte EventFlag
+        {
+            get { return this._eventTriggerFlag; }
+        }
+
+        public byte FaultFlag
+        {
+            get { return this._faultFlag; }
+        }
+
+        public uint SampleRate
+        {
+            get { return this._sampleRate; }
+        }
+
+        public ulong TotalSampleCount
+        {
+            get { return this._totalSampleCount; }
+        }
+
+        public ulong EventCurrentSample
+        {
+            get { return this._eventCurrentSample; }
+        }
+
+        public ushort EventNumber
+        {
+            get { return this._eventNumber; }
+        }
+
+        public ulong FaultSampleNumber
+        {
+            get { return this._faultSampleNumber; }
+        }
+        
+        public ushort LegacyFaultFlag
+        {
+            get { return this._legacyFaultFlag; }
+        }
+
+        public float InputVoltage
+        {
+            get { return this._inputVoltage; }
+        }
+
+        public float BackupVoltage
+        {
+            get { return this._backupVoltage; }
+        }
+
+        public float BatterSoC
+        {
+            get { return this._batterSoC; }
+        }
+
+        public ulong ActualCurrentSample
+        {
+            get { return this._actualCurrentSample; }
+        }
+
+        public ulong EstimateMaxSampleCount
+        {
+            get { return this._estimateMaxSampleCount; }
+        }
+
+        public short TiltSensorCh1
+        {
+            get { return this._tiltSensorCh1; }
+        }
+
+        public short TiltSensorCh2
+        {
+            get { return this._tiltSensorCh2; }
+        }
+
+        public short TiltSensorCh3
+        {
+            get { return this._tiltSensorCh3; }
+        }
+
+        public float SysTempC
+        {
+            get { return this._sysTempC; }
+        }
+
+        public byte SyncClkEn
+        {
+            get { return this._syncClkEnable; }
+        }
+
+        public byte AdcExtClkSync
+        {
+            get { return this._adcExtClkSyncEnable; }
+        }
+
+        public byte SyncStatus
+        {
+            get { return this._syncClkStatus; }
+        }
+
+        public byte AdcExtSyncStat
+        {
+            get { return this._adcExtClkSyncStatus; }
+        }
+
+        public ulong TriggerSampleNumber
+        {
+            get { return this._eventTriggerSample; }
+        }
+
+        public string SerialNumber
+        {
+            get { return this._qatsSerialNumber; }
+        }
+
+        /// <summary>
+        /// The list is only stored here and is never filled by this command.
+        /// </summary>
+        public SortableBindingList<DiscoveredSlice> BindingList
+        {
+            get { return this._discoveredDevices; }
+            set { this._discoveredDevices = value; }
+        }
+    }
+
+}

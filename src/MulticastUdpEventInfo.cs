@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+
+using RALMEDEX.DASLib.Communication;
+
+
+
+namespace RALMEDEX.DASLib.Command.SLICE
+{
+    public class MulticastUdpEventInfo : MulticastCommands
+    {
+        private const int COMMAND_PAYLOAD_SIZE = 71;
+        private const int RESPONSE_PAYLOAD_SIZE = 99;
+
+        private int _port = 8503; //default port
+
+        ushort _eventID;
+        ushort _dataDownloaded;
+        ulong _totalByteCount;
+        ulong _triggerByteCount;
+        ulong _faultByteCount;
+        uint _deviceClass;
+        byte _responseOption;
+        IPAddress _address;
+
+        private Utilities.SortableBindingList<DiscoveredSlice> _discoveredDevices;
+
+
+        protected override Commands _Command
+        {
+            get
+            {
+                return Commands.UdpEventInfo;
+            }
+        }
+
+
+        protected override bool StopAfterFirstMessage { get { return false; } }
+
+        readonly uint[] _DataStartTimeStamp = new uint[2];
+
+
+        protected const int QATS_OFFSET = 63;
+
+
+        void SetMulticastConfig()
+        {
+            IPAddress.TryParse(RxMulticastAddress, out _address);
+
+            string host_port = _address.ToString() + ":" + _port.ToString();
+            command.SetParameter(41, host_port);
+        }
+
+        public DeviceClasses DeviceClass
+        {
+            set { _deviceClass = (uint)value; command.SetParameter(36, (int)_deviceClass); }
+        }
+
+        public ResponseOptions ResponseOption
+        {
+            set { _responseOption = (byte)value; command.SetParameter(40, _responseOption); }
+        }
+
+        public IPAddress Address
+        {
+            set { _address = value; SetMulticastConfig(); }
+        }
+
+        public int Port
+        {
+            set { _port = value; SetMulticastConfig(); }
+        }
+
+        public Utilities.SortableBindingList<DiscoveredSlice> BindingList
+        {
+            get { return _discoveredDevices; }
+            set { _discoveredDevices = value; }
+        }
+
+        public ushort EventID
+        {
+            get { return _eventID; }
+            set { _eventID = value; command.SetParameter(QATS_OFFSET, _eventID); }
+        }
+
+        public ushort DataDownloaded
+        {
+            get { return _dataDownloaded; }
+        }
+
+        public ulong TotalByteCount
+        {
+            get { return _totalByteCount; }
+        }
+
+        public ulong TriggerByteCount
+        {
+            get { return _triggerByteCount; }
+        }
+
+        public ulong FaultByteCount
+        {
+            get { return _faultByteCount; }
+        }
+
+        public uint[] DataStartTimeStamp
+        {
+            get { return _DataStartTimeStamp; }
+        }
+
+        public MulticastUdpEventInfo(ICommunication sock)
+            : base(sock)
+        {
+            command.Parameter = new byte[COMMAND_PAYLOAD_SIZE];
+
+            DeviceClass = (DeviceClasses)_deviceClass;
+            ResponseOption = ResponseOptions.AlwaysRespond;
+            SetMulticastConfig();
+        }
+
+
+        public MulticastUdpEventInfo(ICommunication sock, int TimeoutMillisec)
+            : base(sock, TimeoutMillisec)
+        {
+            command.Parameter = new byte[COMMAND_PAYLOAD_SIZE];
+
+            DeviceClass = (DeviceClasses)_deviceClass;
+            ResponseOption = ResponseOptions.AlwaysRespond;
+            SetMulticastConfig();
+        }
+
+        protected override CommandReceiveAction WholePackage()
+        {
+            if (response.Status == CommandPacket.CommandStatus.Noerr) // Only if the response has a valid frame and payload length.
+            {
+
+                response.GetParameter(0, ref _responseHostMac);
+                if ((_responseHostMac == null) || !_commandHostMac.Equals(_responseHostMac))
+                {
+                    response.Status = CommandPacket.CommandStatus.BAD_MAC_ADDRESS;
+                    return CommandReceiveAction.Complete;
+                }
+
+                if (response.ParameterLength < RESPONSE_PAYLOAD_SIZE)
+                {
+                    response.Status = CommandPacket.CommandStatus.BAD_PAYLOAD_LENGTH;
+                    return CommandReceiveAction.Complete;
+                }
+
+                response.GetParameter(18, ref _responseClientMac);
+                response.GetParameter(QATS_OFFSET, out _eventID);
+                response.GetParameter(QATS_OFFSET + 2, out _dataDownloaded);
+                response.GetParameter(QATS_OFFSET + 4, out _totalByteCount);
+                response.GetParameter(QATS_OFFSET + 4 + 8, out _triggerByteCount);
+                response.GetParameter(QATS_OFFSET + 4 + 8 + 8, out _faultByteCount);
+                uint timeStamp;
+                response.GetParameter(QATS_OFFSET + 4 + 8 + 8 + 8, out timeStamp);
+                _DataStartTimeStamp[0] = timeStamp;
+                response.GetParameter(QATS_OFFSET + 4 + 8 + 8 + 8 + 4, out timeStamp);
+                _DataStartTimeStamp[1] = timeStamp;
+
+            }
+
+            return CommandReceiveAction.Complete;
+        }
+
+        public override void CommandToString(ref List<List<string>> lines)
+        {
+            base.CommandToString(ref lines);
+
+            lines.Add(new List<string>()
+            {  string.Format("UdpErase: [{0}] {1} : {2}", _commandHostMac, _address, _port)
+            });
+        }
+
+        public override void ResponseToString(ref List<List<string>> lines)
+        {
+            base.ResponseToString(ref lines);
+
+            lines.Add(new List<string>()
+            {
+                string.Format("EventId: {0}", EventID),
+                string.Format("DataDownloaded: {0}", DataDownloaded),
+                string.Format("TotalByteCount: {0}", TotalByteCount),
+                string.Format("TriggerByteCount: {0}", TriggerByteCount),
+                string.Format("FaultByteCount: {0}", FaultByteCount),
+                string.Format("DataStartTimeStamp: {0}, {1}", DataStartTimeStamp[0], DataStartTimeStamp[1])
+            });
+        }
+    }
+
+}
