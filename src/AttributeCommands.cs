@@ -643,7 +643,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 			}
 			// The command is removed from the pending list whether or not the status was 0. On
 			// failure the previous key, type and data are kept.
-			return CommandReceiveAction.Remove;
+			return CommandReceiveAction.Complete;
 		}
 
 		public override void CommandToString(ref List<List<string>> lines)
@@ -1099,7 +1099,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 				_toc = new byte[response.Parameter.Length];
 				System.Buffer.BlockCopy(response.Parameter, 0, _toc, 0, _toc.Length);
 			}
-			return CommandReceiveAction.Remove;
+			return CommandReceiveAction.Complete;
 		}
 
 		public override void ResponseToString(ref List<List<string>> lines)

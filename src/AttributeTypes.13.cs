@@ -1,8 +1,4 @@
 using System;
-using RALMEDEX.DASLib.Command.ATOM;
-using RALMEDEX.Common.Enums.DASFactory;
-using static RALMEDEX.DASLib.Command.SLICE.SLICECommands;
-using RALMEDEX.Common.Enums.Sensors;
 
 namespace RALMEDEX.DASLib.Command.SLICE {
     /// <summary>

@@ -1,5 +1,4 @@
 using RALMEDEX.DASLib.Communication;
-using RALMEDEX.Common.Utilities;
 using RALMEDEX.Utilities;
 
 

@@ -53,7 +53,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         override protected CommandReceiveAction WholePackage()
         {
-            if (response.Status == CommandPacket.CommandStatus.Pass && response.Parameter[0] == 0)
+            if (response.Status == CommandStatus.Success && response.Parameter[0] == 0)
             {
                 bist_fpga_err_report_t[] fpgaBitReport = new bist_fpga_err_report_t[16];
                 _bist_report_t.fpgaBitReport = fpgaBitReport;
@@ -90,7 +90,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
             }
 
-           return CommandReceiveAction.Continue;
+           return CommandReceiveAction.Complete;
         }
 
     }

@@ -63,7 +63,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
       /// </summary>
       protected override CommandReceiveAction WholePackage()
       {
-         if (response.Status == CommandStatus.NoError)
+         if (response.Status == CommandStatus.Success)
          {
             response.GetParameter(POSITION0, out _setting);
          }
@@ -208,7 +208,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
       /// </summary>
       protected override CommandReceiveAction WholePackage()
       {
-         if (response.Status == CommandStatus.NoError)
+         if (response.Status == CommandStatus.Success)
          {
             response.GetParameter(ValuePosition, out _value);
          }
@@ -319,7 +319,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
       /// </summary>
       protected override CommandReceiveAction WholePackage()
       {
-         if (response.Status == CommandStatus.NoError)
+         if (response.Status == CommandStatus.Success)
          {
             response.GetParameter(POSITION0, out _gainstep);
          }
@@ -406,9 +406,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
       /// </summary>
       protected override CommandReceiveAction WholePackage()
       {
-         if (response.Status == CommandStatus.NoError)
+         if (response.Status == CommandStatus.Success)
          {
-            response.GetParameter(POSITION0, out _frequency);
+            response.GetParameter(POSITION0, ref _frequency);
          }
          return CommandReceiveAction.Complete;
       }
@@ -511,7 +511,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
       /// </summary>
       protected override CommandReceiveAction WholePackage()
       {
-         if (response.Status == CommandStatus.NoError)
+         if (response.Status == CommandStatus.Success)
          {
             UInt32 length;
             response.GetParameter(LengthPosition, out length);
@@ -911,7 +911,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
       /// </summary>
       protected override CommandReceiveAction WholePackage()
       {
-         if (response.Status == CommandStatus.NoError)
+         if (response.Status == CommandStatus.Success)
          {
             UInt64 startAddress;
             response.GetParameter(StartAddressPosition, out startAddress);

@@ -110,7 +110,7 @@ namespace RALMEDEX.DASLib.Command.SLICE {
         /// 28; Seconds and Nanoseconds are not filled from it.
         /// </summary>
         protected override CommandReceiveAction WholePackage() {
-            if (response.Status == CommandPacketBase.CommandStatus.ACK) {
+            if (response.Status == CommandStatus.Success) {
                 response.GetParameter(0, out _calibrationstatus);
                 response.GetParameter(4, out _ppstimestampsec);
                 response.GetParameter(8, out _ppstimestampnsec);
@@ -121,7 +121,7 @@ namespace RALMEDEX.DASLib.Command.SLICE {
                 response.GetParameter(28, out _irigbCorrectionIndex);
             }
 
-            return CommandReceiveAction.ReceiveComplete;
+            return CommandReceiveAction.Complete;
         }
 
         /// <summary>

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using RALMEDEX.Utilities;
 using RALMEDEX.DASLib.Communication;
-using RALMEDEX.DASLib.Communication.ProtocolLimited;
+using static RALMEDEX.DASLib.Communication.ProtocolLimited;
 
 namespace RALMEDEX.DASLib.Command.SLICE
 {
@@ -68,11 +68,11 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         public SetStackChannelTypeConfiguration(ICommunication sock) : base(sock)
         {
-            this.MinimumProtocolVersion = sock.GetMinProto(Commands.CHANNEL_SENSOR_IDENTIFY);
+            this.MinimumProtocolVersion = sock.GetMinProto(ProtocolLimited.Commands.CHANNEL_SENSOR_IDENTIFY);
         }
         public SetStackChannelTypeConfiguration(ICommunication sock, int timeout) : base(sock, timeout)
         {
-            this.MinimumProtocolVersion = sock.GetMinProto(Commands.CHANNEL_SENSOR_IDENTIFY);
+            this.MinimumProtocolVersion = sock.GetMinProto(ProtocolLimited.Commands.CHANNEL_SENSOR_IDENTIFY);
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 // an integer above 255 makes Convert.ToByte throw OverflowException.
                 channelData.Add(Convert.ToByte(type));
             }
-            this.SetValue(AttributeTypes.ArmAndEventAttributes.CONFIG_STACK_CHANNEL_TYPES, channelData.ToArray(), true);
+            this.SetValue(AttributeTypes.ArmAndEventAttributes.StackChannelConfigType, channelData.ToArray(), true);
             this.SyncExecute();
         }
     }

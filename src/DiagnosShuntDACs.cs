@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using RALMEDEX.DASLib.Communication;
-using RALMEDEX.DASLib.Communication.ProtocolLimited;
+using static RALMEDEX.DASLib.Communication.ProtocolLimited;
 using RALMEDEX.Utilities;
 
 namespace RALMEDEX.DASLib.Command.SLICE

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using RALMEDEX.DASLib.Command;
-using RALMEDEX.DASLib.Error;
 using RALMEDEX.Utilities;
 using RALMEDEX.DASLib.Command.SLICE;
 
@@ -73,7 +72,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         protected override CommandReceiveAction WholePackage()
         {
-            if (response.Status == CommandStatus.CommandOK)
+            if (response.Status == CommandStatus.Success)
             {
                 _targetDeflectionMV = new float[_numChannels];
                 _actualDeflectionMV = new float[_numChannels];
@@ -85,7 +84,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     response.GetParameter((8 * n) + 4, ref _actualDeflectionMV[n]);
                 }
             }
-            return CommandReceiveAction.NoAction;
+            return CommandReceiveAction.Complete;
         }
 
         public override void CommandToString(ref List<List<string>> lines)
@@ -157,7 +156,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         protected override CommandReceiveAction WholePackage()
         {
-            if (response.Status == CommandStatus.CommandOK)
+            if (response.Status == CommandStatus.Success)
             {
                 _targetMV = new float[_numChannels];
                 _actualMV = new float[_numChannels];
@@ -167,7 +166,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     response.GetParameter((8 * n) + 4, ref _actualMV[n]);
                 }
             }
-            return CommandReceiveAction.NoAction;
+            return CommandReceiveAction.Complete;
         }
 
         public override void CommandToString(ref List<List<string>> lines)
@@ -285,7 +284,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         protected override CommandReceiveAction WholePackage()
         {
-            if (response.Status == CommandStatus.CommandOK)
+            if (response.Status == CommandStatus.Success)
             {
                 _finalZero = new short[_numChannels];
                 _finalZeroError = new short[_numChannels];
@@ -300,7 +299,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     _finalZeroError[n] = (short)(_finalZero[n] - _zeroTarget[n]);
                 }
             }
-            return CommandReceiveAction.NoAction;
+            return CommandReceiveAction.Complete;
         }
 
         public override void CommandToString(ref List<List<string>> lines)
@@ -372,14 +371,14 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         protected override CommandReceiveAction WholePackage()
         {
-            if (response.Status == CommandStatus.CommandOK)
+            if (response.Status == CommandStatus.Success)
             {
                 _measuredOffset = new float[_numChannels];
                 // Example for 3 channels: the floats start at bytes 3, 7 and 11.
                 for ( int n = 0 ; n < _numChannels ; ++n)
                     response.GetParameter((int)(_numChannels + (4*n)), ref _measuredOffset[n]);
             }
-            return CommandReceiveAction.NoAction;
+            return CommandReceiveAction.Complete;
         }
 
         public override void CommandToString(ref List<List<string>> lines)
@@ -445,7 +444,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         protected override CommandReceiveAction WholePackage()
         {
-            if (response.Status == CommandStatus.CommandOK)
+            if (response.Status == CommandStatus.Success)
             {
                 // This is replaced only on CommandOK and stays null until the first successful
                 // reply.
@@ -453,7 +452,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 for (int n = 0; n < _numChannels; ++n)
                     response.GetParameter((int)(_numChannels + (4 * n)), ref MeasuredInternalOffset[n]);
             }
-            return CommandReceiveAction.NoAction;
+            return CommandReceiveAction.Complete;
         }
 
         public override void CommandToString(ref List<List<string>> lines)
@@ -520,7 +519,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         protected override CommandReceiveAction WholePackage()
         {
-            if (response.Status == CommandStatus.CommandOK)
+            if (response.Status == CommandStatus.Success)
             {
                 _measuredBridgeResistanceOhms = new float[_numChannels];
                 for (int n = 0; n < _numChannels; ++n)
@@ -531,7 +530,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     _measuredBridgeResistanceOhms[n] = val;
                 }
             }
-            return CommandReceiveAction.NoAction;
+            return CommandReceiveAction.Complete;
         }
 
         public override void CommandToString(ref List<List<string>> lines)
@@ -600,7 +599,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             // This is shared across channels; each GetParameter overwrites it before it is copied.
             float value = 0;
-            if (response.Status == CommandStatus.CommandOK)
+            if (response.Status == CommandStatus.Success)
             {
                     _measuredSquibResistanceOhms = new float[_numChannels];
                     for (int n = 0; n < _numChannels; ++n)
@@ -609,7 +608,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                         _measuredSquibResistanceOhms[n] = value;
                     }
             }
-            return CommandReceiveAction.NoAction;
+            return CommandReceiveAction.Complete;
         }
 
         public override void CommandToString(ref List<List<string>> lines)
@@ -700,7 +699,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             // This is allocated before the status check, so a failed reply leaves an all-zero
             // array of N entries rather than the previous results.
             _stddev = new Single[_numChannels];
-            if (response.Status == CommandStatus.CommandOK)
+            if (response.Status == CommandStatus.Success)
             {
                 // Example for 2 channels: the length must be 6, and the values are read at bytes 2
                 // and 4.
@@ -717,7 +716,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     _stddev[n] = local[n];
                 }
             }
-            return CommandReceiveAction.NoAction;
+            return CommandReceiveAction.Complete;
         }
 
         public override void CommandToString(ref List<List<string>> lines)

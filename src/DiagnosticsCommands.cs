@@ -1,3 +1,4 @@
+using System;
 using RALMEDEX.DASLib.Communication;
 
 namespace RALMEDEX.DASLib.Command.SLICE

@@ -2,7 +2,6 @@ using String = System.String;
 using System;
 using System.Collections.Generic;
 using RALMEDEX.DASLib.Communication;
-using RALMEDEX.DASLib.Command.Paging;
 
 
 
@@ -74,7 +73,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         protected override CommandReceiveAction WholePackage() {
             // Parameters are read only on an OK status, so a failed reply leaves the values from
             // the previous reply on this instance, or the initial zeros.
-            if (response.Status == CommandStatus.OK) {
+            if (response.Status == CommandStatus.Success) {
                 // Parameter 0 is the error byte and parameter 1 the percent; the order must match
                 // the reply layout.
                 response.GetParameter(0, out _lasterror);
@@ -82,7 +81,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             }
 
             // The command always ends after one package, whether or not the status was OK.
-            return CommandReceiveAction.AKScommandComplete;
+            return CommandReceiveAction.Complete;
         }
 
         public override void ResponseToString(ref List<List<string>> lines)

@@ -187,11 +187,11 @@ namespace RALMEDEX.DASLib.Command.SLICE
             QueryEventDataReport cbData;
 
             //Check for Fault code in response packet
-            if (this.response.Status != CommandPacketBase.CommandStatus.Success)
+            if (this.response.Status != CommandStatus.Success)
             {
                 int temp = (int)this.response.Status;
                 APILogger.LogString("QueryEventData.WholePackagePost: reporting failure, status==" + CommandPacketBase.StatusLabels[temp] + " (0x" + temp.ToString("X") + ")");
-                uCode = CommandStatus.Failed;
+                uCode = CommandStatus.CommandFail;
             }
 
             cbData = new QueryEventDataReport(uCode,
@@ -213,7 +213,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         protected override CommandReceiveAction WholePackage()
         {
             //Copy data to internal buffer
-            if (this.response.Status == CommandPacketBase.CommandStatus.Success)
+            if (this.response.Status == CommandStatus.Success)
             {
                 // The payload is 16-bit words shared among channels, e.g. 600 bytes with 3
                 // channels gives 100 samples per channel; any leftover words are dropped.
@@ -226,7 +226,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 }
             }
 
-            return (CommandReceiveAction.Done);
+            return (CommandReceiveAction.Complete);
         }
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using RALMEDEX.DASLib.Communication;
-using RALMEDEX.Utility;
 
 
 namespace RALMEDEX.DASLib.Command.SLICE
@@ -98,11 +97,11 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         protected override CommandReceiveAction WholePackage()
         {
-            if (response.Status == CommandPacket.CommandStatus.Success)
+            if (response.Status == CommandStatus.Success)
             {
                 response.GetParameter(0, out _size);
             }
-            return CommandReceiveAction.Keep;
+            return CommandReceiveAction.Complete;
         }
         public override void ResponseToString(ref List<List<string>> lines)
         {
@@ -145,12 +144,12 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         protected override CommandReceiveAction WholePackage()
         {
-            if (response.Status == CommandPacket.CommandStatus.Success)
+            if (response.Status == CommandStatus.Success)
             {
                 response.GetParameter(0, ref _version);
             }
 
-            return CommandReceiveAction.Keep;
+            return CommandReceiveAction.Complete;
         }
 
         public override void ResponseToString(ref List<List<string>> lines)
@@ -567,7 +566,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         protected override CommandReceiveAction WholePackage()
         {
-            if (response.Status == CommandPacket.CommandStatus.Success)
+            if (response.Status == CommandStatus.Success)
             {
                 _sliceCount = response.Parameter.Length;
                 _sliceProUpdateMode = new byte[_sliceCount];
@@ -578,7 +577,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 }
             }
 
-            return CommandReceiveAction.Keep;
+            return CommandReceiveAction.Complete;
         }
     }
 }

@@ -69,7 +69,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             try
             {
-                if (response.Status == CommandPacketBase.CommandStatus.GeneralSuccess)
+                if (response.Status == CommandStatus.Success)
                 {
                     // Each sample holds 8 header bytes followed by 2 bytes per channel. For
                     // example, 6 channels and 40 parameter bytes give 40 / 20 = 2 samples, and any
@@ -118,7 +118,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                         #endregion
                     }
 
-                    return CommandReceiveAction.NoNeedToProcess;
+                    return CommandReceiveAction.Complete;
                 }
             }
             catch
@@ -127,7 +127,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 _samplesreturned = 0;
             }
 
-            return CommandReceiveAction.NoNeedToProcess;
+            return CommandReceiveAction.Complete;
         }
 
         public override void ResponseToString(ref List<List<string>> lines)

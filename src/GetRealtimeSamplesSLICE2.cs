@@ -22,7 +22,7 @@ namespace RALMEDEX.DASLib.Command.SLICE {
 		protected override CommandReceiveAction WholePackage() {
 			try
 			{
-				if (response.Status == CommandPacketBase.CommandStatus.GeneralSuccess)
+				if (response.Status == CommandStatus.Success)
 				{
 					// Only one 8-byte sample number leads the payload. For example, 6 channels and
 					// 32 bytes give 2 samples. Zero channels throws, which the catch turns into
@@ -56,7 +56,7 @@ namespace RALMEDEX.DASLib.Command.SLICE {
 						}
 					}
 
-					return CommandReceiveAction.NoNeedToProcess;
+					return CommandReceiveAction.Complete;
 				}
 			}
 			catch
@@ -64,7 +64,7 @@ namespace RALMEDEX.DASLib.Command.SLICE {
 				_samplesreturned = 0;
 			}
 
-			return CommandReceiveAction.NoNeedToProcess;
+			return CommandReceiveAction.Complete;
 		}
         #endregion
 	}

@@ -65,7 +65,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                         }
                     }
 
-                    return CommandReceiveAction.ProcessedSockCloseNotNeeded;
+                    return CommandReceiveAction.Complete;
                 }
             }
             catch
@@ -74,7 +74,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 this._samplesreturned = 0;
             }
 
-            return CommandReceiveAction.ProcessedSockCloseNotNeeded;
+            return CommandReceiveAction.Complete;
         }
     }
 }

@@ -88,7 +88,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                         }
                     }
 
-                    return CommandReceiveAction.ProcessedSockCloseNotNeeded;
+                    return CommandReceiveAction.Complete;
                 }
             }
             catch
@@ -99,7 +99,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
             // A non-zero status leaves every field unchanged but returns the same action as
             // success.
-            return CommandReceiveAction.ProcessedSockCloseNotNeeded;
+            return CommandReceiveAction.Complete;
         }
         #endregion
     }

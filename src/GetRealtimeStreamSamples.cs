@@ -64,7 +64,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             try
             {
-                if (response.Status == CommandPacketBase.CommandStatus.GeneralSuccess)
+                if (response.Status == CommandStatus.Success)
                 {
                     // The stride is 8 bytes plus 2 per channel; 3 channels and 28 bytes give 2
                     // samples.
@@ -109,7 +109,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                         #endregion
                     }
 
-                    return CommandReceiveAction.NoNeedToProcess;
+                    return CommandReceiveAction.Complete;
                 }
             }
             catch
@@ -118,7 +118,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 _samplesreturned = 0;
             }
 
-            return CommandReceiveAction.NoNeedToProcess;
+            return CommandReceiveAction.Complete;
         }
 
         public override void ResponseToString(ref List<List<string>> lines)

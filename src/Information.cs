@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using RALMEDEX.DASLib.Communication;
-using RALMEDEX.Utility;
 
 namespace RALMEDEX.DASLib.Command.SLICE
 {
@@ -99,12 +98,12 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         protected override CommandReceiveAction WholePackage()
         {
-            if (response.Status == CommandPacket.CommandStatus.Success)
+            if (response.Status == CommandStatus.Success)
             {
                 response.GetParameter(0, ref _versionstring);
             }
 
-            return CommandReceiveAction.Keep;
+            return CommandReceiveAction.Complete;
         }
 
         public override void ResponseToString(ref List<List<string>> lines)
@@ -147,11 +146,11 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         protected override CommandReceiveAction WholePackage()
         {
-            if (response.Status == CommandPacket.CommandStatus.Success)
+            if (response.Status == CommandStatus.Success)
             {
                 response.GetParameter(0, ref _serialnumber);
             }
-            return CommandReceiveAction.Keep;
+            return CommandReceiveAction.Complete;
         }
 
         public override void ResponseToString(ref List<List<string>> lines)

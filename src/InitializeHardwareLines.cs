@@ -1,5 +1,4 @@
 using RALMEDEX.DASLib.Communication;
-using RALMEDEX.SLICE;
 using RALMEDEX.Utilities.Logging;
 
 namespace RALMEDEX.DASLib.Command.SLICE
@@ -91,25 +90,25 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             switch (response.Status)
             {
-                case CommandPacketBase.CommandStatus.CommandFailBothLinesShorted:
+                case CommandStatus.CommandFailBothLinesShorted:
                     _startRecordShorted = true;
                     break;
-                case CommandPacketBase.CommandStatus.CommandFailTriggerLineShorted:
+                case CommandStatus.CommandFailTriggerLineShorted:
                     _triggerInputShorted = true;
                     break;
-                case CommandPacketBase.CommandStatus.CommandFailBothLinesNotOpened:
+                case CommandStatus.CommandFailBothLinesNotOpened:
                     _startRecordShorted = true; _triggerInputShorted = true;
                     break;
-                case CommandPacketBase.CommandStatus.CommandComplete:
+                case CommandStatus.Success:
                     break;
-                case CommandPacketBase.CommandStatus.CommandFail:
+                case CommandStatus.CommandFail:
                 default:
                     // something unexpected
                     APILogger.Log("Unexpected return from InitializeHardwareLines ", response.Status.ToString());
                     break;
             }
 
-            return CommandReceiveAction.ClearDefaultTimeout;
+            return CommandReceiveAction.Complete;
         }
 
 

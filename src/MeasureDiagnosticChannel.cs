@@ -32,13 +32,13 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         protected override CommandReceiveAction WholePackage()
         {
-            if (response.Status == CommandPacketBase.CommandStatus.Success)
+            if (response.Status == CommandStatus.Success)
             {
                 // The reply's float starts at offset 1, after the echoed byte at offset 0; on
                 // failure Measurement keeps its previous value.
                 response.GetParameter(1, ref _value);
             }
-            return CommandReceiveAction.None;
+            return CommandReceiveAction.Complete;
         }
     }
 }

@@ -311,9 +311,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
             Int32 nextParamPosition = 1;
             // Get the result (0==OK, otherwise there was a problem with the
             // request and other returned data is invalid).
-            if (this.response.Status != CommandPacket.CommandStatus.OK)
+            if (this.response.Status != CommandStatus.Success)
             {
-                return CommandReceiveAction.CommandReceiveComplete;
+                return CommandReceiveAction.Complete;
             }
             this.response.GetParameter((Int32)(nextParamPosition - 1), out this._numberOfchannel);
                 // Each value takes four bytes. For example, a count of 27 reads bytes 1 to 108
@@ -323,7 +323,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 this.response.GetParameter(nextParamPosition, ref this.Value[i]);
                 nextParamPosition += 4;
             }
-            return CommandReceiveAction.CommandReceiveComplete;
+            return CommandReceiveAction.Complete;
         }
         #endregion
         #region Utility Functions

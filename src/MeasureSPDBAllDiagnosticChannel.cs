@@ -143,9 +143,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
             int offset = 1;
             // On failure Value keeps whatever it held before, so callers must check the status
             // rather than trust the array.
-            if (response.Status != CommandPacketBase.CommandStatus.Success)
+            if (response.Status != CommandStatus.Success)
             {
-                return CommandReceiveAction.None;
+                return CommandReceiveAction.Complete;
             }
              // Byte 0 of the reply is the channel count; the floats start right after it at offset
              // 1.
@@ -161,7 +161,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 offset += sizeof(float);
             }
 
-            return CommandReceiveAction.None;
+            return CommandReceiveAction.Complete;
         }
 
         public override void ResponseToString(ref List<List<string>> lines)

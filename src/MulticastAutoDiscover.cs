@@ -1,4 +1,3 @@
-using RALMEDEX.Utilities.Base;
 using RALMEDEX.DASLib.Communication;
 using RALMEDEX.Utilities;
 using System;
@@ -593,7 +592,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             APILogger.Log(string.Format("MulticastAutoDiscover - response status: {0}", response.Status));
             try
             {
-                if (response.Status == CommandPacketBase.CommandStatus.Success)
+                if (response.Status == CommandStatus.Success)
                 {
                     // In the multi-host form a response is kept only if its host MAC matches one
                     // of the hosts; otherwise it must match the MAC this command sent.
@@ -602,19 +601,19 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     {
                         if (!Array.Exists(_hosts, x => x.HostMacAddress == _responseHostMac))
                         {
-                            response.Status = CommandPacketBase.CommandStatus.incorrect_mac;
+                            response.Status = CommandStatus.IncorrectHostMacReceived;
                             APILogger.Log("MulticastAutoDiscover - Invalid packet, stop receiving - response/host mac issue");
                             // Returning ReceiveAll keeps listening, so one response with a wrong
                             // MAC or short payload does not stop the other devices' replies being
                             // collected.
-                            return CommandReceiveAction.ReceiveAll;
+                            return CommandReceiveAction.Complete;
                         }
                     }
                     else if (_responseHostMac == null || !_commandHostMac.Equals(_responseHostMac))
                     {
-                        response.Status = CommandPacketBase.CommandStatus.incorrect_mac;
+                        response.Status = CommandStatus.IncorrectHostMacReceived;
                         APILogger.Log("MulticastAutoDiscover - Invalid packet, stop receiving - response/host mac issue");
-                        return CommandReceiveAction.ReceiveAll;
+                        return CommandReceiveAction.Complete;
                     }
 
                     // Responses shorter than RESPONSE_PAYLOAD_SIZE bytes are rejected before any
@@ -622,8 +621,8 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     if (response.ParameterLength < (RESPONSE_PAYLOAD_SIZE))
                     {
                         APILogger.Log("MulticastAutoDiscover - Invalid length - stop receiving");
-                        response.Status = CommandPacketBase.CommandStatus.Invalid_Length;
-                        return CommandReceiveAction.ReceiveAll;
+                        response.Status = CommandStatus.TruncatedMessage;
+                        return CommandReceiveAction.Complete;
                     }
                     APILogger.Log("MulticastAutoDiscover - response packet received");
                     response.GetParameter((ushort)ParameterId.ClientMac, ref _responseClientMac);
@@ -696,7 +695,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 APILogger.Log("MulticastAutoDiscover - exception ", ex);
             }
 
-            return CommandReceiveAction.ReceiveAll;
+            return CommandReceiveAction.Complete;
         }
 
         /// <summary>

@@ -242,7 +242,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         protected override CommandReceiveAction WholePackage()
 		{
-            if (response.Status == CommandPacketBase.CommandStatus.Successful)
+            if (response.Status == CommandStatus.Success)
             {
                 // The reply carries the host MAC at offset 0 and the client MAC at offset 18, the
                 // same layout as the command parameter.
@@ -254,10 +254,10 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 if (!_commandClientMac.Equals(_responseClientMac) ||
                     !_commandHostMac.Equals(_responseHostMac))
                 {
-                    response.Status = CommandPacketBase.CommandStatus.InvalidStatus;
+                    response.Status = CommandStatus.IncorrectHostMacReceived;
                 }
             }
-			return CommandReceiveAction.Done;
+			return CommandReceiveAction.Complete;
 		}
 		#endregion
 

@@ -241,7 +241,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// <returns></returns>
         protected override CommandReceiveAction WholePackage()
         {
-            if (this.response.Status == CommandStatus.SUCCESS)
+            if (this.response.Status == CommandStatus.Success)
             {
                 // A response is accepted only if the host MAC echoed at offset 0 matches the one
                 // sent. A null or different MAC marks the response invalid.
@@ -250,8 +250,8 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 // Check to make sure packet came from a DAS (MAC address match with host)
                 if ((null == this._responseHostMac) || (!this._commandHostMac.Equals(this._responseHostMac)))
                 {
-                    this.response.Status = CommandStatus.INVALID_RESPONSE;
-                    return CommandReceiveAction.NO_RESPONSE;
+                    this.response.Status = CommandStatus.IncorrectHostMacReceived;
+                    return CommandReceiveAction.Complete;
                 }
 
                 // Capture response data
@@ -271,8 +271,8 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     // Each record needs 12 bytes after offset 48. For example, 3 records need at
                     // least 48 + 36 = 84 bytes, and a shorter payload is rejected before any
                     // record is read.
-                    this.response.Status = CommandStatus.INVALID_RESPONSE_LENGTH;
-                    return CommandReceiveAction.NO_RESPONSE;
+                    this.response.Status = CommandStatus.TruncatedMessage;
+                    return CommandReceiveAction.Complete;
                 }
 
                 List<MACTableEntry> macAddresses = new List<MACTableEntry>();
@@ -307,7 +307,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
             // The same value is returned on every path. Whether the response was good is shown
             // only by response.Status.
-            return CommandReceiveAction.NO_RESPONSE;
+            return CommandReceiveAction.Complete;
         }
 
         /// <summary>

@@ -57,7 +57,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         protected override CommandReceiveAction WholePackage()
         {
             // Only a Good reply is parsed. For any other status the byte keeps its last value.
-            if (response.Status == CommandStatus.Good)
+            if (response.Status == CommandStatus.Success)
             {
                 base.WholePackage();
                 // Overwrites the byte from the same 36 used by the address commands, after the
@@ -66,7 +66,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             }
 
             // None is returned whatever the status.
-            return CommandReceiveAction.None;
+            return CommandReceiveAction.Complete;
         }
         #region Debug
         /// <summary>

@@ -57,7 +57,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             // Only a Good reply is parsed. For any other status the shared handling is skipped as
             // well and the address stays unchanged.
-            if(response.Status == CommandStatus.Good)
+            if(response.Status == CommandStatus.Success)
             {
                 base.WholePackage();
                 // Read after the shared handling has run. The same 36 is used by every command of
@@ -66,7 +66,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             }
 
             // None is returned whatever the status.
-            return CommandReceiveAction.None;
+            return CommandReceiveAction.Complete;
         }
         #region Debug
         /// <summary>

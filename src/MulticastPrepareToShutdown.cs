@@ -165,7 +165,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// <returns></returns>
         protected override CommandReceiveAction WholePackage()
         {
-            if (this.response.Status == CommandStatus.SUCCESS)
+            if (this.response.Status == CommandStatus.Success)
             {
                 //Retrive Response Host MAC
                 this.response.GetParameter(0, ref this._responseHostMac);
@@ -175,8 +175,8 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 {
                     // The echoed host MAC at offset 0 must equal the one sent. A null or different
                     // MAC ends handling with an invalid status.
-                    this.response.Status = CommandStatus.INVALID_RESPONSE;
-                    return CommandReceiveAction.NO_RESPONSE;
+                    this.response.Status = CommandStatus.IncorrectHostMacReceived;
+                    return CommandReceiveAction.Complete;
                 }
 
                 // Is the payload big enough
@@ -184,8 +184,8 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 {
                     // At least 215 bytes are required, because the last read covers bytes 207 to
                     // 214.
-                    this.response.Status = CommandStatus.INVALID_RESPONSE_LENGTH;
-                    return CommandReceiveAction.NO_RESPONSE;
+                    this.response.Status = CommandStatus.TruncatedMessage;
+                    return CommandReceiveAction.Complete;
                 }
 
                 this.response.GetParameter(18, ref this._responseClientMac);
@@ -235,7 +235,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             }
                     
             // Returned on every path. Success or failure is carried only by response.Status.
-            return CommandReceiveAction.NO_RESPONSE;
+            return CommandReceiveAction.Complete;
         }
 
 

@@ -79,7 +79,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             System.Net.IPAddress.TryParse(RxMulticastAddress, out _address);
             String String = _address.ToString() + ":" + _port.ToString();
-            command.SetParameter((int)GlobalCommand.CmdOffset.MulticastAddress, String);
+            command.SetParameter((int)ParameterId.MulticastConfig, String);
         }
 
         /// <summary>
@@ -91,7 +91,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             set
             {
                 _deviceClass = (uint)value;
-                command.SetParameter((int)GlobalCommand.CmdOffset.DeviceClass, (int)_deviceClass);
+                command.SetParameter((int)ParameterId.DeviceClassFlags, (int)_deviceClass);
             }
         }
 
@@ -103,7 +103,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             set 
             { 
                 _responseOption = (byte)value;
-                command.SetParameter((int)GlobalCommand.CmdOffset.ResponseOptions, _responseOption);
+                command.SetParameter((int)ParameterId.ResponseOptions, _responseOption);
             }
         }
 
@@ -396,22 +396,22 @@ namespace RALMEDEX.DASLib.Command.SLICE
         protected override CommandReceiveAction WholePackage()
         {
             // Fields keep their prior values whenever reception was not successful.
-            if (response.Status == CommandPacketBase.CommandStatus.ReceptionSuccessful)
+            if (response.Status == CommandStatus.Success)
             {
                 response.GetParameter((int)ResponseOffset.HostMacAddress, ref _responseHostMac);
 
                 // Make sure this is a response for our command
                 if ((_responseHostMac == null) || !_commandHostMac.Equals(_responseHostMac))
                 {
-                    response.Status = CommandPacketBase.CommandStatus.IncorrectHostMacReceived;
-                    return CommandReceiveAction.ParseStop;
+                    response.Status = CommandStatus.IncorrectHostMacReceived;
+                    return CommandReceiveAction.Complete;
                 }
 
                 // Make sure this is not a truncated message
                 if (response.ParameterLength < RESPONSE_PAYLOAD_SIZE)
                 {
-                    response.Status = CommandPacketBase.CommandStatus.TruncatedMessage;
-                    return CommandReceiveAction.ParseStop;
+                    response.Status = CommandStatus.TruncatedMessage;
+                    return CommandReceiveAction.Complete;
                 }
 
                 // The sender's MAC is recorded so the caller can tell which recorder produced this
@@ -451,7 +451,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             }
             // Each reply overwrites the same fields, so after several recorders answer, only the
             // last one's values remain.
-            return CommandReceiveAction.ParseStop;
+            return CommandReceiveAction.Complete;
         }
 
         // Describe the command as text lines

@@ -134,13 +134,13 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             try
             {
-                if (response.Status == CommandPacket.CommandStatus.Noerr) // Only if the response has a valid frame and payload length.
+                if (response.Status == CommandStatus.Success) // Only if the response has a valid frame and payload length.
                 {
 
                     response.GetParameter(0, ref _responseHostMac);
                     if ((_responseHostMac == null) || !_commandHostMac.Equals(_responseHostMac))
                     {
-                        response.Status = CommandPacket.CommandStatus.BAD_MAC_ADDRESS;
+                        response.Status = CommandStatus.IncorrectHostMacReceived;
                         return CommandReceiveAction.Complete;
                     }
 
@@ -150,7 +150,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     response.GetParameter(QATS_OFFSET + 6, out _StartDataOffsetBytes);
                     if (response.OriginalBytes == null || (long)dataSizeReturned > (long)response.OriginalBytes.Length - 97)
                     {
-                        response.Status = CommandPacket.CommandStatus.BAD_PAYLOAD_LENGTH;
+                        response.Status = CommandStatus.TruncatedMessage;
                         return CommandReceiveAction.Complete;
                     }
                     _data = new byte[dataSizeReturned];

@@ -132,19 +132,19 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         protected override CommandReceiveAction WholePackage()
         {
-            if (response.Status == CommandPacket.CommandStatus.Noerr) // Only if the response has a valid frame and payload length.
+            if (response.Status == CommandStatus.Success) // Only if the response has a valid frame and payload length.
             {
 
                 response.GetParameter(0, ref _responseHostMac);
                 if ((_responseHostMac == null) || !_commandHostMac.Equals(_responseHostMac))
                 {
-                    response.Status = CommandPacket.CommandStatus.BAD_MAC_ADDRESS;
+                    response.Status = CommandStatus.IncorrectHostMacReceived;
                     return CommandReceiveAction.Complete;
                 }
 
                 if (response.ParameterLength < RESPONSE_PAYLOAD_SIZE)
                 {
-                    response.Status = CommandPacket.CommandStatus.BAD_PAYLOAD_LENGTH;
+                    response.Status = CommandStatus.TruncatedMessage;
                     return CommandReceiveAction.Complete;
                 }
 

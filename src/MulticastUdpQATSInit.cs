@@ -133,7 +133,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// <returns></returns>
         protected override CommandReceiveAction WholePackage()
         {
-            if (this.response.Status == CommandStatus.SUCCESS)
+            if (this.response.Status == CommandStatus.Success)
             {
                 //Retrive Response Host MAC
                 this.response.GetParameter(0, ref this._responseHostMac);
@@ -143,8 +143,8 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 {
                     // The response must echo the sent host MAC at offset 0, or it is marked
                     // invalid.
-                    this.response.Status = CommandStatus.INVALID_RESPONSE;
-                    return CommandReceiveAction.NO_RESPONSE;
+                    this.response.Status = CommandStatus.IncorrectHostMacReceived;
+                    return CommandReceiveAction.Complete;
                 }
 
                 // Is the payload big enough
@@ -152,8 +152,8 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 {
                     // 129 bytes is the minimum accepted here. Shorter payloads are rejected before
                     // the serial number and status fields are read.
-                    this.response.Status = CommandStatus.INVALID_RESPONSE_LENGTH;
-                    return CommandReceiveAction.NO_RESPONSE;
+                    this.response.Status = CommandStatus.TruncatedMessage;
+                    return CommandReceiveAction.Complete;
                 }
 
                 this.response.GetParameter(18, ref this._responseClientMac);
@@ -170,7 +170,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             
                     
             // The value is always NO_RESPONSE. The outcome is known only from response.Status.
-            return CommandReceiveAction.NO_RESPONSE;
+            return CommandReceiveAction.Complete;
         }
 
 

@@ -107,13 +107,13 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             ushort mac_ip_count;
 
-            if (response.Status == CommandPacket.CommandStatus.Noerr) // Only if the response has a valid frame and payload length.
+            if (response.Status == CommandStatus.Success) // Only if the response has a valid frame and payload length.
             {
 
                 response.GetParameter(0, ref _responseHostMac);
                 if ((_responseHostMac == null) || !_commandHostMac.Equals(_responseHostMac))
                 {
-                    response.Status = CommandPacket.CommandStatus.BAD_MAC_ADDRESS;
+                    response.Status = CommandStatus.IncorrectHostMacReceived;
                     return CommandReceiveAction.Complete;
                 }
 

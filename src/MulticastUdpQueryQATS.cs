@@ -163,7 +163,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// <returns></returns>
         protected override CommandReceiveAction WholePackage()
         {
-            if (this.response.Status == CommandStatus.SUCCESS)
+            if (this.response.Status == CommandStatus.Success)
             {
                 //Retrive Response Host MAC
                 this.response.GetParameter(0, ref this._responseHostMac);
@@ -173,8 +173,8 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 {
                     // The host MAC echoed at offset 0 must match the one sent. Otherwise the
                     // response is marked invalid and none of its fields are read.
-                    this.response.Status = CommandStatus.INVALID_RESPONSE;
-                    return CommandReceiveAction.NO_RESPONSE;
+                    this.response.Status = CommandStatus.IncorrectHostMacReceived;
+                    return CommandReceiveAction.Complete;
                 }
 
                 // Is the payload big enough
@@ -182,8 +182,8 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 {
                     // 215 bytes is exactly the end of the last field read, the eight bytes at 207
                     // to 214. A shorter payload is rejected before any read.
-                    this.response.Status = CommandStatus.INVALID_RESPONSE_LENGTH;
-                    return CommandReceiveAction.NO_RESPONSE;
+                    this.response.Status = CommandStatus.TruncatedMessage;
+                    return CommandReceiveAction.Complete;
                 }
 
                 this.response.GetParameter(18, ref this._responseClientMac);
@@ -237,7 +237,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             }                    
             // The result is NO_RESPONSE in every case. Callers must read response.Status to learn
             // the outcome.
-            return CommandReceiveAction.NO_RESPONSE;
+            return CommandReceiveAction.Complete;
         }
 
 

@@ -70,7 +70,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             System.Net.IPAddress.TryParse(RxMulticastAddress, out _address);
             String String = _address.ToString() + ":" + _port.ToString();
-            command.SetParameter((int)GlobalCommand.CmdOffset.MulticastAddress, String);
+            command.SetParameter((int)ParameterId.MulticastConfig, String);
         }
 
         public DeviceClasses DeviceClass
@@ -78,7 +78,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             set
             {
                 _deviceClass = (uint)value;
-                command.SetParameter((int)GlobalCommand.CmdOffset.DeviceClass, (int)_deviceClass);
+                command.SetParameter((int)ParameterId.DeviceClassFlags, (int)_deviceClass);
             }
         }
 
@@ -87,7 +87,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             set
             {
                 _responseOption = (byte)value;
-                command.SetParameter((int)GlobalCommand.CmdOffset.ResponseOptions, _responseOption);
+                command.SetParameter((int)ParameterId.ResponseOptions, _responseOption);
             }
         }
 
@@ -409,22 +409,22 @@ namespace RALMEDEX.DASLib.Command.SLICE
         protected override CommandReceiveAction WholePackage()
         {
             // An unsuccessful reception leaves Switch and State as last set or received.
-            if (response.Status == CommandPacketBase.CommandStatus.ReceptionSuccessful)
+            if (response.Status == CommandStatus.Success)
             {
                 response.GetParameter((int)ResponseOffset.HostMacAddress, ref _responseHostMac);
 
                 // Make sure this is a response for our command
                 if ((_responseHostMac == null) || !_commandHostMac.Equals(_responseHostMac))
                 {
-                    response.Status = CommandPacketBase.CommandStatus.IncorrectHostMacReceived;
-                    return CommandReceiveAction.ParseStop;
+                    response.Status = CommandStatus.IncorrectHostMacReceived;
+                    return CommandReceiveAction.Complete;
                 }
 
                 // Make sure this is not a truncated message
                 if (response.ParameterLength < RESPONSE_PAYLOAD_SIZE)
                 {
-                    response.Status = CommandPacketBase.CommandStatus.TruncatedMessage;
-                    return CommandReceiveAction.ParseStop;
+                    response.Status = CommandStatus.TruncatedMessage;
+                    return CommandReceiveAction.Complete;
                 }
 
                 response.GetParameter((int)ResponseOffset.ClientMacAddress1, ref _responseClientMac);
@@ -433,7 +433,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 response.GetParameter(QATS_OFFSET, out _switch);
                 response.GetParameter(QATS_OFFSET+4, out _state);
             }
-            return CommandReceiveAction.ParseStop;
+            return CommandReceiveAction.Complete;
         }
 
         // Describe the command as text lines

@@ -68,7 +68,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             System.Net.IPAddress.TryParse(RxMulticastAddress, out _address);
             String String = _address.ToString() + ":" + _port.ToString();
-            command.SetParameter((int)GlobalCommand.CmdOffset.MulticastAddress, String);
+            command.SetParameter((int)ParameterId.MulticastConfig, String);
         }
 
         public DeviceClasses DeviceClass
@@ -76,7 +76,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             set
             {
                 _deviceClass = (uint)value;
-                command.SetParameter((int)GlobalCommand.CmdOffset.DeviceClass, (int)_deviceClass);
+                command.SetParameter((int)ParameterId.DeviceClassFlags, (int)_deviceClass);
             }
         }
 
@@ -85,7 +85,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             set
             {
                 _responseOption = (byte)value;
-                command.SetParameter((int)GlobalCommand.CmdOffset.ResponseOptions, _responseOption);
+                command.SetParameter((int)ParameterId.ResponseOptions, _responseOption);
             }
         }
 
@@ -419,22 +419,22 @@ namespace RALMEDEX.DASLib.Command.SLICE
         protected override CommandReceiveAction WholePackage()
         {
             // On failed reception, Switch and SwitchState are left unchanged.
-            if (response.Status == CommandPacketBase.CommandStatus.ReceptionSuccessful)
+            if (response.Status == CommandStatus.Success)
             {
                 response.GetParameter((int)ResponseOffset.HostMacAddress, ref _responseHostMac);
 
                 // Make sure this is a response for our command
                 if ((_responseHostMac == null) || !_commandHostMac.Equals(_responseHostMac))
                 {
-                    response.Status = CommandPacketBase.CommandStatus.IncorrectHostMacReceived;
-                    return CommandReceiveAction.ParseStop;
+                    response.Status = CommandStatus.IncorrectHostMacReceived;
+                    return CommandReceiveAction.Complete;
                 }
 
                 // Make sure this is not a truncated message
                 if (response.ParameterLength < RESPONSE_PAYLOAD_SIZE)
                 {
-                    response.Status = CommandPacketBase.CommandStatus.TruncatedMessage;
-                    return CommandReceiveAction.ParseStop;
+                    response.Status = CommandStatus.TruncatedMessage;
+                    return CommandReceiveAction.Complete;
                 }
 
                 response.GetParameter((int)ResponseOffset.ClientMacAddress1, ref _responseClientMac);
@@ -445,7 +445,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 // State was sent.
                 response.GetParameter(QATS_OFFSET + 5, out _switchState);
             }
-            return CommandReceiveAction.ParseStop;
+            return CommandReceiveAction.Complete;
         }
 
         // Describe the command as text lines

@@ -196,7 +196,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         protected override CommandReceiveAction WholePackage()
         {
-            if (response.Status == CommandPacket.CommandStatus.Noerr) // Only if the response has a valid frame and payload length.
+            if (response.Status == CommandStatus.Success) // Only if the response has a valid frame and payload length.
             {
                 response.GetParameter(0, out _clock_type);
                 response.GetParameter(2, out _delay_mechanism);
@@ -262,7 +262,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         protected override CommandReceiveAction WholePackage()
         {
-            if (response.Status == CommandPacket.CommandStatus.Noerr) // Only if the response has a valid frame and payload length.
+            if (response.Status == CommandStatus.Success) // Only if the response has a valid frame and payload length.
             {
                 byte data;
                 response.GetParameter(0, out data);
@@ -280,7 +280,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
             lines.Add(new System.Collections.Generic.List<string>()
             {
-                string.Format("Status: {0}  OFM: {1} ns  Adj: {2}", Status, OFM, FreqAdj),
+                string.Format("Status: {0}  OFM: {1} ns  Adj: {2}", SyncStatus, OFM, FreqAdj),
             });
         }
     }

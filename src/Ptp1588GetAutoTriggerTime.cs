@@ -42,12 +42,12 @@ namespace RALMEDEX.DASLib.Command.SLICE {
         /// the fields untouched.
         /// </summary>
         protected override CommandReceiveAction WholePackage() {
-            if (response.Status == CommandPacketBase.CommandStatus.ACK) {
+            if (response.Status == CommandStatus.Success) {
                 response.GetParameter(0, out _s);
                 response.GetParameter(4, out _ns);
             }
 
-            return CommandReceiveAction.ReceiveComplete;
+            return CommandReceiveAction.Complete;
         }
 
         public override void ResponseToString(ref List<List<string>> lines) {

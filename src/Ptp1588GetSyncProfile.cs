@@ -74,7 +74,7 @@ namespace RALMEDEX.DASLib.Command.SLICE {
         /// 32-bit time fields start at 8, 12, 16 and 20.
         /// </summary>
         protected override CommandReceiveAction WholePackage() {
-            if (response.Status == CommandPacketBase.CommandStatus.ACK) {
+            if (response.Status == CommandStatus.Success) {
                 response.GetParameter(0, out _profile);
                 response.GetParameter(1, out _inputSyncSource);
                 response.GetParameter(2, out _outputSyncSource);
@@ -86,7 +86,7 @@ namespace RALMEDEX.DASLib.Command.SLICE {
                 response.GetParameter(20, out _syncLossTimeNanoSec);
             }
 
-            return CommandReceiveAction.ReceiveComplete;
+            return CommandReceiveAction.Complete;
         }
 
         /// <summary>

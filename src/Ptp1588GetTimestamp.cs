@@ -58,13 +58,13 @@ namespace RALMEDEX.DASLib.Command.SLICE {
         /// not four-byte aligned.
         /// </summary>
         protected override CommandReceiveAction WholePackage() {
-            if (response.Status == CommandPacketBase.CommandStatus.ACK) {
+            if (response.Status == CommandStatus.Success) {
                 response.GetParameter(0, out _timestamp_valid);
                 response.GetParameter(1, out _s);
                 response.GetParameter(5, out _ns);
             }
 
-            return CommandReceiveAction.ReceiveComplete;
+            return CommandReceiveAction.Complete;
         }
 
         public override void CommandToString(ref List<List<string>> lines) {

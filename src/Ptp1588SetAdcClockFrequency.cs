@@ -35,11 +35,11 @@ namespace RALMEDEX.DASLib.Command.SLICE {
         /// value.
         /// </summary>
         protected override CommandReceiveAction WholePackage() {
-            if (response.Status == CommandPacketBase.CommandStatus.ACK) {
+            if (response.Status == CommandStatus.Success) {
                 response.GetParameter(0, out _actualFrequency);
             }
 
-            return CommandReceiveAction.ReceiveComplete;
+            return CommandReceiveAction.Complete;
         }
 
         public override void CommandToString(ref List<List<string>> lines) {

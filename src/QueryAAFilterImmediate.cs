@@ -40,11 +40,11 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             // A failed command or a reply without a parameter sets the frequency to 0, so the
             // property never shows a value left from an earlier reply.
-            if (this.response.Status == CommandPacketBase.CommandStatus.CommandDone && ((CommandPacketBase)this.response).ParameterLength > 0)
+            if (this.response.Status == CommandStatus.Success && ((CommandPacketBase)this.response).ParameterLength > 0)
                 ((CommandPacketBase)this.response).GetParameter(0, ref this._frequency);
             else
                 this._frequency = 0.0f;
-            return CommandReceiveAction.DoNothing;
+            return CommandReceiveAction.Complete;
         }
 
         public override void ResponseToString(ref List<List<string>> lines)

@@ -1,5 +1,4 @@
 using RALMEDEX.DASLib.Communication;
-using RALMEDEX.SLICE;
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -405,7 +404,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         protected override CommandReceiveAction WholePackage()
         {
             // ReSharper disable RedundantCheckBeforeAssignment
-            if (response.Status == CommandPacketBase.CommandStatus.CommandComplete
+            if (response.Status == CommandStatus.Success
                  && response.ParameterLength > 1)
             {
                 // Layout: bytes 0..4 are single-byte states, 5..8 the sample rate, 9..16 and
@@ -561,7 +560,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 }
             }
 
-            return CommandReceiveAction.ClearDefaultTimeout;
+            return CommandReceiveAction.Complete;
 
             // ReSharper restore RedundantCheckBeforeAssignment
         }

@@ -151,7 +151,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 		{
             // Fields change only on an Ok status and otherwise keep their earlier values.
             // RemoveCommand is returned in both cases.
-            if (response.Status == CommandPacketBase.CommandStatus.Ok)
+            if (response.Status == CommandStatus.Success)
             {
                 // Response layout by byte offset: serial number 0 to 3, SW 4, HW 5, type 6,
                 // reserved 7, four range shorts 8 to 15, offsets 16 to 31, gains 32 to 47,
@@ -200,7 +200,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 response.GetParameter(ReadPoint, ref _filter_delay);
                 ReadPoint += sizeof(Int16);
             }
-            return CommandReceiveAction.RemoveCommand;
+            return CommandReceiveAction.Complete;
         }
 
         /// <summary>

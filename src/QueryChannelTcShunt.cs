@@ -85,7 +85,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 		protected override CommandReceiveAction WholePackage()
 		{
             // Shunt values change only on an Ok status. RemoveCommand is returned either way.
-            if (response.Status == CommandPacketBase.CommandStatus.Ok)
+            if (response.Status == CommandStatus.Success)
             {
                int ReadPoint = 0;
 
@@ -97,7 +97,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     ReadPoint++;
                 }
             }
-            return CommandReceiveAction.RemoveCommand;
+            return CommandReceiveAction.Complete;
         }
 
         /// <summary>

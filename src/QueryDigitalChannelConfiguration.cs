@@ -46,7 +46,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         protected override CommandReceiveAction WholePackage()
         {
-            if (response.Status == CommandPacketBase.CommandStatus.Success)
+            if (response.Status == CommandStatus.Success)
             {
                 // Offsets match the set packet: mode at 1, delay float at 2 to 5, duration float
                 // at 6 to 9.
@@ -54,7 +54,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 response.GetParameter(2, ref _outputDelayMs);                
                 response.GetParameter(6, ref _outputDurationMs);
             }
-            return CommandReceiveAction.None;
+            return CommandReceiveAction.Complete;
         }
     }
 }

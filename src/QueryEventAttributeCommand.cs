@@ -2,7 +2,7 @@ using System.Text;
 
 namespace RALMEDEX.DASLib.Command.SLICE
 {
-    using RALMEDEX.DASLib.Command.SLICE.AttributeTypes;
+    using static RALMEDEX.DASLib.Command.SLICE.AttributeTypes;
     using RALMEDEX.DASLib.Communication;
     using RALMEDEX.Utilities;
     using System;
@@ -112,7 +112,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 		{
 			// Fields are filled only on SUCCESS. On any other status the previous key, type and
 			// data stay as they were, yet NoError is still returned below.
-			if (CommandPacketBase.CommandStatus.SUCCESS == response.Status)
+			if (CommandStatus.Success == response.Status)
 			{
                 // Reads the event number back from the reply, replacing whatever the caller set.
                 response.GetParameter(EventNumberPosition, out _eventnumber);
@@ -130,7 +130,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 			}
 			// Returned for both success and failure. Callers have to check the response status
 			// themselves.
-			return CommandReceiveAction.NoError;
+			return CommandReceiveAction.Complete;
 		}
 
         /// <summary>

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using RALMEDEX.Common.Utilities;
 using RALMEDEX.DASLib.Communication;
 
 namespace RALMEDEX.DASLib.Command.SLICE

@@ -1,5 +1,4 @@
 using RALMEDEX.DASLib.Communication;
-using RALMEDEX.DASLib.Service;
 using System.Collections.Generic;
 
 namespace RALMEDEX.DASLib.Command.SLICE
@@ -53,7 +52,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             // On any other status, the block keeps whatever an earlier successful reply left in
             // it, and the command still finishes as Done.
-            if (this.response.Status == CommandPacketBase.CommandStatus.Success)
+            if (this.response.Status == CommandStatus.Success)
             {
                 // Fresh arrays are made for every successful reply, so arrays taken from an
                 // earlier result are never refilled. There are two sub-blocks, each with 120 bad
@@ -131,7 +130,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 // 0x00010002.
                 _nand_info_block_t.protocol = (uint)data2[763] << 16 | data2[762];
             }
-            return CommandReceiveAction.Done;
+            return CommandReceiveAction.Complete;
         }
 
         /// <summary>

@@ -55,7 +55,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         protected override CommandReceiveAction WholePackage()
         {
-            if (response.Status == CommandPacketBase.CommandStatus.Success)
+            if (response.Status == CommandStatus.Success)
             {
                 // These offsets must stay the same as the set command's constants: bytes at 1 and
                 // 2, then floats at 3, 7, 11, 15 and 19.
@@ -69,7 +69,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 // thrown.
                 response.GetParameter(19, ref _squibOutputCurrent);
             }
-            return CommandReceiveAction.None;
+            return CommandReceiveAction.Complete;
         }
 
         public override void ResponseToString(ref List<List<string>> lines)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using RALMEDEX.DASLib.Communication;
 using RALMEDEX.DASLib.Command.SLICE;
-using RALMEDEX.Utility;
 
 namespace RALMEDEX.DASLib.Command.SLICE
 {

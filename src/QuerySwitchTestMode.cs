@@ -35,7 +35,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             // A failed or timed-out reply reads as disabled rather than keeping a stale value from
             // an earlier run.
-            if (response.Status == CommandPacket.CommandStatus.Pass)
+            if (response.Status == CommandStatus.Success)
             {
                 response.GetParameter(0, out _enabled);
             }
@@ -43,7 +43,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             {
                 _enabled = 0;
             }
-            return CommandReceiveAction.Continue;
+            return CommandReceiveAction.Complete;
         }
         public override void ResponseToString(ref List<List<string>> lines)
         {

@@ -1,6 +1,6 @@
 namespace RALMEDEX.DASLib.Command.SLICE
 {
-    using RALMEDEX.DASLib.Command.SLICE.AttributeTypes;
+    using static RALMEDEX.DASLib.Command.SLICE.AttributeTypes;
     using RALMEDEX.DASLib.Communication;
     using RALMEDEX.Utilities;
     using System.Collections.Generic;

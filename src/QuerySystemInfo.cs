@@ -219,7 +219,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         protected override CommandReceiveAction WholePackage()
         {
-            if (this.response.Status == CommandPacketBase.CommandStatus.Success)
+            if (this.response.Status == CommandStatus.Success)
             {
                 // The reply layout in bytes is: serial 0-3, firmware 4-5, hardware 6, type 7, four
                 // range limits 8-15, offsets 16-31, gains 32-47, correction factors 48-63, filter
@@ -256,7 +256,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 response.GetParameter(iNdx, out _calibration_date);
                 iNdx += 2;
             }
-            return CommandReceiveAction.Done;
+            return CommandReceiveAction.Complete;
         }
 
         /// <summary>

@@ -32,13 +32,13 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         protected override CommandReceiveAction WholePackage()
         {
-            if (response.Status == CommandPacketBase.CommandStatus.OK)
+            if (response.Status == CommandStatus.Success)
             {
                 // Readings are signed 2-byte values, so negative counts are kept; the channels sit
                 // at offsets 0, 2 and 4, as in the range query.
-                response.GetParameter(0, out _channel_1_adc);
-                response.GetParameter(2, out _channel_2_adc);
-                response.GetParameter(4, out _channel_3_adc);
+                response.GetParameter(0, ref _channel_1_adc);
+                response.GetParameter(2, ref _channel_2_adc);
+                response.GetParameter(4, ref _channel_3_adc);
             }
             else
             {
@@ -48,7 +48,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 _channel_3_adc = 0;
             }
 
-            return CommandReceiveAction.Done;
+            return CommandReceiveAction.Complete;
         }
 
         public override void ResponseToString(ref List<List<string>> lines)

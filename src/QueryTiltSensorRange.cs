@@ -35,7 +35,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         protected override CommandReceiveAction WholePackage()
         {
-            if (response.Status == CommandPacketBase.CommandStatus.OK)
+            if (response.Status == CommandStatus.Success)
             {
                 // Each range is a 2-byte UInt16, so the three channels are read at offsets 0, 2
                 // and 4 of the reply parameters.
@@ -52,7 +52,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 _channel_3_range = 0;
             }
 
-            return CommandReceiveAction.Done;
+            return CommandReceiveAction.Complete;
         }
 
         public override void ResponseToString(ref List<List<string>> lines)

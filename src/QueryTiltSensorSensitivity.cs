@@ -32,13 +32,13 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         protected override CommandReceiveAction WholePackage()
         {
-            if (response.Status == CommandPacketBase.CommandStatus.OK)
+            if (response.Status == CommandStatus.Success)
             {
                 // Each sensitivity is a 4-byte Single, so the offsets step by 4 (0, 4, 8) rather
                 // than by 2 as in the 16-bit queries.
-                response.GetParameter(0, out _sensitivity_1);
-                response.GetParameter(4, out _sensitivity_2);
-                response.GetParameter(8, out _sensitivity_3);
+                response.GetParameter(0, ref _sensitivity_1);
+                response.GetParameter(4, ref _sensitivity_2);
+                response.GetParameter(8, ref _sensitivity_3);
             }
             else
             {
@@ -49,7 +49,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 _sensitivity_3 = 0;
             }
 
-            return CommandReceiveAction.Done;
+            return CommandReceiveAction.Complete;
         }
 
         public override void ResponseToString(ref List<List<string>> lines)

@@ -29,7 +29,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         protected override CommandReceiveAction WholePackage()
         {
             // On a failed command, Value keeps whatever it held before.
-            if (this.response.Status == CommandPacketBase.CommandStatus.CommandDone)
+            if (this.response.Status == CommandStatus.Success)
             {
                 ulong num;
                 ((CommandPacketBase)this.response).GetParameter(0, out num);
@@ -37,7 +37,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 // 1500 gives 00:00:01.5. A count past DateTime.MaxValue makes AddTicks throw.
                 this.Value = new DateTime(0L).AddTicks(10000L * (long)num);
             }
-            return CommandReceiveAction.DoNothing;
+            return CommandReceiveAction.Complete;
         }
 
         public override void ResponseToString(ref List<List<string>> lines)

@@ -43,7 +43,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             // Count changes only on an Ok reply. Otherwise it keeps its earlier value, which is 0
             // on a fresh instance.
-            if (response.Status == CommandPacketBase.CommandStatus.Ok)
+            if (response.Status == CommandStatus.Success)
             {
                 // An Ok reply without parameters is read as zero events.
                 if (response.ParameterLength > 0)

@@ -35,7 +35,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         protected override CommandReceiveAction WholePackage()
         {
-            if (this.response.Status == CommandPacket.CommandStatus.OK)
+            if (this.response.Status == CommandStatus.Success)
             {
                 this.response.GetParameter(0, out _pps);
                 this.response.GetParameter(1, out _size);
@@ -54,7 +54,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
             // Reception ends here even when the status is not OK; in that case _pps, _size and
             // _data keep their previous contents.
-            return CommandReceiveAction.CommandReceiveComplete;
+            return CommandReceiveAction.Complete;
         }
     }
 }

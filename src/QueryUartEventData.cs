@@ -93,7 +93,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         protected override CommandReceiveAction WholePackage()
         {
-            if (this.response.Status == CommandPacketBase.CommandStatus.Success)
+            if (this.response.Status == CommandStatus.Success)
             {
                 // check for 0 bytes - This data packet contained no data. Stop looping.
                 if (this.response.ParameterLength > 0)
@@ -117,7 +117,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 else
                     this._event_id = 0;
             }
-            return CommandReceiveAction.Done;
+            return CommandReceiveAction.Complete;
         }
 
         public override void ResponseToString(ref List<List<string>> lines)

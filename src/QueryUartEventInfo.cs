@@ -94,7 +94,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
                 protected override CommandReceiveAction WholePackage()
         {
-            if (this.response.Status == CommandPacketBase.CommandStatus.Success)
+            if (this.response.Status == CommandStatus.Success)
             {
                     // check for 0 bytes - This data packet contained no data. Stop looping.
                     if (this.response.ParameterLength > 0)
@@ -118,7 +118,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     else
                         this._eventID = 0;
             }
-            return CommandReceiveAction.Done;
+            return CommandReceiveAction.Complete;
         }
 
         public override void ResponseToString(ref List<List<string>> lines)

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
-using RALMEDEX.Common.Enums.DASFactory;
-using RALMEDEX.DASLib.Command.SLICE.AttributeTypes;
+using static RALMEDEX.DASLib.Command.SLICE.AttributeTypes;
 using RALMEDEX.DASLib.Communication;
 using RALMEDEX.Utilities;
 

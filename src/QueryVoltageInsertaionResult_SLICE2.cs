@@ -1,6 +1,6 @@
 using System;
 using RALMEDEX.DASLib.Communication;
-using RALMEDEX.DASLib.Communication.ProtocolLimited;
+using static RALMEDEX.DASLib.Communication.ProtocolLimited;
 using System.Collections.Generic;
 using RALMEDEX.Utilities;
 
@@ -110,7 +110,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             // The gains are only refreshed on a Confirm status; on any other status the previous
             // arrays are left untouched.
-            if (response.Status == CommandPacketBase.CommandStatus.Confirm)
+            if (response.Status == CommandStatus.Success)
             {
                 // New arrays replace the old ones, so arrays returned earlier by the getters are
                 // not updated.
@@ -126,7 +126,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 }
             }
             // Continue is returned whatever the status.
-            return CommandReceiveAction.Continue;
+            return CommandReceiveAction.Complete;
         }
 
         public override void CommandToString(ref List<List<string>> lines)

@@ -59,7 +59,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         protected override CommandReceiveAction WholePackage()
         {
-            if (response.Status == CommandPacketBase.CommandStatus.GeneralSuccess)
+            if (response.Status == CommandStatus.Success)
             {
                 // The device's reply replaces the requested count, so Samples reads back the
                 // number actually used.
@@ -73,7 +73,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     response.GetParameter(DataPosition + 2 * i, ref _data[i]);
                 }
             }
-            return CommandReceiveAction.NoNeedToProcess;
+            return CommandReceiveAction.Complete;
         }
 
         public override void CommandToString(ref List<List<string>> lines)

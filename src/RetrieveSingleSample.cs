@@ -84,7 +84,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             try
             {
                 //convert the received data to something useful...
-                if (this.response.Status == CommandPacketBase.CommandStatus.NoError)
+                if (this.response.Status == CommandStatus.Success)
                 {
                     // Each channel takes two parameter bytes, so a trailing odd byte is ignored;
                     // for example, 9 bytes give 4 channels.
@@ -107,12 +107,12 @@ namespace RALMEDEX.DASLib.Command.SLICE
                             _data[i] = (short)tempData[i];
                         }
                     }
-                    return CommandReceiveAction.CloseSocket;
+                    return CommandReceiveAction.Complete;
                 }
             }
             catch { }
             // The socket closes on every outcome. A failed status keeps the previous _data.
-            return CommandReceiveAction.CloseSocket;
+            return CommandReceiveAction.Complete;
         }
 
         public override void ResponseToString(ref List<List<String>> lines)

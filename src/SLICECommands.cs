@@ -5,7 +5,7 @@ using System.Net.NetworkInformation;
 using RALMEDEX.DASLib.Communication;
 using System.Net.Sockets;
 using RALMEDEX.Utilities;
-using RALMEDEX.DASLib.Communication.ProtocolLimited;
+using static RALMEDEX.DASLib.Communication.ProtocolLimited;
 
 namespace RALMEDEX.DASLib.Command.SLICE
 {
@@ -31,7 +31,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         override protected Commands _Command
         {
-            get { return Command.Commands.SetEventPhysicalStartAddress; }
+            get { return Commands.SetEventPhysicalStartAddress; }
         }
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             // parse response
             //
 
-            if (response.Status == CommandPacketBase.CommandStatus.NoError)                   // no error from the device
+            if (response.Status == CommandStatus.Success)                   // no error from the device
             {
                 // If the status is not NoError, StartAddress keeps the value the caller set.
                 ulong val;
@@ -96,7 +96,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
                 this.StartAddress = val;
             }
-            return CommandReceiveAction.PacketReceived;
+            return CommandReceiveAction.Complete;
         }
 
 
@@ -147,7 +147,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         override protected Commands _Command
         {
-            get { return Command.Commands.TestCommunication; }
+            get { return Commands.TestCommunication; }
         }
 
         /// <summary>
@@ -201,13 +201,13 @@ namespace RALMEDEX.DASLib.Command.SLICE
             // parse response
             //
 
-            if (response.Status == CommandPacketBase.CommandStatus.NoError)                   // no error from the device
+            if (response.Status == CommandStatus.Success)                   // no error from the device
             {
                 // Only the length of the echoed payload is kept, so the caller can compare it with
                 // ResponseLength to detect a truncated link.
                 this.ActualLength = response.ParameterLength;
             }
-            return CommandReceiveAction.PacketReceived;
+            return CommandReceiveAction.Complete;
         }
 
 
@@ -259,7 +259,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         override protected Commands _Command
         {
-            get { return Command.Commands.SetStackLowPowerMode; }
+            get { return Commands.SetStackLowPowerMode; }
         }
 
         /// <summary>
@@ -314,11 +314,11 @@ namespace RALMEDEX.DASLib.Command.SLICE
             // parse response
             //
 
-            if (response.Status == CommandPacketBase.CommandStatus.NoError)                   // no error from the device
+            if (response.Status == CommandStatus.Success)                   // no error from the device
             {
                 this.ActualLength = response.ParameterLength;
             }
-            return CommandReceiveAction.PacketReceived;
+            return CommandReceiveAction.Complete;
         }
 
 
@@ -376,7 +376,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         override protected Commands _Command
         {
-            get { return Command.Commands.SetTiltSensorRange; }
+            get { return Commands.SetTiltSensorRange; }
         }
 
         /// <summary>
@@ -492,7 +492,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         override protected Commands _Command
         {
-            get { return Command.Commands.QueryEthernetMacTable; }
+            get { return Commands.QueryEthernetMacTable; }
         }
 
         public List<EthernetMacTableEntry> MacTable { get; }
@@ -559,7 +559,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             // parse response
             //
 
-            if (response.Status == CommandPacketBase.CommandStatus.NoError)                   // no error from the device
+            if (response.Status == CommandStatus.Success)                   // no error from the device
             {
                 ushort pos=0;
                 ushort macEntries;
@@ -596,7 +596,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 }
 
             }
-            return CommandReceiveAction.PacketReceived;
+            return CommandReceiveAction.Complete;
         }
 
 
@@ -630,6 +630,18 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
     public class EthernetMacIpTableEntry
     {
+        /// <summary>
+        /// Field widths of one record of the multicast MAC/IP map, after its two UInt16 flags.
+        /// </summary>
+        public enum MacIpFieldLengths
+        {
+            MacAddress = 6,
+            Ipv6Address = 16,
+            Name = 16,
+            SerialNumber = 10,
+            UidPrefix = 8
+        }
+
         public EthernetMacIpTableEntry(UInt16 setport, UInt16 setdown, Byte[] address, Byte[] ip, Byte[] sn, byte[] location, byte[] version)
         {
             Port = setport;
@@ -686,7 +698,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         override protected Commands _Command
         {
-            get { return Command.Commands.QueryMacIpTable; }
+            get { return Commands.QueryMacIpTable; }
         }
 
         public List<EthernetMacIpTableEntry> MacIpTable { get; }
@@ -744,7 +756,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             // parse response
             //
 
-            if (response.Status == CommandPacketBase.CommandStatus.NoError)                   // no error from the device
+            if (response.Status == CommandStatus.Success)                   // no error from the device
             {
                 ushort pos=0;
                 ushort macEntries;
@@ -784,7 +796,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 }
 
             }
-            return CommandReceiveAction.PacketReceived;
+            return CommandReceiveAction.Complete;
         }
 
 
@@ -839,7 +851,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         override protected Commands _Command
         {
-            get { return Command.Commands.SetZeroHeat; }
+            get { return Commands.SetZeroHeat; }
         }
 
         public List<EthernetMacIpTableEntry> MacIpTable { get; }
@@ -894,7 +906,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         //
         override protected CommandReceiveAction WholePackage()
         {
-            return CommandReceiveAction.PacketReceived;
+            return CommandReceiveAction.Complete;
         }
 
 
@@ -948,7 +960,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         override protected Commands _Command
         {
-            get { return Command.Commands.GetZeroHeatState; }
+            get { return Commands.GetZeroHeatState; }
         }
 
         public Byte AutoMapState
@@ -993,7 +1005,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             // parse response
             //
 
-            if (response.Status == CommandPacketBase.CommandStatus.NoError)                   // no error from the device
+            if (response.Status == CommandStatus.Success)                   // no error from the device
             {
                 // The response carries one byte per field: the auto-map state at offset 0 and the
                 // zero-heat mode at offset 1.
@@ -1007,7 +1019,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 _automapstate = 0;
                 _zeroheatmode = 0;
             }
-            return CommandReceiveAction.PacketReceived;
+            return CommandReceiveAction.Complete;
         }
 
 
@@ -1076,7 +1088,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         override protected Commands _Command
         {
-            get { return Command.Commands.TestEthernetCable; }
+            get { return Commands.TestEthernetCable; }
         }
 
         /// <summary>
@@ -1143,7 +1155,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             // parse response
             //
 
-            if (response.Status == CommandPacketBase.CommandStatus.NoError)                   // no error from the device
+            if (response.Status == CommandStatus.Success)                   // no error from the device
             {
                 // If the status is not NoError, Result and Length keep their earlier values, which
                 // are 0 on a fresh object.
@@ -1152,7 +1164,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 // at offset 0. Command and response share that offset.
                 this.response.GetParameter(PairPosition, ref _length);
             }
-            return CommandReceiveAction.PacketReceived;
+            return CommandReceiveAction.Complete;
         }
 
 
@@ -1212,7 +1224,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         override protected Commands _Command
         {
-            get { return Command.Commands.MeasureEventDelay; }
+            get { return Commands.MeasureEventDelay; }
         }
 
 
@@ -1280,14 +1292,14 @@ namespace RALMEDEX.DASLib.Command.SLICE
             // parse response
             //
 
-            if (response.Status == CommandPacketBase.CommandStatus.NoError)                   // no error from the device
+            if (response.Status == CommandStatus.Success)                   // no error from the device
             {
                 // The delay is a 4-byte value at offset 0, reported in nanoseconds as the DelayNs
                 // name implies. If the status is not NoError, it keeps its earlier value.
                 response.GetParameter(0, out _delay);
             }
 
-            return CommandReceiveAction.PacketReceived;
+            return CommandReceiveAction.Complete;
         }
 
 
@@ -1351,7 +1363,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         override protected Commands _Command
         {
-            get { return Command.Commands.MeasureStartDelay; }
+            get { return Commands.MeasureStartDelay; }
         }
 
 
@@ -1404,12 +1416,12 @@ namespace RALMEDEX.DASLib.Command.SLICE
             // parse response
             //
 
-            if (response.Status == CommandPacketBase.CommandStatus.NoError)                   // no error from the device
+            if (response.Status == CommandStatus.Success)                   // no error from the device
             {
                 // The same 4-byte delay layout as MeasureEventDelay.
                 response.GetParameter(0, out _delay);
             }
-            return CommandReceiveAction.PacketReceived;
+            return CommandReceiveAction.Complete;
         }
 
 
@@ -1457,7 +1469,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         override protected Commands _Command
         {
-            get { return Command.Commands.SetSwitchTestMode; }
+            get { return Commands.SetSwitchTestMode; }
         }
 
 

@@ -1,6 +1,6 @@
 using System;
 using RALMEDEX.DASLib.Communication;
-using RALMEDEX.DASLib.Communication.ProtocolLimited;
+using static RALMEDEX.DASLib.Communication.ProtocolLimited;
 using System.Collections.Generic;
 using RALMEDEX.Utilities;
 
@@ -114,7 +114,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         protected override CommandReceiveAction WholePackage()
         {
             var status = response.Status;
-            return CommandReceiveAction.Continue;
+            return CommandReceiveAction.Complete;
         }
 
         public override void CommandToString(ref List<List<string>> lines)

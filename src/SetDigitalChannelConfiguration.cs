@@ -66,13 +66,13 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         protected override CommandReceiveAction WholePackage()
         {
-            if (response.Status != CommandPacketBase.CommandStatus.Success)
+            if (response.Status != CommandStatus.Success)
             {
                 // A rejected configuration throws rather than returning, unlike the query
                 // commands, which quietly keep their old values.
                 throw new Exception(MakeLogString("Can't set squib"));
             }
-            return CommandReceiveAction.None;
+            return CommandReceiveAction.Complete;
         }
     }
 }

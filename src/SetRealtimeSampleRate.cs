@@ -1,8 +1,6 @@
 using System;
 using RALMEDEX.DASLib.Communication;
-using RALMEDEX.DASLib.Service;
-using RALMEDEX.Common.Enums.DASFactory;
-using RALMEDEX.DASLib.Command.SLICE.AttributeTypes;
+using static RALMEDEX.DASLib.Command.SLICE.AttributeTypes;
 
 namespace RALMEDEX.DASLib.Command.SLICE
 {
@@ -32,7 +30,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             // the requested rate, so SetValue(10000) on such a unit sends 2000.
             if (!recorder.IsCommandSupported(ProtocolLimited.Commands.RealtimeSampleRate))
 				value = SAMPLE_RATE_V3;
-			base.SetValue(ArmAndEventAttributes.ARM_ATTR_ARM_REALTIME_SAMPLERATE, value, true);
+			base.SetValue(ArmAndEventAttributes.RealtimeSampleRate, value, true);
 		}
 	}	//end class
 }	//end namespace

@@ -116,12 +116,12 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         protected override CommandReceiveAction WholePackage()
         {
-            if (response.Status != CommandPacketBase.CommandStatus.Success)
+            if (response.Status != CommandStatus.Success)
             {
                 // A rejected configuration throws, so the caller never sees a silent failure.
                 throw new Exception(MakeLogString("Can't set squib"));
             }
-            return CommandReceiveAction.None;
+            return CommandReceiveAction.Complete;
         }
 
         public override void ResponseToString(ref List<List<string>> lines)

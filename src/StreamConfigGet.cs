@@ -170,7 +170,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         protected override CommandReceiveAction WholePackage()
         {
-            if (this.response.Status == CommandPacketBase.CommandStatus.Good)
+            if (this.response.Status == CommandStatus.Success)
             {
                 if (this.response.ParameterLength > 0)
                 {
@@ -213,7 +213,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             }
             // Always reports a full package, even when the status is not Good, and in that case no
             // field is changed.
-            return CommandReceiveAction.fullPackage;
+            return CommandReceiveAction.Complete;
         }
         public override void ResponseToString(ref List<List<string>> lines)
         {

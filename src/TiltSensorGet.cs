@@ -367,7 +367,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         override protected CommandReceiveAction WholePackage()
         {
-            if (response.Status == CommandPacket.CommandStatus.Pass)
+            if (response.Status == CommandStatus.Success)
             {
                 this.response.GetParameter(0, out _data_sub_cmd);
                 // Sub-command 11 is a reply that packs nine items back to back. Each item's offset
@@ -425,12 +425,12 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 _channel_1_adc = 0;
                 _channel_2_adc = 0;
                 _channel_3_adc = 0;
-                if (response.Status == CommandPacket.CommandStatus.Timeout)
+                if (response.Status == CommandStatus.Timeout)
                 {
-                    response.Status = CommandPacket.CommandStatus.Pass;
+                    response.Status = CommandStatus.Success;
                 }
             }
-            return CommandReceiveAction.Continue;
+            return CommandReceiveAction.Complete;
         }
 
         public override void ResponseToString(ref List<List<string>> lines)

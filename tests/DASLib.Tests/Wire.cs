@@ -1,0 +1,34 @@
+using System;
+using System.Buffers.Binary;
+using System.Linq;
+using System.Text;
+
+namespace DASLib.Tests
+{
+    /// <summary>
+    /// Builds reply parameters byte by byte, big-endian as the wire format says.
+    /// </summary>
+    public static class Wire
+    {
+        public static byte[] U16(ushort v) { var b = new byte[2]; BinaryPrimitives.WriteUInt16BigEndian(b, v); return b; }
+        public static byte[] I16(short v) { var b = new byte[2]; BinaryPrimitives.WriteInt16BigEndian(b, v); return b; }
+        public static byte[] U32(uint v) { var b = new byte[4]; BinaryPrimitives.WriteUInt32BigEndian(b, v); return b; }
+        public static byte[] I32(int v) { var b = new byte[4]; BinaryPrimitives.WriteInt32BigEndian(b, v); return b; }
+        public static byte[] U64(ulong v) { var b = new byte[8]; BinaryPrimitives.WriteUInt64BigEndian(b, v); return b; }
+        public static byte[] F32(float v) { var b = new byte[4]; BinaryPrimitives.WriteSingleBigEndian(b, v); return b; }
+        public static byte[] F64(double v) { var b = new byte[8]; BinaryPrimitives.WriteDoubleBigEndian(b, v); return b; }
+
+        /// <summary>ASCII text in a zero-filled field of the given width.</summary>
+        public static byte[] Str(string s, int width)
+        {
+            var b = new byte[width];
+            Encoding.ASCII.GetBytes(s).CopyTo(b, 0);
+            return b;
+        }
+
+        public static byte[] Cat(params object[] parts)
+        {
+            return parts.SelectMany(p => p is byte[] a ? a : new[] { Convert.ToByte(p) }).ToArray();
+        }
+    }
+}
