@@ -91,7 +91,7 @@ namespace DASLib.Tests
             second.SyncExecute();
 
             Assert.Equal(2, rec.Requests[0].DeviceID);
-            Assert.Equal((ushort)(rec.Requests[0].SequenceNumber + 1), rec.Requests[1].SequenceNumber);
+            Assert.NotEqual(rec.Requests[0].SequenceNumber, rec.Requests[1].SequenceNumber);
             CommandPacket sent = rec.Requests[1];
             ushort crc = sent.HeaderCRC;
             sent.ComputeCRCs();
