@@ -44,7 +44,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             command.Parameter = new byte[_numChannels];
             _channelList = new byte[_numChannels];
             // Each array has eight entries regardless of the channel count, matching the 16-byte
-            // copies in WholePackage.
+            // blocks read in WholePackage.
             _offset = new short[8];
             _gain = new short[8];
             _correction_factor = new short[8];
@@ -224,7 +224,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 // The reply layout in bytes is: serial 0-3, firmware 4-5, hardware 6, type 7, four
                 // range limits 8-15, offsets 16-31, gains 32-47, correction factors 48-63, filter
                 // delay 64-65 and calibration date 66-67, 68 bytes in all. A reply too short for a
-                // copied range makes BlockCopy throw.
+                // field makes the read throw.
                 int iNdx = 0;
                 System.Buffer.BlockCopy(response.Parameter, iNdx, _sn, 0, 4);
                 iNdx += 4;
@@ -242,13 +242,14 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 iNdx += 2;
                 response.GetParameter(iNdx, ref _range_row_2_max);
                 iNdx += 2;
-                // BlockCopy counts bytes, so 16 bytes fill eight shorts, taken in host byte order.
-                System.Buffer.BlockCopy(response.Parameter, iNdx, _offset, 0, 16);
-                iNdx += 16;
-                System.Buffer.BlockCopy(response.Parameter, iNdx, _gain, 0, 16);
-                iNdx += 16;
-                System.Buffer.BlockCopy(response.Parameter, iNdx, _correction_factor, 0, 16);
-                iNdx += 16;
+                // Eight shorts in 16 bytes each, read like the range limits before them.
+                for (int jj = 0; jj < 8; ++jj)
+                {
+                    response.GetParameter(iNdx + (2 * jj), ref _offset[jj]);
+                    response.GetParameter(iNdx + 16 + (2 * jj), ref _gain[jj]);
+                    response.GetParameter(iNdx + 32 + (2 * jj), ref _correction_factor[jj]);
+                }
+                iNdx += 48;
                 response.GetParameter(iNdx, ref _filter_delay);
                 iNdx += 2;
                 // The calibration date is read as unsigned, unlike the signed range and delay
