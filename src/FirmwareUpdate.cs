@@ -105,8 +105,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         }
         public override void ResponseToString(ref List<List<string>> lines)
         {
-            // This adds the command lines rather than the response lines before the block size.
-            base.CommandToString(ref lines);
+            base.ResponseToString(ref lines);
             lines.Add(new List<string>() { string.Format("BlockSize: {0}", BlockSize) });
         }
     }
