@@ -234,11 +234,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
         }
 
         /// <summary>
-        /// The buffer is grown to data length + 10 and the 10 header bytes are copied across, so
+        /// The buffer is rebuilt at data length + 10 and the 10 header bytes are copied across, so
         /// address, CRC and flag set earlier are kept. A 256-byte block gives a 266-byte parameter.
-        /// Size and data are written only when the buffer grows, so a null or a block no longer
-        /// than the current data space changes nothing. Size is cast to ushort, so lengths above
-        /// 65535 wrap.
+        /// A null changes nothing. Size is cast to ushort, so lengths above 65535 wrap.
         /// </summary>
         public byte[] Data
         {
@@ -249,15 +247,12 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     return;
 
                 _data = value;
-                if (command.Parameter.Length < value.Length + 10)
-                {
-                    byte[] newParam = new byte[value.Length + 10];
-                    _size = (ushort)value.Length;
-                    command.SetParameter(4, _size);
-                    Buffer.BlockCopy(command.Parameter, 0, newParam, 0, 10);
-                    command.Parameter = newParam;
-                    Buffer.BlockCopy(_data, 0, command.Parameter, 10, _data.Length);
-                }
+                byte[] newParam = new byte[value.Length + 10];
+                _size = (ushort)value.Length;
+                command.SetParameter(4, _size);
+                Buffer.BlockCopy(command.Parameter, 0, newParam, 0, 10);
+                command.Parameter = newParam;
+                Buffer.BlockCopy(_data, 0, command.Parameter, 10, _data.Length);
             }
         }
 
