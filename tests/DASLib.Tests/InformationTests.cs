@@ -7,11 +7,6 @@ using Xunit;
 
 namespace DASLib.Tests
 {
-    // Every command takes its sequence number from one static counter, which
-    // BaseLayerTests checks step by step; this class runs after the parallel ones so it does not
-    // move the counter in between.
-    [CollectionDefinition("InformationSerial", DisableParallelization = true)]
-    [Collection("InformationSerial")]
     public class InformationTests
     {
         private const CommandPacket.CommandType Info = CommandPacket.CommandType.Information;
