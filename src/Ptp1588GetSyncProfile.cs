@@ -97,15 +97,13 @@ namespace RALMEDEX.DASLib.Command.SLICE {
             base.ResponseToString(ref lines);
             lines.Add(new List<string> { Profile.ToString() });
             lines.Add(new List<string> { InputSyncSource.ToString() });
-            lines.Add(new List<string> { Profile.ToString() });
-            lines.Add(new List<string> { Profile.ToString() });
-            lines.Add(new List<string> { Profile.ToString() });
-            lines.Add(new List<string> { Profile.ToString() });
-            lines.Add(new List<string> { Profile.ToString() });
-            lines.Add(new List<string> { Profile.ToString() });
-            lines.Add(new List<string> { Profile.ToString() });
-            lines.Add(new List<string> { Profile.ToString() });
-            lines.Add(new List<string> { Profile.ToString() });
+            lines.Add(new List<string> { OutputSyncSource.ToString() });
+            lines.Add(new List<string> { SyncStatus.ToString() });
+            lines.Add(new List<string> { CurrentArmStatus.ToString() });
+            lines.Add(new List<string> { SyncLockedSec.ToString() });
+            lines.Add(new List<string> { SyncLockedNanoSec.ToString() });
+            lines.Add(new List<string> { SyncLossSec.ToString() });
+            lines.Add(new List<string> { SyncLossNanoSec.ToString() });
         }
     }
 }
