@@ -8,12 +8,6 @@ using Xunit;
 
 namespace DASLib.Tests
 {
-    // The sequence counter is one static for all packets; running apart keeps BaseLayerTests' "next
-    // request gets the next number" check from seeing these requests.
-    [CollectionDefinition("Ptp1588 serial", DisableParallelization = true)]
-    public class Ptp1588Serial { }
-
-    [Collection("Ptp1588 serial")]
     public class Ptp1588Tests
     {
         private const CommandPacket.CommandType Ptp = CommandPacket.CommandType.Ptp1588;
