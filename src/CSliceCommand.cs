@@ -421,7 +421,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
       public override void ResponseToString(ref List<List<string>> lines)
       {
          base.ResponseToString(ref lines);
-         lines.Add(new List<string>() { string.Format("Cutoff Frequency Hz: {0}", this.ResponseStatus) });
+         lines.Add(new List<string>() { string.Format("Cutoff Frequency Hz: {0}", this.FrequencyHz) });
       }
    }
 

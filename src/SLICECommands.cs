@@ -766,9 +766,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 // receives on one instance.
                 for (ushort i = 0; i < macEntries; i++)
                 {
-                    // Each entry is 62 bytes: port (2), down (2), mac (18), ip (16), sn (10), loc
-                    // (10), version (6). Example: entry i starts at 2 + 62*i, so the second entry
-                    // starts at offset 64.
+                    // Each entry is 64 bytes: port (2), down (2), mac (18), ip (16), sn (10), loc
+                    // (10), version (6). Example: entry i starts at 2 + 64*i, so the second entry
+                    // starts at offset 66.
                     byte[] mac = new byte[18];
                     byte[] ip = new byte[16];
                     byte[] sn = new byte[10];
