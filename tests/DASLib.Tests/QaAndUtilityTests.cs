@@ -7,14 +7,6 @@ using Xunit;
 
 namespace DASLib.Tests
 {
-    // Run alone: every command draws on the one static sequence counter, which
-    // BaseLayerTests checks for consecutive numbers.
-    [CollectionDefinition(nameof(QaAndUtilityTests), DisableParallelization = true)]
-    public class QaAndUtilitySerial
-    {
-    }
-
-    [Collection(nameof(QaAndUtilityTests))]
     public class QaAndUtilityTests
     {
         private const CommandPacket.CommandType QA = CommandPacket.CommandType.QAandUtility;
