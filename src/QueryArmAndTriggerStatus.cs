@@ -27,8 +27,8 @@ namespace RALMEDEX.DASLib.Command.SLICE
         private ulong _faultsamplenumber;
         private ushort _faultbits;
         /// <summary>
-        /// Filled by WholePackage and never cleared there, so reusing one instance for a second
-        /// query appends to the flags from the first.
+        /// Refilled by WholePackage from each reply, so a reused instance lists the flags of the
+        /// latest reply only.
         /// </summary>
         private readonly List<FaultFlags> _faultflags = new List<FaultFlags>();
         private readonly List<ExtendedFault> _extendedFaultFlags = new List<ExtendedFault>();
@@ -399,7 +399,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// Parses the reply by fixed byte offsets. Offsets 0..36 are read whenever the reply is
         /// complete and longer than one byte; each later group is read only when the reply reaches
         /// the end of that group, e.g. input voltage occupies 37..40, so it needs a length of at
-        /// least 38.
+        /// least 41.
         /// </summary>
         protected override CommandReceiveAction WholePackage()
         {
@@ -421,6 +421,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 response.GetParameter(25, out _currenteventnumber);
                 response.GetParameter(27, out _faultsamplenumber);
                 response.GetParameter(35, out _faultbits);
+                _faultflags.Clear();
                 // Expands the fault word into one list entry per set bit, lowest bit first, e.g.
                 // 0x0011 gives IncomingStatusLineDropped then InputVoltageLow.
                 for (int i = 0; i < 16; ++i)  // 16 bits for fault flags
@@ -430,7 +431,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                         _faultflags.Add((FaultFlags)(1 << i));
                     }
                 }
-                if (response.ParameterLength >= 38)
+                if (response.ParameterLength >= 41)
                 {
                     response.GetParameter(37, ref _inputVoltage);
                 }
@@ -439,7 +440,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     _inputVoltage = 0.0f;
                 }
 
-                if (response.ParameterLength >= 42)
+                if (response.ParameterLength >= 45)
                 {
                     response.GetParameter(41, ref _backupVoltage);
                 }
@@ -551,6 +552,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 // Runs whether or not the extended fault word was read; without it the field keeps
                 // its previous value, which is zero for a fresh instance. For bit 31, 1 << i is
                 // int.MinValue, and the test still matches because the uint is widened to long.
+                _extendedFaultFlags.Clear();
                 for (int i = 0; i < 32; ++i)  // 32 bits for fault flags
                 {
                     if (((_extFaultId & (1 << i)) != 0))
