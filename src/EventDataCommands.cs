@@ -148,7 +148,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             this._eventNumber = 0;
             this._firstSample = 0;
             this._lastSample = 0;
-            this._channel = 0;
+            this.Channel = 0;
             this.command.ShouldLog = false;
         }
 
@@ -160,7 +160,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             this._eventNumber = 0;
             this._firstSample = 0;
             this._lastSample = 0;
-            this._channel = 0;
+            this.Channel = 0;
             this.command.ShouldLog = false;
         }
 
@@ -248,9 +248,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// <param name="signedADC"></param>
         public virtual void GetChannelData(int channel, out short[] signedADC)
         {
-            // The upper check allows channel equal to _channelsDownloaded, one past the last valid
+            // The upper check rejects channel equal to _channelsDownloaded, one past the last valid
             // index.
-            if (((channel < 0) || (channel > this._channelsDownloaded)))
+            if (((channel < 0) || (channel >= this._channelsDownloaded)))
             {
                 throw new ApplicationException(RALMEDEX.DASLib.DASResource.Strings.QueryEventData_GetChannelData_Err1);
             }
