@@ -110,8 +110,8 @@ namespace RALMEDEX.DASLib.Command.SLICE
             List<string> aux = new List<string>();
             aux.Add(String.Format("Event ID: {0}", this.EventID));
             // _data is only set by a successful non-empty response or a non-null assignment;
-            // otherwise it is null here.
-            aux.Add(String.Format("Payload(bytes): {0}", this._data.Length));
+            // otherwise it is null here and the payload prints as 0 bytes.
+            aux.Add(String.Format("Payload(bytes): {0}", this._data == null ? 0 : this._data.Length));
             aux.Add(String.Format("StartDataOffsetBytes: {0}", this.StartDataOffsetBytes));
             lines.Add(aux);
         }
