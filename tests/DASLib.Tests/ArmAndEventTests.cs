@@ -9,16 +9,6 @@ using Status = RALMEDEX.DASLib.Command.SLICE.QueryArmAndTriggerStatus;
 
 namespace DASLib.Tests
 {
-    /// <summary>
-    /// Every command takes its sequence number from one static counter, which BaseLayerTests
-    /// expects no other test to move while it runs; these tests therefore run on their own.
-    /// </summary>
-    [CollectionDefinition("ArmAndEvent", DisableParallelization = true)]
-    public class ArmAndEventCollection
-    {
-    }
-
-    [Collection("ArmAndEvent")]
     public class ArmAndEventTests
     {
         private const CommandPacket.CommandType ArmType = CommandPacket.CommandType.Arm;
