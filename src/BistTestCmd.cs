@@ -55,9 +55,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             if (response.Status == CommandStatus.Success && response.Parameter[0] == 0)
             {
-                bist_fpga_err_report_t[] fpgaBitReport = new bist_fpga_err_report_t[16];
+                bist_fpga_err_report_t[] fpgaBitReport = new bist_fpga_err_report_t[32];
                 _bist_report_t.fpgaBitReport = fpgaBitReport;
-                bist_err_report_t[] excitationReport = new bist_err_report_t[6];
+                bist_err_report_t[] excitationReport = new bist_err_report_t[4];
                 _bist_report_t.excitationReport = excitationReport;
                 ushort nResponse = this.response.ParameterLength;
                 byte[] ResponseTemp = new byte[nResponse];

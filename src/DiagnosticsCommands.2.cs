@@ -395,14 +395,14 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
     /// <summary>
     /// Uses the same request and reply layout as MeasureStackChannelOffset, sent as
-    /// QueryAllDiagnosticMeasurementChannel.
+    /// QueryInternalChannelOffset.
     /// </summary>
     public class MeasureStackInternalChannelOffset : DiagnosticsCommands
     {
         private byte _numChannels = 0;
         private byte[] _channelList;
 
-        protected override Commands _Command { get { return Commands.QueryAllDiagnosticMeasurementChannel; } }
+        protected override Commands _Command { get { return Commands.QueryInternalChannelOffset; } }
 
         public byte NumberOfChannels
         {

@@ -64,8 +64,8 @@ namespace RALMEDEX.DASLib.Command.SLICE
             VoltageOutOfRange = 3
         };
         /// <summary>
-        /// Index of each channel's status byte within the status word. This matches the byte used
-        /// by the per-channel ChannelStatus properties.
+        /// Index of each channel's four-bit group within the status word (bits 4n to 4n+3), as
+        /// read by the per-channel ChannelStatus properties.
         /// </summary>
         public enum ChannelsList
         {
@@ -134,33 +134,33 @@ namespace RALMEDEX.DASLib.Command.SLICE
         }
         public ChannelStatus InputAmphenolChannelStatus
         {
-            // Unlike ChannelFlags, this takes the raw IEEE bytes of the float, little-endian on
-            // this platform, so byte 0 is its lowest byte.
-            get { return new ChannelStatus(System.BitConverter.GetBytes(Value[26])[0]); }
+            // Like ChannelFlags, the float is converted to Int32 numerically; each channel is
+            // the four bits at 4 x its ChannelsList index.
+            get { return new ChannelStatus((Byte)(((Int32)Value[26] >> (4 * (Int32)ChannelsList.InputAmphenol)) & 0x0F)); }
         }
         public ChannelStatus InputLemoChannelStatus
         {
-            get { return new ChannelStatus(System.BitConverter.GetBytes(Value[26])[1]); }
+            get { return new ChannelStatus((Byte)(((Int32)Value[26] >> (4 * (Int32)ChannelsList.InputLemo)) & 0x0F)); }
         }
         public ChannelStatus InputLemoWETCHARGERStatus
         {
-            get { return new ChannelStatus(System.BitConverter.GetBytes(Value[26])[2]); }
+            get { return new ChannelStatus((Byte)(((Int32)Value[26] >> (4 * (Int32)ChannelsList.InputWETCHARGER)) & 0x0F)); }
         }
         public ChannelStatus OutputAmphenolStatus
         {
-            get { return new ChannelStatus(System.BitConverter.GetBytes(Value[26])[3]); }
+            get { return new ChannelStatus((Byte)(((Int32)Value[26] >> (4 * (Int32)ChannelsList.OutputAmphenol)) & 0x0F)); }
         }
         public ChannelStatus OutputLemoStatus
         {
-            get { return new ChannelStatus(System.BitConverter.GetBytes(Value[26])[4]); }
+            get { return new ChannelStatus((Byte)(((Int32)Value[26] >> (4 * (Int32)ChannelsList.OutputLemo)) & 0x0F)); }
         }
         public ChannelStatus OutputWETStatus
         {
-            get { return new ChannelStatus(System.BitConverter.GetBytes(Value[26])[5]); }
+            get { return new ChannelStatus((Byte)(((Int32)Value[26] >> (4 * (Int32)ChannelsList.OutputWET)) & 0x0F)); }
         }
         public ChannelStatus OutputBatteryStatus
         {
-            get { return new ChannelStatus(System.BitConverter.GetBytes(Value[26])[6]); }
+            get { return new ChannelStatus((Byte)(((Int32)Value[26] >> (4 * (Int32)ChannelsList.OutputBattery)) & 0x0F)); }
         }
         public Boolean TemperatureOutOfOperationRangeStaus
         {

@@ -282,7 +282,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 _temperatureoffset = (short)value;
                 command.SetParameter(5, _temperatureoffset);
                 _data_length = 2;
-                _data_type = 2;
+                _data_type = 3;
             }
             if (cmd == TiltSensorMif.TiltSensorCF)
             {
@@ -321,7 +321,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     command.SetParameter(5 + i * 4, _tiltsensorCalCF[i]);
                 }
                 _data_length = 72;
-                _data_type = CommandParameterLength;
+                _data_type = 24;
 
             }
             command.SetParameter(2, _data_type);
@@ -357,13 +357,14 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// Only TiltSensorMultipleMIF builds a packet, and it uses the values already set through
         /// the properties. Each item is a four-byte header plus its payload. The fixed items take
         /// 6+8+6+8+6+16+10+16+76 = 152 bytes, which leaves 98 for the serial number in the 250-byte
-        /// buffer. The id argument is not used; the stored _tilt_id is written instead.
+        /// buffer.
         /// </summary>
         public void setMultiple(byte id, TiltSensorMif cmd)
         {
             if (cmd == TiltSensorMif.TiltSensorMultipleMIF){
                 command.Parameter = new byte[250];
                 int offset = 0;
+                _tilt_id = id;
                 command.SetParameter(0, _tilt_id);
                 command.SetParameter(1, Convert.ToByte(cmd));
                 offset = 2;
