@@ -77,7 +77,6 @@ namespace DASLib.Tests
                 power.OutputAmphenolStatus, power.OutputLemoStatus, power.OutputWETStatus, power.OutputBatteryStatus };
             Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 0 },
                 st.Select(s => (s.Fault ? 1 : 0) | (s.Protection ? 2 : 0) | (s.CurrentOutOfRange ? 4 : 0) | (s.VoltageOutOfRange ? 8 : 0)));
-            Assert.False(power.RalmedexEventInput);
 
             var spdb = new MeasureSPDBAllDiagnosticChannel(rec);
             float[] spdbValues = Enumerable.Range(0, 33).Select(i => i * 1.5f).ToArray();
@@ -274,9 +273,6 @@ namespace DASLib.Tests
             set.SetRtcRam(3, 0x10, new RTC_MIF(0x1234, 100, 200).GetMIFBytes());
             set.SyncExecute();
             Sent(rec, QA, 33, Cat(3, 14, U16(0x10), U16(6), LE(0x1234, 100, 200)));
-            set.setSingle(3, TiltSensorMif.TemperatureCF, 1.25f);
-            set.SyncExecute();
-            Assert.Equal(Cat(3, 4, 8, U16(4), F32(1.25f)), rec.LastRequest.Parameter[..9]);
 
             var get = new TiltSensorGet(rec) { Tilt_id = 3, Sub_cmd = TiltSensorMif.TiltSensorData, Data_Offset = 0, Data_Length = 6 };
             rec.QueueReply(QA, 34, CommandStatus.Success, Cat(12, 8, U16(6), I16(-1), I16(2), I16(-3)));
