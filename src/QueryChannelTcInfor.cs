@@ -185,16 +185,15 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 response.GetParameter(ReadPoint, ref _range_row_2_max);
                 ReadPoint += sizeof(Int16);
 
-                // Buffer.BlockCopy counts bytes, not elements, so eight shorts take 16 bytes. It
-                // throws ArgumentException if fewer than 16 bytes remain past ReadPoint.
-                Buffer.BlockCopy(response.Parameter, ReadPoint, _offset, 0, 8 * sizeof(Int16));
-                ReadPoint += 8 * 2;
-
-                Buffer.BlockCopy(response.Parameter, ReadPoint, _gain, 0, 8 * sizeof(Int16));
-                ReadPoint += 8 * 2;
-
-                Buffer.BlockCopy(response.Parameter, ReadPoint, _correction_factor, 0, 8 * sizeof(Int16));
-                ReadPoint += 8 * 2;
+                // Eight shorts in 16 bytes each, read like the range shorts before them. A reply
+                // too short for them makes the read throw.
+                for (int i = 0; i < 8; i++)
+                {
+                    response.GetParameter(ReadPoint + (2 * i), ref _offset[i]);
+                    response.GetParameter(ReadPoint + 16 + (2 * i), ref _gain[i]);
+                    response.GetParameter(ReadPoint + 32 + (2 * i), ref _correction_factor[i]);
+                }
+                ReadPoint += 3 * 8 * 2;
 
 
                 response.GetParameter(ReadPoint, ref _filter_delay);

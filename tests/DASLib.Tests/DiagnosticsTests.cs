@@ -21,10 +21,15 @@ namespace DASLib.Tests
             Assert.Equal(parameter, rec.LastRequest.Parameter);
         }
 
-        /// <summary>16-bit words low byte first, as BIST, NAND and the raw-copied TC arrays take them.</summary>
+        /// <summary>16-bit words low byte first, as BIST and NAND take them.</summary>
         private static byte[] LE(params int[] words)
         {
             return words.SelectMany(w => new[] { (byte)w, (byte)(w >> 8) }).ToArray();
+        }
+
+        private static byte[] BE(params short[] words)
+        {
+            return words.SelectMany(I16).ToArray();
         }
 
         private static byte[] Floats(params float[] values)
@@ -114,10 +119,9 @@ namespace DASLib.Tests
             Assert.Equal(new byte[] { 10, 11, 12, 13, 14, 15, 16, 17 }, tcShunt.shuntvalue);
 
             var info = new QueryChannelTcInfor(rec) { StackChannelList = new byte[] { 0, 1 } };
-            // The three calibration arrays are copied raw (host order, low byte first).
             rec.QueueReply(Diag, 2, CommandStatus.Success, Cat(Str("SN12", 4), 3, 4, 5, 0xEE,
                 I16(-100), I16(100), I16(-200), I16(200),
-                LE(1, 2, 3, 4, 5, 6, 7, 8), LE(11, 12, 13, 14, 15, 16, 17, 0xFFFF), LE(21, 22, 23, 24, 25, 26, 27, 28), I16(40)));
+                BE(1, 2, 3, 4, 5, 6, 7, 8), BE(11, 12, 13, 14, 15, 16, 17, -1), BE(21, 22, 23, 24, 25, 26, 27, 28), I16(40)));
             info.SyncExecute();
             Assert.Equal(Str("SN12", 4), info.SN);
             Assert.Equal((3, 4, 5, 0xEE), (info.SW, info.HW, info.TC_Type, info.RESERVED));
