@@ -63,6 +63,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     ushort s;
 
                     this._data = new System.Collections.Generic.List<short[]>(_channels);
+                    this._timestamps = new List<ulong>(size);
                     if (this.response.ParameterLength > 0)
                     {
                         // The first sample number is read from offset 0, ahead of the sample
@@ -77,6 +78,8 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
                     for (j = 8, i = 0; i < size; i++)
                     {
+                        // Samples are numbered on from the first, so sample i is stamped with its number.
+                        this._timestamps.Add(this._samplenumber + (ulong)i);
                         // In interleaved order, sample i of channel k is read from offset 8 + (i *
                         // _channels + k) * 2.
                         for (k = 0; k < _channels; k++, j += 2)
