@@ -9,14 +9,6 @@ using Xunit;
 
 namespace DASLib.Tests
 {
-    // Commands draw from one static sequence counter; running apart keeps the base layer's
-    // consecutive-number test from seeing numbers taken here.
-    [CollectionDefinition("Realtime", DisableParallelization = true)]
-    public class RealtimeCollection
-    {
-    }
-
-    [Collection("Realtime")]
     public class RealtimeTests
     {
         private const CommandPacket.CommandType RT = CommandPacket.CommandType.Realtime;
