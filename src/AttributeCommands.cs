@@ -174,7 +174,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 					}
 					break;
 				case AttributeTypes.AttributeDataTypes.Int64:
-					valueArray = ByteConvertor.ToByteArray((float)((Int64)value));
+					valueArray = ByteConvertor.ToByteArray((Int64)value);
 					break;
 				case AttributeTypes.AttributeDataTypes.Int64Star:
 					{
@@ -182,7 +182,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 						valueArray = new byte[valuei64Star.Length * 8];
 						for (int i = 0; i < valuei64Star.Length; i++)
 						{
-							Array.Copy(ByteConvertor.ToByteArray((float)valuei64Star[i]), 0, valueArray, i * 8, 8);
+							Array.Copy(ByteConvertor.ToByteArray(valuei64Star[i]), 0, valueArray, i * 8, 8);
 						}
 					}
 					break;
@@ -711,7 +711,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 			Overwrite = overwrite;
 			Key = key;
 			DataType = AttributeTypes.AttributeDataTypes.Ascii;
-			Value = Encoding.ASCII.GetBytes(value);
+			Value = new String(value);
 		}
 
         /// <summary>
@@ -755,7 +755,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     dataObject = Byte.Parse(s);
                     break;
                 case AttributeTypes.AttributeDataTypes.Int8:
-                    dataObject = sbyte.Parse(s);
+                    dataObject = unchecked((Byte)sbyte.Parse(s));
                     break;
                 default:
                     dataObject = null;
@@ -843,6 +843,10 @@ namespace RALMEDEX.DASLib.Command.SLICE
 					DataType = AttributeTypes.GetAttributeDataTypesEnum((AttributeTypes.ArmAndEventAttributes)(object)key);
         }
 			}
+			else if (key is AttributeTypes.SliceUserAttributes)
+			{
+				DataType = AttributeTypes.GetAttributeDataTypesEnum((AttributeTypes.SliceUserAttributes)(object)key);
+			}
 			else if (key is AttributeTypes.SystemAttributes)
 			{
 				DataType = AttributeTypes.GetAttributeDataTypesEnum((AttributeTypes.SystemAttributes)(object)key);
@@ -866,6 +870,10 @@ namespace RALMEDEX.DASLib.Command.SLICE
 			else if (key is AttributeTypes.SystemAttributesTSRAIR)
 			{
 				DataType = AttributeTypes.GetAttributeDataTypesEnum((AttributeTypes.SystemAttributesTSRAIR)(object)key);
+			}
+			else if (key is AttributeTypes.SystemAttributesSLICETC)
+			{
+				DataType = AttributeTypes.GetAttributeDataTypesEnum((AttributeTypes.SystemAttributesSLICETC)(object)key);
 			}
 			else if (key is AttributeTypes.SystemAttributesSLICEPRODB)
 			{
@@ -907,9 +915,13 @@ namespace RALMEDEX.DASLib.Command.SLICE
 			{
 				DataType = AttributeTypes.GetAttributeDataTypesEnum((AttributeTypes.SystemAttributes_BridgeTSRAir)(object)key);
       }
+			else if (key is AttributeTypes.SystemAttributes_BridgeSlice6Air)
+			{
+				DataType = AttributeTypes.GetAttributeDataTypesEnum((AttributeTypes.SystemAttributes_BridgeSlice6Air)(object)key);
+			}
       else if ( key is AttributeTypes.SystemAttributes_Bridge_SLICE2_GEN3 )
       {
-        DataType = AttributeTypes.GetAttributeDataTypesEnum((AttributeTypes.SystemAttributes_Bridge_SLICE2)(object)key);
+        DataType = AttributeTypes.GetAttributeDataTypesEnum((AttributeTypes.SystemAttributes_Bridge_SLICE2_GEN3)(object)key);
       }			
 			else if (key is AttributeTypes.SystemAttributes_IEPE)
 			{

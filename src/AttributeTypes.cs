@@ -126,6 +126,24 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// <summary>
         /// Gets the type associated with the device attribute.
         /// </summary>
+        public static AttributeDataTypes GetAttributeDataTypesEnum(SystemAttributesSLICETC target)
+        {
+            try
+            {
+                var uiTypesAttribute =
+                    new SystemAttributesSLICETCAttributeEnumCoder();
+                return uiTypesAttribute.DecodeAttributeValue(target);
+            }
+            catch (Exception ex)
+            {
+                throw new Exception(
+                    "encountered problem attempting to get SLICETC system attribute data type from enum", ex);
+            }
+        }
+
+        /// <summary>
+        /// Gets the type associated with the device attribute.
+        /// </summary>
         public static AttributeDataTypes GetAttributeDataTypesEnum(SystemAttributesSLICEPRODB target)
         {
             try
@@ -269,6 +287,24 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// <summary>
         /// Gets the type associated with the device attribute.
         /// </summary>
+        public static AttributeDataTypes GetAttributeDataTypesEnum(SystemAttributes_BridgeSlice6Air target)
+        {
+            try
+            {
+                var uiTypesAttribute =
+                    new SystemAttributesBridgeSlice6AirAttributeEnumCoder();
+                return uiTypesAttribute.DecodeAttributeValue(target);
+            }
+            catch (Exception ex)
+            {
+                throw new Exception(
+                    "encountered problem attempting to get system attribute (bridge) data type from enum", ex);
+            }
+        }
+
+        /// <summary>
+        /// Gets the type associated with the device attribute.
+        /// </summary>
         public static AttributeDataTypes GetAttributeDataTypesEnum(SystemAttributes_BridgeTSRAir target)
         {
             try
@@ -294,6 +330,24 @@ namespace RALMEDEX.DASLib.Command.SLICE
             {
                 var uiTypesAttribute =
                     new SystemAttributesBridgeSLICE2AttributeEnumCoder();
+                return uiTypesAttribute.DecodeAttributeValue(target);
+            }
+            catch (Exception ex)
+            {
+                throw new Exception(
+                    "encountered problem attempting to get system attribute (bridge) data type from enum", ex);
+            }
+        }
+
+        /// <summary>
+        /// Gets the type associated with the device attribute.
+        /// </summary>
+        public static AttributeDataTypes GetAttributeDataTypesEnum(SystemAttributes_Bridge_SLICE2_GEN3 target)
+        {
+            try
+            {
+                var uiTypesAttribute =
+                    new SystemAttributesBridgeSLICE2GEN3AttributeEnumCoder();
                 return uiTypesAttribute.DecodeAttributeValue(target);
             }
             catch (Exception ex)
@@ -360,6 +414,24 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 throw new Exception(
                     "encountered problem attempting to get arm and event attribute " +
                     "data type from enum", ex);
+            }
+        }
+
+        /// <summary>
+        /// Gets the type associated with the device attribute.
+        /// </summary>
+        public static AttributeDataTypes GetAttributeDataTypesEnum(SliceUserAttributes target)
+        {
+            try
+            {
+                var uiTypesAttribute =
+                    new SliceUserAttributesAttributeEnumCoder();
+                return uiTypesAttribute.DecodeAttributeValue(target);
+            }
+            catch (Exception ex)
+            {
+                throw new Exception(
+                    "encountered problem attempting to get user attribute data type from enum", ex);
             }
         }
 
@@ -510,6 +582,16 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         #endregion
 
+        #region Nested type: SystemAttributesSLICETCAttributeEnumCoder
+
+        public class SystemAttributesSLICETCAttributeEnumCoder : AttributeCoder<SystemAttributesSLICETC, AttributeDataTypesAttribute, AttributeDataTypes>
+        {
+            public SystemAttributesSLICETCAttributeEnumCoder() : base(
+                attribute => attribute.EnumValue) { }
+        }
+
+        #endregion
+
         #region Nested type: SystemAttributesSLICE6DBAttributeEnumCoder
 
         public class SystemAttributesSLICE6DBAttributeEnumCoder : AttributeCoder<SystemAttributesSLICE6DB, AttributeDataTypesAttribute, AttributeDataTypes>
@@ -562,6 +644,16 @@ namespace RALMEDEX.DASLib.Command.SLICE
         }
         #endregion
 
+        #region Nested type: SystemAttributesBridgeSLICE2GEN3AttributeEnumCoder
+
+        public class SystemAttributesBridgeSLICE2GEN3AttributeEnumCoder : AttributeCoder<SystemAttributes_Bridge_SLICE2_GEN3, AttributeDataTypesAttribute, AttributeDataTypes>
+        {
+            public SystemAttributesBridgeSLICE2GEN3AttributeEnumCoder() : base(
+                attribute => attribute.EnumValue) { }
+        }
+
+        #endregion
+
         #region Nested type: SystemAttributesBridgeSLICE2TOMAttributeEnumCoder
         public class SystemAttributesBridgeSLICE2TOMAttributeEnumCoder : AttributeCoder<SystemAttributes_Bridge_SLICE_TOM, AttributeDataTypesAttribute, AttributeDataTypes>
         {
@@ -602,6 +694,16 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         #endregion
 
+        #region Nested type: SystemAttributesBridgeSlice6AirAttributeEnumCoder
+
+        public class SystemAttributesBridgeSlice6AirAttributeEnumCoder : AttributeCoder<SystemAttributes_BridgeSlice6Air, AttributeDataTypesAttribute, AttributeDataTypes>
+        {
+            public SystemAttributesBridgeSlice6AirAttributeEnumCoder() : base(
+                attribute => attribute.EnumValue) { }
+        }
+
+        #endregion
+
         #region Nested type: SystemAttributesBridgeTSRAirAttributeEnumCoder
 
         public class SystemAttributesBridgeTSRAirAttributeEnumCoder : AttributeCoder<SystemAttributes_BridgeTSRAir, AttributeDataTypesAttribute, AttributeDataTypes>
@@ -627,6 +729,16 @@ namespace RALMEDEX.DASLib.Command.SLICE
         public class ArmAndEventAttributesAttributeEnumCoder : AttributeCoder<ArmAndEventAttributes, AttributeDataTypesAttribute, AttributeDataTypes>
         {
             public ArmAndEventAttributesAttributeEnumCoder() : base(
+                attribute => attribute.EnumValue) { }
+        }
+
+        #endregion
+
+        #region Nested type: SliceUserAttributesAttributeEnumCoder
+
+        public class SliceUserAttributesAttributeEnumCoder : AttributeCoder<SliceUserAttributes, AttributeDataTypesAttribute, AttributeDataTypes>
+        {
+            public SliceUserAttributesAttributeEnumCoder() : base(
                 attribute => attribute.EnumValue) { }
         }
 

@@ -14,6 +14,7 @@ namespace RALMEDEX.DASLib.Utility
         public static byte[] ToByteArray(uint value) { byte[] b = new byte[4]; BinaryPrimitives.WriteUInt32BigEndian(b, value); return b; }
         public static byte[] ToByteArray(int value) { byte[] b = new byte[4]; BinaryPrimitives.WriteInt32BigEndian(b, value); return b; }
         public static byte[] ToByteArray(ulong value) { byte[] b = new byte[8]; BinaryPrimitives.WriteUInt64BigEndian(b, value); return b; }
+        public static byte[] ToByteArray(long value) { byte[] b = new byte[8]; BinaryPrimitives.WriteInt64BigEndian(b, value); return b; }
         public static byte[] ToByteArray(float value) { byte[] b = new byte[4]; BinaryPrimitives.WriteSingleBigEndian(b, value); return b; }
         public static byte[] ToByteArray(double value) { byte[] b = new byte[8]; BinaryPrimitives.WriteDoubleBigEndian(b, value); return b; }
 
