@@ -1118,7 +1118,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 		{
 			base.ResponseToString(ref lines);
 			lines.Add(new List<string>() {
-				String.Format("Keys.Count: {0}", Keys.Count)
+				String.Format("Keys.Count: {0}", Keys == null ? "[null]" : Keys.Count.ToString())
 			});
 		}
 	}

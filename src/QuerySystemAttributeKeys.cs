@@ -21,7 +21,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             // Base output goes first, so the decoded key line comes after it.
             base.ResponseToString(ref lines);
             List<AttributeTypes.SystemAttributes> types = new List<AttributeTypes.SystemAttributes>();
-            foreach (ushort key in this.Keys)
+            foreach (ushort key in this.Keys ?? new List<ushort>())
             {
                 // The cast does not check the value, so a key with no matching enum member is
                 // still added and shows as its number.
@@ -51,7 +51,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             base.ResponseToString(ref lines);
             List<AttributeTypes.SystemAttributesSLICE2> types = new List<AttributeTypes.SystemAttributesSLICE2>();
-            foreach (ushort key in this.Keys)
+            foreach (ushort key in this.Keys ?? new List<ushort>())
             {
                 // Unknown keys show as numbers here too.
                 types.Add((AttributeTypes.SystemAttributesSLICE2)key);

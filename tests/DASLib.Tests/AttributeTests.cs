@@ -139,10 +139,10 @@ namespace DASLib.Tests
 
             // Key 171 exists only in the SLICE TC table (Ascii).
             var tc = new SetSystemAttributeSLICETC(rec);
-            tc.SetValue(SystemAttributesSLICETC.EthRecordingMcAddrList, (object)"239.1.1.1", true);
+            tc.SetValue(SystemAttributesSLICETC.EthRecordingMcAddrList, (object)"10.1.2.3", true);
             tc.SyncExecute();
             Assert.Equal(8, rec.LastRequest.GetCommand());
-            Assert.Equal(Wire.Cat(Wire.U16(171), (byte)0x0A, (byte)1, Encoding.ASCII.GetBytes("239.1.1.1")), rec.LastRequest.Parameter);
+            Assert.Equal(Wire.Cat(Wire.U16(171), (byte)0x0A, (byte)1, Encoding.ASCII.GetBytes("10.1.2.3")), rec.LastRequest.Parameter);
         }
 
         [Fact]
@@ -369,11 +369,16 @@ namespace DASLib.Tests
         }
 
         [Fact]
-        public void KeyBitmapBitJOfByteIMarksKey8IPlusJ()
+        public void KeyBitmapBitJOfByteIMarksKey8IPlusJAndStaysNullOnAFailure()
         {
             var rec = new RecorderStandIn();
-            var keys = new QueryArmAttributeKeys(rec);
-            rec.QueueReply(Attr, 3, Ok, 0x81, 0x00, 0x06);
+            var keys = new QuerySystemAttributeKeys(rec);
+            rec.QueueReply(Attr, 9, CommandStatus.CommandFail, 0xFF);
+            keys.SyncExecute();
+            Assert.Equal(CommandStatus.CommandFail, keys.ResponseStatus);
+            Assert.Null(keys.Keys);
+
+            rec.QueueReply(Attr, 9, Ok, 0x81, 0x00, 0x06);
             keys.SyncExecute();
             Assert.Equal(new ushort[] { 0, 7, 17, 18 }, keys.Keys);
             Assert.Same(keys.Keys, keys.Keys);
