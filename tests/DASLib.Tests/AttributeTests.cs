@@ -8,12 +8,6 @@ using static RALMEDEX.DASLib.Command.SLICE.AttributeTypes;
 
 namespace DASLib.Tests
 {
-    /// <summary>Runs apart from the other classes: commands share one global sequence counter,
-    /// which BaseLayerTests expects to step by one between its two requests.</summary>
-    [CollectionDefinition("AttributeTests, alone", DisableParallelization = true)]
-    public class AttributeTestsAlone { }
-
-    [Collection("AttributeTests, alone")]
     public class AttributeTests
     {
         private const CommandPacket.CommandType Attr = CommandPacket.CommandType.Attribute;
