@@ -473,9 +473,10 @@ namespace RALMEDEX.DASLib.Command.SLICE
                         continue;
                     }
                     IAsyncResult a = receiver.BeginReceive(null, null);
-                    // When no packet arrives within UDPAsyncResponseTimeoutMS, listening ends. A
-                    // reply therefore closes only once the line has been quiet for one full
-                    // timeout, so a steady stream of replies keeps the listener open.
+                    // When no packet arrives within UDPAsyncResponseTimeoutMS, listening ends.
+                    // Unless StopAfterFirstMessage ends it at the first complete reply, listening
+                    // closes only once the line has been quiet for one full timeout, so a steady
+                    // stream of replies keeps the listener open.
                     if (!a.AsyncWaitHandle.WaitOne(Timeout))
                     {
                         //timing is up we are done
@@ -498,10 +499,13 @@ namespace RALMEDEX.DASLib.Command.SLICE
                         {
                             //got everything
                             ProcessResponse(responseBuffer.ToArray());
-                            // Inside the Successful branch this ran only on a complete reply, so
-                            // clearing lets the next packets on the same socket start a new reply
+                            // Clearing lets the next packets on the same socket start a new reply
                             // instead of being appended to one already processed.
                             responseBuffer.Clear();
+                            if (StopAfterFirstMessage)
+                            {
+                                break;
+                            }
                         }
                     }
                     catch (Exception ex)
