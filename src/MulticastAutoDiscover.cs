@@ -112,7 +112,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         private void SetMulticastConfig()
         {
-            IPAddress.TryParse(RxMulticastAddress, out _address);
+            IPAddress.TryParse(MulticastReceiveAddress, out _address);
             var mca = _address.ToString() + ":" + _port.ToString();
             command.SetParameter((int)ParameterId.MulticastConfig, mca);
         }
@@ -139,13 +139,14 @@ namespace RALMEDEX.DASLib.Command.SLICE
         }
 
         /// <summary>
-        /// Setting the address rewrites the MulticastConfig parameter at once.
+        /// Setting the address makes it the receive address and rewrites the MulticastConfig
+        /// parameter at once.
         /// </summary>
         public IPAddress Address
         {
             set
             {
-                _address = value;
+                MulticastReceiveAddress = value?.ToString();
                 SetMulticastConfig();
             }
         }
@@ -575,6 +576,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             // Multicast requests carry sequence number zero; CRCs are computed after it is set,
             // since changing it afterwards would leave them stale.
             command.SequenceNumber = 0; // multicast request message should always be zero
+            SetMulticastConfig();
             command.ComputeCRCs();
             var buf = command.ToBytes();
             sender.Send(buf, buf.Length, outep);
@@ -594,12 +596,12 @@ namespace RALMEDEX.DASLib.Command.SLICE
             {
                 if (response.Status == CommandStatus.Success)
                 {
-                    // In the multi-host form a response is kept only if its host MAC matches one
-                    // of the hosts; otherwise it must match the MAC this command sent.
+                    // In the multi-host form a response is kept only if its host MAC matches the MAC
+                    // sent for one of the hosts; otherwise it must match the MAC this command sent.
                     response.GetParameter((ushort)ParameterId.HostMac, ref _responseHostMac);
                     if (_hosts != null && _hosts.Any())
                     {
-                        if (!Array.Exists(_hosts, x => x.HostMacAddress == _responseHostMac))
+                        if (!Array.Exists(_hosts, x => (string.IsNullOrEmpty(x.HostMacAddress) ? GetMacAddress() : x.HostMacAddress) == _responseHostMac))
                         {
                             response.Status = CommandStatus.IncorrectHostMacReceived;
                             APILogger.Log("MulticastAutoDiscover - Invalid packet, stop receiving - response/host mac issue");
