@@ -60,9 +60,12 @@ namespace RALMEDEX.DASLib.Command.SLICE
             if (response.Status == CommandStatus.Success)
             {
                 base.WholePackage();
-                // Overwrites the byte from the same 36 used by the address commands, after the
-                // shared handling.
-                response.GetParameter(36, out _dhcp);
+                // Overwrites the byte from the same 36 used by the address commands, only when the
+                // shared handling kept the reply (both MACs match).
+                if (response.Status == CommandStatus.Success)
+                {
+                    response.GetParameter(36, out _dhcp);
+                }
             }
 
             // None is returned whatever the status.

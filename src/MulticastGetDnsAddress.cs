@@ -61,9 +61,12 @@ namespace RALMEDEX.DASLib.Command.SLICE
             if (response.Status == CommandStatus.Success)
             {
                 base.WholePackage();
-                // Read after the shared handling has run, at the same 36 used by the other address
-                // commands.
-                response.GetParameter(36, ref _dns);
+                // Read only when the shared handling kept the reply (both MACs match), at the
+                // same 36 used by every address command of this set.
+                if (response.Status == CommandStatus.Success)
+                {
+                    response.GetParameter(36, ref _dns);
+                }
             }
 
             // None is returned whatever the status.

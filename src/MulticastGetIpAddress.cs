@@ -60,9 +60,12 @@ namespace RALMEDEX.DASLib.Command.SLICE
             if(response.Status == CommandStatus.Success)
             {
                 base.WholePackage();
-                // Read after the shared handling has run. The same 36 is used by every command of
-                // this set.
-                response.GetParameter(36, ref _ip);
+                // Read only when the shared handling kept the reply (both MACs match), at the
+                // same 36 used by every address command of this set.
+                if (response.Status == CommandStatus.Success)
+                {
+                    response.GetParameter(36, ref _ip);
+                }
             }
 
             // None is returned whatever the status.
