@@ -154,7 +154,15 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     index += (int)EthernetMacIpTableEntry.MacIpFieldLengths.UidPrefix;
 
 					//Now create a real parsed object 
-                    EthernetMacIpTableEntry entry = new EthernetMacIpTableEntry(UidReceivedValid, IpReceivedValid, mac_address, ipv6_address, name, serial_number, uid_prefix);
+                    // The TCP table's constructor takes the fields both layouts share; the map's
+                    // own fields go to their own properties.
+                    EthernetMacIpTableEntry entry = new EthernetMacIpTableEntry(0, 0, mac_address, ipv6_address, serial_number, null, null)
+                    {
+                        UidValid = UidReceivedValid,
+                        IpValid = IpReceivedValid,
+                        Name = System.Text.Encoding.ASCII.GetString(name).Split('\0')[0],
+                        UidPrefix = uid_prefix
+                    };
 					//add created object to table
                     MacIpTable.Add(entry);
                 }

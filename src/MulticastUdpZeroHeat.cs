@@ -153,7 +153,15 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     Buffer.BlockCopy(response.Parameter, index, uid_prefix, 0, (int)EthernetMacIpTableEntry.MacIpFieldLengths.UidPrefix);
                     index += (int)EthernetMacIpTableEntry.MacIpFieldLengths.UidPrefix;
 
-                    EthernetMacIpTableEntry entry = new EthernetMacIpTableEntry(UidReceivedValid, ipReceivedValid, mac_address, ipv6_address, name, serial_number, uid_prefix);
+                    // The TCP table's constructor takes the fields both layouts share; the map's
+                    // own fields go to their own properties.
+                    EthernetMacIpTableEntry entry = new EthernetMacIpTableEntry(0, 0, mac_address, ipv6_address, serial_number, null, null)
+                    {
+                        UidValid = UidReceivedValid,
+                        IpValid = ipReceivedValid,
+                        Name = System.Text.Encoding.ASCII.GetString(name).Split('\0')[0],
+                        UidPrefix = uid_prefix
+                    };
                     MacIpTable.Add(entry);
                 }
             }

@@ -631,7 +631,11 @@ namespace RALMEDEX.DASLib.Command.SLICE
     public class EthernetMacIpTableEntry
     {
         /// <summary>
-        /// Field widths of one record of the multicast MAC/IP map, after its two UInt16 flags.
+        /// Field widths of one record of the multicast MAC/IP map (MulticastUdpQueryMap and
+        /// MulticastUdpZeroHeat replies). A record is 60 bytes: UidValid UInt16, IpValid UInt16,
+        /// MAC 6 raw bytes, IPv6 address 16 raw bytes, name 16 ASCII, serial number 10 ASCII, UID
+        /// prefix 8 bytes. Records follow the UInt16 count at 74, from offset 76, so seven fit the
+        /// 512-byte reply (76 + 7 * 60 = 496).
         /// </summary>
         public enum MacIpFieldLengths
         {
@@ -671,6 +675,15 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
 
         public string Name { get; set; }
+
+        /// <summary>
+        /// Fields of the multicast MAC/IP map record only (see MacIpFieldLengths).
+        /// </summary>
+        public UInt16 UidValid { get; set; }
+
+        public UInt16 IpValid { get; set; }
+
+        public Byte[] UidPrefix { get; set; }
 
     }
 
