@@ -57,9 +57,12 @@ namespace RALMEDEX.DASLib.Command
         public int MinimumProtocolVersion { get; set; }
         public bool LogCommands { get; set; }
 
+        /// <summary>
+        /// Timeout while no reply has come in (a multicast command that heard nothing).
+        /// </summary>
         public CommandStatus ResponseStatus
         {
-            get { return baseResponse == null ? CommandStatus.Success : baseResponse.Status; }
+            get { return baseResponse == null ? CommandStatus.Timeout : baseResponse.Status; }
         }
 
         protected abstract CommandPacketBase GetCommandPacket();

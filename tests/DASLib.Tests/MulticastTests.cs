@@ -365,6 +365,7 @@ namespace DASLib.Tests
             watch.Stop();
 
             Assert.Null(ip.Ip);
+            Assert.Equal(CommandStatus.Timeout, ip.ResponseStatus);
             Assert.Single(dev.Requests);
             Assert.InRange(watch.ElapsedMilliseconds, 300, 3000);
         }
