@@ -18,9 +18,7 @@ namespace DASLib.Tests
         private static void Sends(RecorderStandIn rec, SliceCommandBase cmd, CommandPacket.CommandType type, byte code)
         {
             cmd.SyncExecute();
-            Assert.Equal(type, rec.LastRequest.Type);
-            Assert.Equal(code, rec.LastRequest.GetCommand());
-            Assert.Empty(rec.LastRequest.Parameter);
+            Wire.Sent(rec, type, code, new byte[0]);
         }
 
         private static QueryEventDataReport ExecuteAndWait(QueryEventDataBase cmd, object data)

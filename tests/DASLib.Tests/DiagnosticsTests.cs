@@ -14,13 +14,6 @@ namespace DASLib.Tests
         private const CommandPacket.CommandType Diag = CommandPacket.CommandType.Diagnostics;
         private const CommandPacket.CommandType QA = CommandPacket.CommandType.QAandUtility;
 
-        private static void Sent(RecorderStandIn rec, CommandPacket.CommandType type, byte command, byte[] parameter)
-        {
-            Assert.Equal(type, rec.LastRequest.Type);
-            Assert.Equal(command, rec.LastRequest.GetCommand());
-            Assert.Equal(parameter, rec.LastRequest.Parameter);
-        }
-
         /// <summary>16-bit words low byte first, as BIST and NAND take them.</summary>
         private static byte[] LE(params int[] words)
         {

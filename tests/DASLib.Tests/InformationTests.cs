@@ -13,13 +13,6 @@ namespace DASLib.Tests
         private const CommandPacket.CommandType QA = CommandPacket.CommandType.QAandUtility;
         private const CommandPacket.CommandType Fw = CommandPacket.CommandType.FirmwareUpdate;
 
-        private static void AssertRequest(RecorderStandIn rec, CommandPacket.CommandType type, byte op, byte[] parameter)
-        {
-            Assert.Equal(type, rec.LastRequest.Type);
-            Assert.Equal(op, rec.LastRequest.GetCommand());
-            Assert.Equal(parameter, rec.LastRequest.Parameter);
-        }
-
         [Fact]
         public void IdentityAndVersionStrings() // INF-1
         {
@@ -27,25 +20,25 @@ namespace DASLib.Tests
             rec.QueueReply(Info, 2, CommandStatus.Success, 9, 1);
             var proto = new QueryProtocolVersion(rec);
             proto.SyncExecute();
-            AssertRequest(rec, Info, 2, new byte[0]);
+            Wire.Sent(rec, Info, 2, new byte[0]);
             Assert.Equal(9, proto.Version);
 
             rec.QueueReply(Info, 5, CommandStatus.Success, Wire.Str("3.1.4", 12));
             var fw = new QueryFirmwareVersion(rec);
             fw.SyncExecute();
-            AssertRequest(rec, Info, 5, new byte[0]);
+            Wire.Sent(rec, Info, 5, new byte[0]);
             Assert.Equal("3.1.4", fw.Version);
 
             rec.QueueReply(Info, 6, CommandStatus.Success, Wire.Str("SP0042", 16));
             var sn = new QuerySerialNumber(rec);
             sn.SyncExecute();
-            AssertRequest(rec, Info, 6, new byte[0]);
+            Wire.Sent(rec, Info, 6, new byte[0]);
             Assert.Equal("SP0042", sn.SerialNumber);
 
             rec.QueueReply(Fw, 2, CommandStatus.Success, Wire.Str("BL-7", 8));
             var bl = new QueryBootloaderVersion(rec);
             bl.SyncExecute();
-            AssertRequest(rec, Fw, 2, new byte[0]);
+            Wire.Sent(rec, Fw, 2, new byte[0]);
             Assert.Equal("BL-7", bl.Version);
         }
 
@@ -64,7 +57,7 @@ namespace DASLib.Tests
             var cmd = new QuerySystemInfo(rec) { StackChannelList = new byte[] { 3, 5, 7 } };
             cmd.SyncExecute();
 
-            AssertRequest(rec, Info, 24, new byte[] { 3, 5, 7 });
+            Wire.Sent(rec, Info, 24, new byte[] { 3, 5, 7 });
             Assert.Equal(3, cmd.NumberOfStackChannels);
             Assert.Equal(new byte[] { 1, 2, 3, 4 }, cmd.SN);
             Assert.Equal(new byte[] { 5, 6 }, cmd.SW);
@@ -95,7 +88,7 @@ namespace DASLib.Tests
             var cmd = new QueryStackContents(rec);
             cmd.SyncExecute();
 
-            AssertRequest(rec, Info, 1, new byte[0]);
+            Wire.Sent(rec, Info, 1, new byte[0]);
             Assert.Equal(3, cmd.SliceCount);
             Assert.Equal(new byte[] { 0, 1, 2 }, cmd.SliceAddress);
             Assert.Equal(new byte[] { 1, 1, 3 }, cmd.SliceGroup);
@@ -113,7 +106,7 @@ namespace DASLib.Tests
             var cmd = new QueryTime(rec);
             cmd.SyncExecute();
 
-            AssertRequest(rec, QA, 12, new byte[0]);
+            Wire.Sent(rec, QA, 12, new byte[0]);
             Assert.Equal(new DateTime(2024, 5, 6, 7, 8, 9, 250), cmd.Value);
         }
 
@@ -125,7 +118,7 @@ namespace DASLib.Tests
             var cmd = new TestCommunication(rec) { ResponseLength = 300 };
             cmd.SyncExecute();
 
-            AssertRequest(rec, QA, 17, Wire.U16(300));
+            Wire.Sent(rec, QA, 17, Wire.U16(300));
             Assert.Equal(299, cmd.ActualLength);
         }
 
@@ -137,7 +130,7 @@ namespace DASLib.Tests
             var cmd = new QueryInFirmwareUpdateMode(rec);
             cmd.SyncExecute();
 
-            AssertRequest(rec, Fw, 8, new byte[0]);
+            Wire.Sent(rec, Fw, 8, new byte[0]);
             Assert.Equal(FirmwareUpdateCommands.FirmwareMode.BLL, cmd.Mode);
             Assert.True(cmd.InUpdateMode && cmd.IsBllMode);
             Assert.False(cmd.IsFwMode || cmd.IsBlMode);
@@ -150,7 +143,7 @@ namespace DASLib.Tests
             var cmd = new Reboot(rec);
             cmd.SyncExecute();
 
-            AssertRequest(rec, Fw, 7, new byte[0]);
+            Wire.Sent(rec, Fw, 7, new byte[0]);
             Assert.Equal(CommandStatus.Success, cmd.ResponseStatus);
         }
 
@@ -159,12 +152,12 @@ namespace DASLib.Tests
         {
             var rec = new RecorderStandIn();
             new SwitchToFirmwareUpdateMode(rec).SyncExecute();
-            AssertRequest(rec, Fw, 3, new byte[0]);
+            Wire.Sent(rec, Fw, 3, new byte[0]);
 
             rec.QueueReply(Fw, 4, CommandStatus.CommandFail);
             var begin = new BeginFirmwareUpdate(rec);
             begin.SyncExecute();
-            AssertRequest(rec, Fw, 4, new byte[0]);
+            Wire.Sent(rec, Fw, 4, new byte[0]);
             Assert.Equal(CommandStatus.CommandFail, begin.ResponseStatus);
         }
 
@@ -176,7 +169,7 @@ namespace DASLib.Tests
             var cmd = new QueryFirmwareUpdateBlockSize(rec);
             cmd.SyncExecute();
 
-            AssertRequest(rec, Fw, 1, new byte[0]);
+            Wire.Sent(rec, Fw, 1, new byte[0]);
             Assert.Equal(1024, cmd.BlockSize);
             var lines = new List<List<string>>();
             cmd.ResponseToString(ref lines);
@@ -192,7 +185,7 @@ namespace DASLib.Tests
             block.Data = new byte[] { 0x11, 0x22, 0x33, 0x44 };
             block.BlockCRC16 = 0xBEEF;
             block.SyncExecute();
-            AssertRequest(rec, Fw, 5, Wire.Cat(Wire.U32(0x00010000), Wire.U16(4), Wire.U16(0xBEEF), Wire.U16(0), (byte)0x11, (byte)0x22, (byte)0x33, (byte)0x44));
+            Wire.Sent(rec, Fw, 5, Wire.Cat(Wire.U32(0x00010000), Wire.U16(4), Wire.U16(0xBEEF), Wire.U16(0), (byte)0x11, (byte)0x22, (byte)0x33, (byte)0x44));
 
             // The next block of the same instance: same size, then a shorter last one.
             block.BlockBaseAddress = 0x00010004;
@@ -200,15 +193,15 @@ namespace DASLib.Tests
             block.BlockCRC16 = 0xCAFE;
             block.Upper = true;
             block.SyncExecute();
-            AssertRequest(rec, Fw, 5, Wire.Cat(Wire.U32(0x00010004), Wire.U16(4), Wire.U16(0xCAFE), Wire.U16(1), (byte)0x55, (byte)0x66, (byte)0x77, (byte)0x88));
+            Wire.Sent(rec, Fw, 5, Wire.Cat(Wire.U32(0x00010004), Wire.U16(4), Wire.U16(0xCAFE), Wire.U16(1), (byte)0x55, (byte)0x66, (byte)0x77, (byte)0x88));
             block.Data = new byte[] { 0x99 };
             block.SyncExecute();
             Assert.Equal(1, block.BlockSize);
-            AssertRequest(rec, Fw, 5, Wire.Cat(Wire.U32(0x00010004), Wire.U16(1), Wire.U16(0xCAFE), Wire.U16(1), (byte)0x99));
+            Wire.Sent(rec, Fw, 5, Wire.Cat(Wire.U32(0x00010004), Wire.U16(1), Wire.U16(0xCAFE), Wire.U16(1), (byte)0x99));
 
             var finish = new FinishFirmwareUpdate(rec) { ImageCRC16 = 0x1234 };
             finish.SyncExecute();
-            AssertRequest(rec, Fw, 6, Wire.U16(0x1234));
+            Wire.Sent(rec, Fw, 6, Wire.U16(0x1234));
         }
 
         [Fact]
@@ -218,21 +211,21 @@ namespace DASLib.Tests
             var load = new Load_SliceProStackFirmwareImage(rec) { StartByteCount = 800 };
             load.Data = new byte[] { 0xA1, 0xA2, 0xA3 };
             load.SyncExecute();
-            AssertRequest(rec, Fw, 9, Wire.Cat(Wire.U16(20), Wire.U32(800), (byte)0xA1, (byte)0xA2, (byte)0xA3));
+            Wire.Sent(rec, Fw, 9, Wire.Cat(Wire.U16(20), Wire.U32(800), (byte)0xA1, (byte)0xA2, (byte)0xA3));
             Assert.Equal(3, load.Size);
 
             new Start_SliceProStackFirmwareUpdate(rec).SyncExecute();
-            AssertRequest(rec, Fw, 12, new byte[0]);
+            Wire.Sent(rec, Fw, 12, new byte[0]);
 
             var set = new Set_SliceProStackFirmwareUpdateMode(rec) { sliceModuleCount = 3 };
             set.SliceModuledateMode = new byte[] { 0, 1, 2 };
             set.SyncExecute();
-            AssertRequest(rec, Fw, 15, new byte[] { 0, 1, 2 });
+            Wire.Sent(rec, Fw, 15, new byte[] { 0, 1, 2 });
 
             rec.QueueReply(Fw, 14, CommandStatus.Success, 2, 0, 1, 1);
             var get = new Get_SliceProStackFirmwareUpdateMode(rec);
             get.SyncExecute();
-            AssertRequest(rec, Fw, 14, new byte[0]);
+            Wire.Sent(rec, Fw, 14, new byte[0]);
             Assert.Equal(4, get.sliceModuleCount);
             Assert.Equal(new byte[] { 2, 0, 1, 1 }, get.SliceModuledateMode);
         }

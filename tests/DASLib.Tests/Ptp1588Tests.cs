@@ -12,13 +12,6 @@ namespace DASLib.Tests
     {
         private const CommandPacket.CommandType Ptp = CommandPacket.CommandType.Ptp1588;
 
-        private static void AssertSent(RecorderStandIn rec, byte command, byte[] parameter)
-        {
-            Assert.Equal(Ptp, (CommandPacket.CommandType)rec.LastRequest.Type);
-            Assert.Equal(command, rec.LastRequest.GetCommand());
-            Assert.Equal(parameter, rec.LastRequest.Parameter);
-        }
-
         [Fact]
         public void Ptp1_SetsAndReadsModeAndReadsSyncStatus()
         {
@@ -28,7 +21,7 @@ namespace DASLib.Tests
                 ClockType = Ptp1588Commands.PtpClockType.MasterTransparentClock,
                 DelayMechanism = Ptp1588Commands.PtpDelayMechanism.P2P
             }.SyncExecute();
-            AssertSent(rec, 1, Wire.Cat(Wire.U16(1), Wire.U16(2)));
+            Wire.Sent(rec, Ptp, 1, Wire.Cat(Wire.U16(1), Wire.U16(2)));
 
             rec.QueueReply(Ptp, 2, CommandStatus.Success, Wire.Cat(Wire.U16(2), Wire.U16(1)));
             var mode = new Ptp1588GetMode(rec);
@@ -51,9 +44,9 @@ namespace DASLib.Tests
         {
             var rec = new RecorderStandIn();
             new Ptp1588SetTime(rec) { Seconds = 1700000000, Nanoseconds = 123456789 }.SyncExecute();
-            AssertSent(rec, 5, Wire.Cat(Wire.U32(1700000000), Wire.U32(123456789)));
+            Wire.Sent(rec, Ptp, 5, Wire.Cat(Wire.U32(1700000000), Wire.U32(123456789)));
             new Ptp1588SetAutoTriggerTime(rec) { Seconds = 1700000100, Nanoseconds = 500 }.SyncExecute();
-            AssertSent(rec, 8, Wire.Cat(Wire.U32(1700000100), Wire.U32(500)));
+            Wire.Sent(rec, Ptp, 8, Wire.Cat(Wire.U32(1700000100), Wire.U32(500)));
 
             rec.QueueReply(Ptp, 6, CommandStatus.Success, Wire.Cat(Wire.U32(1700000001), Wire.U32(987654321)));
             var time = new Ptp1588GetTime(rec);
@@ -77,12 +70,12 @@ namespace DASLib.Tests
         {
             var rec = new RecorderStandIn();
             new Ptp1588SetEnableTimestamping(rec) { Enable = true }.SyncExecute();
-            AssertSent(rec, 10, new byte[] { 1 });
+            Wire.Sent(rec, Ptp, 10, new byte[] { 1 });
 
             rec.QueueReply(Ptp, 9, CommandStatus.Success, Wire.Cat((byte)1, Wire.U32(42), Wire.U32(7)));
             var ts = new Ptp1588GetTimestamp(rec) { TimestampUnit = Ptp1588Commands.PtpTimestampUnits.Event };
             ts.SyncExecute();
-            AssertSent(rec, 9, new byte[] { 3 });
+            Wire.Sent(rec, Ptp, 9, new byte[] { 3 });
             Assert.True(ts.IsValid);
             Assert.Equal(42u, ts.Seconds);
             Assert.Equal(7u, ts.Nanoseconds);
@@ -94,9 +87,9 @@ namespace DASLib.Tests
         {
             var rec = new RecorderStandIn();
             new Ptp1588SetAdcClockFrequency(rec) { RequestedFrequency = 25000000 }.SyncExecute();
-            AssertSent(rec, 11, Wire.U32(25000000));
+            Wire.Sent(rec, Ptp, 11, Wire.U32(25000000));
             new Ptp1588RunClockAdjustmentCalibration(rec) { Duration = 300, SaveAttribute = true }.SyncExecute();
-            AssertSent(rec, 12, Wire.Cat(Wire.U16(300), (byte)1));
+            Wire.Sent(rec, Ptp, 12, Wire.Cat(Wire.U16(300), (byte)1));
 
             rec.QueueReply(Ptp, 15, CommandStatus.Success, Wire.Cat(Wire.U32(2), Wire.U32(100), Wire.U32(200),
                 Wire.U32(101), Wire.U32(300), Wire.U32(400), Wire.U32(500), Wire.U16(9)));
@@ -107,7 +100,7 @@ namespace DASLib.Tests
                 CalInitialAdjustment = 0x0A0B0C0D
             };
             cal.SyncExecute();
-            AssertSent(rec, 15, Wire.Cat((byte)3, Wire.U32(0x01020304), Wire.U32(0x0A0B0C0D), new byte[39]));
+            Wire.Sent(rec, Ptp, 15, Wire.Cat((byte)3, Wire.U32(0x01020304), Wire.U32(0x0A0B0C0D), new byte[39]));
             Assert.Equal(2u, cal.CalibrationStatus);
             Assert.Equal("100.000000200", cal.PPSTimestamp);
             Assert.Equal("101.000000300", cal.IrigBTimestamp);
@@ -121,7 +114,7 @@ namespace DASLib.Tests
         {
             var rec = new RecorderStandIn();
             new Ptp1588SetSyncProfile(rec) { Profile = 4 }.SyncExecute();
-            AssertSent(rec, 13, Wire.Cat((byte)4, new byte[19]));
+            Wire.Sent(rec, Ptp, 13, Wire.Cat((byte)4, new byte[19]));
 
             rec.QueueReply(Ptp, 14, CommandStatus.Success, Wire.Cat((byte)4, (byte)2, (byte)3, (byte)1, (byte)5,
                 new byte[3], Wire.I32(1000), Wire.I32(2000), Wire.I32(3000), Wire.I32(-4000)));

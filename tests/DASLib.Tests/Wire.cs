@@ -2,11 +2,15 @@ using System;
 using System.Buffers.Binary;
 using System.Linq;
 using System.Text;
+using RALMEDEX.DASLib.Command.SLICE;
+using SliceStandIn;
+using Xunit;
 
 namespace DASLib.Tests
 {
     /// <summary>
-    /// Builds reply parameters byte by byte, big-endian as the wire format says.
+    /// Builds reply parameters byte by byte, big-endian as the wire format says, and checks what
+    /// went on the wire.
     /// </summary>
     public static class Wire
     {
@@ -29,6 +33,14 @@ namespace DASLib.Tests
         public static byte[] Cat(params object[] parts)
         {
             return parts.SelectMany(p => p is byte[] a ? a : new[] { Convert.ToByte(p) }).ToArray();
+        }
+    
+        /// <summary>Asserts the type, command byte and parameter of the last request.</summary>
+        public static void Sent(RecorderStandIn rec, CommandPacket.CommandType type, byte command, byte[] parameter)
+        {
+            Assert.Equal(type, rec.LastRequest.Type);
+            Assert.Equal(command, rec.LastRequest.GetCommand());
+            Assert.Equal(parameter, rec.LastRequest.Parameter);
         }
     }
 }
