@@ -67,7 +67,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         }
 
         /// <summary>
-        /// Result arrays are replaced only on CommandOK. On any other status the previous contents
+        /// Result arrays are replaced only on Success. On any other status the previous contents
         /// stay, or null if no channel list was ever set.
         /// </summary>
         protected override CommandReceiveAction WholePackage()
@@ -152,7 +152,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         /// <summary>
         /// The reply layout is the same as for the shunt query: target float at 8n, actual float at
-        /// 8n+4. The arrays are replaced only on CommandOK.
+        /// 8n+4. The arrays are replaced only on Success.
         /// </summary>
         protected override CommandReceiveAction WholePackage()
         {
@@ -446,7 +446,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             if (response.Status == CommandStatus.Success)
             {
-                // This is replaced only on CommandOK and stays null until the first successful
+                // This is replaced only on Success and stays null until the first successful
                 // reply.
                 MeasuredInternalOffset = new float[_numChannels];
                 for (int n = 0; n < _numChannels; ++n)

@@ -71,7 +71,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         }
 
         protected override CommandReceiveAction WholePackage() {
-            // Parameters are read only on an OK status, so a failed reply leaves the values from
+            // Parameters are read only on a Success status, so a failed reply leaves the values from
             // the previous reply on this instance, or the initial zeros.
             if (response.Status == CommandStatus.Success) {
                 // Parameter 0 is the error byte and parameter 1 the percent; the order must match

@@ -605,7 +605,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                         {
                             response.Status = CommandStatus.IncorrectHostMacReceived;
                             APILogger.Log("MulticastAutoDiscover - Invalid packet, stop receiving - response/host mac issue");
-                            // Returning ReceiveAll keeps listening, so one response with a wrong
+                            // Returning Complete keeps listening, so one response with a wrong
                             // MAC or short payload does not stop the other devices' replies being
                             // collected.
                             return CommandReceiveAction.Complete;

@@ -237,7 +237,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         /// <summary>
         /// Keeps a successful reply only when both MAC fields echo the ones this command sent. Any
-        /// other reply is downgraded to InvalidStatus. HostMac and ClientMac must be set before a
+        /// other reply is downgraded to IncorrectHostMacReceived. HostMac and ClientMac must be set before a
         /// reply arrives, because a null field here throws.
         /// </summary>
         protected override CommandReceiveAction WholePackage()

@@ -11,7 +11,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
     public class MulticastGetDhcp : MulticastCommands
     {
         /// <summary>
-        /// Starts at 0, so Dhcp reads false until a Good reply is parsed. A failed reply keeps the
+        /// Starts at 0, so Dhcp reads false until a Success reply is parsed. A failed reply keeps the
         /// last value.
         /// </summary>
         private byte _dhcp = 0;
@@ -56,7 +56,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// <returns></returns>
         protected override CommandReceiveAction WholePackage()
         {
-            // Only a Good reply is parsed. For any other status the byte keeps its last value.
+            // Only a Success reply is parsed. For any other status the byte keeps its last value.
             if (response.Status == CommandStatus.Success)
             {
                 base.WholePackage();
@@ -68,7 +68,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 }
             }
 
-            // None is returned whatever the status.
+            // Complete is returned whatever the status.
             return CommandReceiveAction.Complete;
         }
         #region Debug

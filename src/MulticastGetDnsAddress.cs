@@ -11,7 +11,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
     public class MulticastGetDnsAddress : MulticastCommands
     {
         /// <summary>
-        /// Stays null until a reply with Good status is parsed. A failed or missing reply leaves
+        /// Stays null until a reply with Success status is parsed. A failed or missing reply leaves
         /// the previous value in place.
         /// </summary>
         private string _dns;
@@ -56,7 +56,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// <returns></returns>
         protected override CommandReceiveAction WholePackage()
         {
-            // Only a Good reply is parsed. For any other status the shared handling is skipped as
+            // Only a Success reply is parsed. For any other status the shared handling is skipped as
             // well and the value stays unchanged.
             if (response.Status == CommandStatus.Success)
             {
@@ -69,7 +69,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 }
             }
 
-            // None is returned whatever the status.
+            // Complete is returned whatever the status.
             return CommandReceiveAction.Complete;
         }
         #region Debug

@@ -10,7 +10,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
     public class MulticastGetSubnetAddress : MulticastCommands
     {
         /// <summary>
-        /// Stays null until a reply with Good status is parsed. A failed or missing reply leaves
+        /// Stays null until a reply with Success status is parsed. A failed or missing reply leaves
         /// the previous subnet in place.
         /// </summary>
         private string _subnet;
@@ -55,7 +55,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// <returns></returns>
         protected override CommandReceiveAction WholePackage()
         {
-            // Only a Good reply is parsed. For any other status the shared handling is skipped as
+            // Only a Success reply is parsed. For any other status the shared handling is skipped as
             // well and the subnet stays unchanged.
             if (response.Status == CommandStatus.Success)
             {
@@ -68,7 +68,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 }
             }
 
-            // None is returned whatever the status.
+            // Complete is returned whatever the status.
             return CommandReceiveAction.Complete;
         }
         #region Debug

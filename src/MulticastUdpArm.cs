@@ -399,7 +399,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         // Handle the response after we receive data from the recorder
         protected override CommandReceiveAction WholePackage()
         {
-            // Any status other than ReceptionSuccessful leaves every field at its previous value
+            // Any status other than Success leaves every field at its previous value
             // and stops parsing.
             if (response.Status == CommandStatus.Success)
             {

@@ -169,7 +169,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             }
             
                     
-            // The value is always NO_RESPONSE. The outcome is known only from response.Status.
+            // The value is always Complete. The outcome is known only from response.Status.
             return CommandReceiveAction.Complete;
         }
 

@@ -235,7 +235,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 this.response.GetParameter(207, out this._eventTriggerSample);
 
             }                    
-            // The result is NO_RESPONSE in every case. Callers must read response.Status to learn
+            // The result is Complete in every case. Callers must read response.Status to learn
             // the outcome.
             return CommandReceiveAction.Complete;
         }

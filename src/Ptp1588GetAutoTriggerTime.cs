@@ -38,7 +38,7 @@ namespace RALMEDEX.DASLib.Command.SLICE {
         }
 
         /// <summary>
-        /// Offsets mirror the set command: seconds at 0, nanoseconds at 4; a non-ACK reply leaves
+        /// Offsets mirror the set command: seconds at 0, nanoseconds at 4; a non-Success reply leaves
         /// the fields untouched.
         /// </summary>
         protected override CommandReceiveAction WholePackage() {

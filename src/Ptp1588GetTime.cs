@@ -48,7 +48,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         /// <summary>
         /// Seconds sit at byte offset 0 and nanoseconds at offset 4 of the reply; on any status
-        /// other than ACK both keep their previous values, zero for a fresh instance.
+        /// other than Success both keep their previous values, zero for a fresh instance.
         /// </summary>
         protected override CommandReceiveAction WholePackage()
         {

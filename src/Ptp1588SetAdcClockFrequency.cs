@@ -31,7 +31,7 @@ namespace RALMEDEX.DASLib.Command.SLICE {
         }
 
         /// <summary>
-        /// The applied frequency is read from offset 0; without ACK it stays at zero or its earlier
+        /// The applied frequency is read from offset 0; without Success it stays at zero or its earlier
         /// value.
         /// </summary>
         protected override CommandReceiveAction WholePackage() {

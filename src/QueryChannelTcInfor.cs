@@ -149,8 +149,8 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
 		protected override CommandReceiveAction WholePackage()
 		{
-            // Fields change only on an Ok status and otherwise keep their earlier values.
-            // RemoveCommand is returned in both cases.
+            // Fields change only on a Success status and otherwise keep their earlier values.
+            // Complete is returned in both cases.
             if (response.Status == CommandStatus.Success)
             {
                 // Response layout by byte offset: serial number 0 to 3, SW 4, HW 5, type 6,

@@ -84,7 +84,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
 		protected override CommandReceiveAction WholePackage()
 		{
-            // Shunt values change only on an Ok status. RemoveCommand is returned either way.
+            // Shunt values change only on a Success status. Complete is returned either way.
             if (response.Status == CommandStatus.Success)
             {
                int ReadPoint = 0;

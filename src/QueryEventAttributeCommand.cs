@@ -110,8 +110,8 @@ namespace RALMEDEX.DASLib.Command.SLICE
 		/// <remarks>The event number, attribute key, data type and attribute value are retrieved</remarks>
 		protected override CommandReceiveAction WholePackage()
 		{
-			// Fields are filled only on SUCCESS. On any other status the previous key, type and
-			// data stay as they were, yet NoError is still returned below.
+			// Fields are filled only on Success. On any other status the previous key, type and
+			// data stay as they were, yet Complete is still returned below.
 			if (CommandStatus.Success == response.Status)
 			{
                 // Reads the event number back from the reply, replacing whatever the caller set.

@@ -51,7 +51,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         protected override CommandReceiveAction WholePackage()
         {
             // On any other status, the block keeps whatever an earlier successful reply left in
-            // it, and the command still finishes as Done.
+            // it, and the command still finishes as Complete.
             if (this.response.Status == CommandStatus.Success)
             {
                 // Fresh arrays are made for every successful reply, so arrays taken from an

@@ -41,11 +41,11 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         protected override CommandReceiveAction WholePackage()
         {
-            // Count changes only on an Ok reply. Otherwise it keeps its earlier value, which is 0
+            // Count changes only on a Success reply. Otherwise it keeps its earlier value, which is 0
             // on a fresh instance.
             if (response.Status == CommandStatus.Success)
             {
-                // An Ok reply without parameters is read as zero events.
+                // A Success reply without parameters is read as zero events.
                 if (response.ParameterLength > 0)
                     response.GetParameter(0, out _count);
                 else

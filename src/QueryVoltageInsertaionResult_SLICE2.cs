@@ -108,7 +108,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         protected override CommandReceiveAction WholePackage()
         {
-            // The gains are only refreshed on a Confirm status; on any other status the previous
+            // The gains are only refreshed on a Success status; on any other status the previous
             // arrays are left untouched.
             if (response.Status == CommandStatus.Success)
             {
@@ -125,7 +125,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     response.GetParameter(((8 * i) + 4), ref _actualGain[i]);
                 }
             }
-            // Continue is returned whatever the status.
+            // Complete is returned whatever the status.
             return CommandReceiveAction.Complete;
         }
 

@@ -50,7 +50,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         #region Public accessor properties
         /// <summary>
         /// ZeroBasedChannel must be below Channels, and _data stays null until a response with
-        /// NoError status has been converted.
+        /// Success status has been converted.
         /// </summary>
         public short GetChannelData(int ZeroBasedChannel)
         {
@@ -63,7 +63,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         { 
             get 
             {
-                // Reports zero channels until a response with NoError status has been converted.
+                // Reports zero channels until a response with Success status has been converted.
                 if (_data == null)
                 {
                     return 0;

@@ -109,7 +109,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         }
 
         /// <summary>
-        /// The response carries no data that is read; Continue is returned whatever the status.
+        /// The response carries no data that is read; Complete is returned whatever the status.
         /// </summary>
         protected override CommandReceiveAction WholePackage()
         {

@@ -174,7 +174,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             {
                 if (this.response.ParameterLength > 0)
                 {
-                    // A Good status with a non-empty parameter block is taken to hold the full
+                    // A Success status with a non-empty parameter block is taken to hold the full
                     // layout through offset 64. Only the UART channel ID is checked against the
                     // actual length.
                     this.response.GetParameter(0, out this._stream_profile_number);
@@ -206,7 +206,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 }
                 else
                 {
-                    // An empty Good reply clears only the profile number. All other fields keep
+                    // An empty Success reply clears only the profile number. All other fields keep
                     // whatever they held before.
                     this._stream_profile_number = 0;
                 }
