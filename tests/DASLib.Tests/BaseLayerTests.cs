@@ -39,6 +39,14 @@ namespace DASLib.Tests
             Assert.Equal(p.DataCRC, q.DataCRC);
             Assert.Equal(p.Parameter, q.Parameter);
             Assert.Equal(bytes, q.ToBytes());
+
+            // A reply whose header CRC is wrong keeps the CRC it came with, so a reader sees the
+            // mismatch when it recomputes.
+            bytes[11] ^= 0xFF;
+            var bad = new CommandPacket(bytes);
+            Assert.Equal(p.HeaderCRC ^ 0xFF, bad.HeaderCRC);
+            bad.ComputeCRCs();
+            Assert.Equal(p.HeaderCRC, bad.HeaderCRC);
         }
 
         [Fact]
