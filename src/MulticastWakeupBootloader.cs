@@ -112,6 +112,10 @@ namespace RALMEDEX.DASLib.Command.SLICE
         public MulticastWakeupBootloader(RALMEDEX.DASLib.Communication.ICommunication sock, int TimeoutMillisec)
             : base(sock, TimeoutMillisec)
         {
+            this.command.Parameter = new byte[COMMAND_PAYLOAD_SIZE];
+            this.DeviceClass = MulticastCommands.DeviceClasses.Slice6Air;
+            this.ResponseOption = MulticastCommands.ResponseOptions.AlwaysRespond;
+            SetMulticastConfig();
         }
 
         /// <summary>

@@ -207,7 +207,7 @@ namespace DASLib.Tests
         {
             Run(new MulticastIdentify(null) { ClientMac = Dev1 });
             Run(new MulticastResetMcu(null) { ClientMac = Dev1 });
-            Run(new MulticastWakeupBootloader(null));
+            Run(new MulticastWakeupBootloader(null, 1000));
             Assert.True(dev.WaitForRequests(3, 2000));
 
             var r = dev.Requests;
