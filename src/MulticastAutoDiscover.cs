@@ -113,6 +113,8 @@ namespace RALMEDEX.DASLib.Command.SLICE
         private void SetMulticastConfig()
         {
             IPAddress.TryParse(MulticastReceiveAddress, out _address);
+            // The port advertised is the one the receiver listens on.
+            _port = ResponsePort;
             var mca = _address.ToString() + ":" + _port.ToString();
             command.SetParameter((int)ParameterId.MulticastConfig, mca);
         }

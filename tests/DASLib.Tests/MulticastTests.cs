@@ -146,7 +146,7 @@ namespace DASLib.Tests
             disc.MulticastExecute(CancellationToken.None);
 
             Assert.Equal(1, dev.LastRequest.GetCommand());
-            Assert.Equal(Cat(Str(Host, 18), new byte[18], I32(4095), 0, Str("127.0.0.2:8503", 22)), dev.LastRequest.Parameter);
+            Assert.Equal(Cat(Str(Host, 18), new byte[18], I32(4095), 0, Str("127.0.0.2:" + dev.ResponsePort, 22)), dev.LastRequest.Parameter);
             Assert.Equal(2, list.Count);
             var a = list.Single(s => s.Mac == Dev1);
             Assert.Equal((MulticastCommands.DeviceClasses.Slice6Air, true, "10.0.0.10", "255.255.255.0", "10.0.0.1", (ushort)7, true),
