@@ -14,12 +14,6 @@ namespace DASLib.Tests
         private const CommandPacket.CommandType Diag = CommandPacket.CommandType.Diagnostics;
         private const CommandPacket.CommandType QA = CommandPacket.CommandType.QAandUtility;
 
-        /// <summary>16-bit words low byte first, as BIST and NAND take them.</summary>
-        private static byte[] LE(params int[] words)
-        {
-            return words.SelectMany(w => new[] { (byte)w, (byte)(w >> 8) }).ToArray();
-        }
-
         private static byte[] BE(params short[] words)
         {
             return words.SelectMany(I16).ToArray();
@@ -229,7 +223,7 @@ namespace DASLib.Tests
             var rec = new RecorderStandIn();
             var bist = new BistTestCmd(rec) { SubCmd = 2 };
             // First byte 0 (low byte of word 0) marks a report.
-            rec.QueueReply(QA, 35, CommandStatus.Success, LE(0x0100, 3, 4, 0, 5, 0, 6, 0, 7, 0,
+            rec.QueueReply(QA, 35, CommandStatus.Success, Le16(0x0100, 3, 4, 0, 5, 0, 6, 0, 7, 0,
                 0x0008, 0x0001, 9, 0, 10, 0, 11, 0, 25, 0, 0x8000));
             bist.SyncExecute();
             Sent(rec, QA, 35, new byte[] { 2 });
@@ -269,7 +263,7 @@ namespace DASLib.Tests
             var set = new TiltSensorSet(rec);
             set.SetRtcRam(3, 0x10, new RTC_MIF(0x1234, 100, 200).GetMIFBytes());
             set.SyncExecute();
-            Sent(rec, QA, 33, Cat(3, 14, U16(0x10), U16(6), LE(0x1234, 100, 200)));
+            Sent(rec, QA, 33, Cat(3, 14, U16(0x10), U16(6), Le16(0x1234, 100, 200)));
 
             var get = new TiltSensorGet(rec) { Tilt_id = 3, Sub_cmd = TiltSensorMif.TiltSensorData, Data_Offset = 0, Data_Length = 6 };
             rec.QueueReply(QA, 34, CommandStatus.Success, Cat(12, 8, U16(6), I16(-1), I16(2), I16(-3)));
@@ -289,7 +283,7 @@ namespace DASLib.Tests
             words[248] = 0xABCD; words[503] = 21; words[504] = 22; words[759] = 23;
             words[760] = 0x1D0F; words[761] = 0xFFFF; words[762] = 2; words[763] = 1;
             var nand = new QueryNandInfoBlock(rec);
-            rec.QueueReply(CommandPacket.CommandType.Information, 25, CommandStatus.Success, LE(words));
+            rec.QueueReply(CommandPacket.CommandType.Information, 25, CommandStatus.Success, Le16(words));
             nand.SyncExecute();
             Sent(rec, CommandPacket.CommandType.Information, 25, new byte[0]);
             nand_info_block_t b = nand.Nand_block_record();
@@ -369,7 +363,7 @@ namespace DASLib.Tests
             get.SyncExecute();
             Assert.Equal((0x20, 3), (get.Data_Offset, get.Data_Length));
             Assert.Equal(new byte[] { 0xA1, 0xA2, 0xA3 }, get.Data);
-            rec.QueueReply(QA, 34, CommandStatus.Success, Cat(14, U16(0), U16(6), LE(0x1234, 100, 200)));
+            rec.QueueReply(QA, 34, CommandStatus.Success, Cat(14, U16(0), U16(6), Le16(0x1234, 100, 200)));
             get.SyncExecute();
             var rtc = new RTC_MIF(get.Data);
             Assert.Equal((0x1234, 100, 200), (rtc.SerialNumber, rtc.ProductionDaysSince1970, rtc.BatteryInstallDaysSince1970));

@@ -14,11 +14,6 @@ namespace DASLib.Tests
         private const CommandPacket.CommandType RT = CommandPacket.CommandType.Realtime;
 
         // Little-endian words, as the realtime sample words and the IRIG-106 header fields travel.
-        private static byte[] Le16(params int[] words)
-        {
-            return words.SelectMany(w => new[] { (byte)w, (byte)(w >> 8) }).ToArray();
-        }
-
         private static byte[] Le32(uint v)
         {
             return new[] { (byte)v, (byte)(v >> 8), (byte)(v >> 16), (byte)(v >> 24) };
@@ -45,7 +40,7 @@ namespace DASLib.Tests
 
         private static byte[] StreamFrame(ushort seq, bool badHeaderCrc, ulong sampleNumber, params int[] words)
         {
-            byte[] param = Wire.Cat(Wire.U32(1700000000), Wire.U32(250000), Wire.U32(0x0B), Wire.U64(sampleNumber), Le16(words));
+            byte[] param = Wire.Cat(Wire.U32(1700000000), Wire.U32(250000), Wire.U32(0x0B), Wire.U64(sampleNumber), Wire.Le16(words));
             byte[] head = Wire.Cat(CommandPacketBase.SYNC, (byte)8, (byte)10, (byte)0, (byte)0, (byte)0,
                                    Wire.U16((ushort)param.Length), Wire.U16(seq));
             ushort crc = (ushort)(CommandPacketBase.Crc16(head, 0, 10) ^ (badHeaderCrc ? 1 : 0));
@@ -115,7 +110,7 @@ namespace DASLib.Tests
             var rec = new RecorderStandIn();
             // Three channels, two samples; each word is the reading with its top bit flipped, low byte first.
             rec.QueueReply(RT, 3, CommandStatus.Success, Wire.Cat(Wire.U64(77),
-                Le16(0x8001, 0x7FFD, 0x8000, 0x8064, 0x0000, 0xFFFF)));
+                Wire.Le16(0x8001, 0x7FFD, 0x8000, 0x8064, 0x0000, 0xFFFF)));
             var get = new GetRealtimeSamplesSLICE2(rec) { Channels = 3 };
             get.SyncExecute();
 
@@ -130,7 +125,7 @@ namespace DASLib.Tests
         public void Slice6SamplesAreInterleavedLittleEndianWords()
         {
             var rec = new RecorderStandIn();
-            rec.QueueReply(RT, 3, CommandStatus.Success, Wire.Cat(Wire.U64(42), Le16(5, -6, 700, 8, -9, 1000)));
+            rec.QueueReply(RT, 3, CommandStatus.Success, Wire.Cat(Wire.U64(42), Wire.Le16(5, -6, 700, 8, -9, 1000)));
             var get = new GetRealtimeSamplesSLICE6(rec) { Channels = 3 };
             get.SyncExecute();
 
@@ -145,7 +140,7 @@ namespace DASLib.Tests
         public void TsrAirSamplesCarryOneTimestampPerSample()
         {
             var rec = new RecorderStandIn();
-            rec.QueueReply(RT, 3, CommandStatus.Success, Wire.Cat(Wire.U64(500), Le16(1, -1, 2, -2, 3, -3)));
+            rec.QueueReply(RT, 3, CommandStatus.Success, Wire.Cat(Wire.U64(500), Wire.Le16(1, -1, 2, -2, 3, -3)));
             var get = new GetRealtimeSamplesTSRAIR(rec) { Channels = 2 };
             get.SyncExecute();
 
@@ -240,8 +235,8 @@ namespace DASLib.Tests
             byte[] packet = Wire.Cat(Wire.U16(0xEB25), Wire.U16(3), Wire.U32(70), Wire.U32(28),
                 (byte)6, (byte)0x2A, (byte)0x80, (byte)0x21, Wire.U32(0x01020304), Wire.U16(0x0506), Wire.U16(0xBEEF),
                 Wire.U32(123456789), Wire.U32(1700000000), Wire.U16(0), Wire.U16(0x1234), Wire.U32(0),
-                Le16(0x8001, 0x8002, 0x8003, 0x8004, 0x8005, 0x8006, 0x7FFF, 0x0000, 0xFFFF, 0x8000, 0x8010, 0x8020),
-                Le16(0x4444));
+                Wire.Le16(0x8001, 0x8002, 0x8003, 0x8004, 0x8005, 0x8006, 0x7FFF, 0x0000, 0xFFFF, 0x8000, 0x8010, 0x8020),
+                Wire.Le16(0x4444));
             var udp = new UDPRealtimeByteConverter(packet, 6);
 
             Assert.Equal(0xEB25, udp.packetPattern);
@@ -266,7 +261,7 @@ namespace DASLib.Tests
         public void UdpConverterFlipsTheSignBitOnlyForSixChannels()
         {
             byte[] packet = Wire.Cat(Wire.U16(0xEB25), Wire.U16(3), Wire.U32(48), Wire.U32(12),
-                (byte)6, (byte)1, (byte)0, (byte)0x21, new byte[24], Le16(0x8001, 0x0002, 0xFFFF, 0x7FFF));
+                (byte)6, (byte)1, (byte)0, (byte)0x21, new byte[24], Wire.Le16(0x8001, 0x0002, 0xFFFF, 0x7FFF));
             var four = new UDPRealtimeByteConverter(packet, 4);
             Assert.Equal(new ushort[] { 0x8001, 0x0002, 0xFFFF, 0x7FFF }, four.RtData);
             Assert.Equal(1UL, four.udpSampleCount);
@@ -280,10 +275,10 @@ namespace DASLib.Tests
         public void IrigConverterDecodesBothHeaderForms()
         {
             // 4-byte transfer header, then the little-endian Ch10 packet header.
-            byte[] head = Wire.Cat(new byte[4], Le16(0xEB25), Le16(3), Le32(60), Le32(16), (byte)6, (byte)0x2A);
-            byte[] rtc = Wire.Cat(Le32(123 * 10000000 + 4567), Le16(0));
-            byte[] withSecond = Wire.Cat(head, (byte)0x80, (byte)0x21, rtc, Le16(0xBEEF),
-                Le32(987654321), Le32(1700000000), Le16(0), Le16(0x1234), Le32(0), Le16(0x8001, 0x7FFF, 0x8000, 0x0000, 0x8010, 0x8020));
+            byte[] head = Wire.Cat(new byte[4], Wire.Le16(0xEB25), Wire.Le16(3), Le32(60), Le32(16), (byte)6, (byte)0x2A);
+            byte[] rtc = Wire.Cat(Le32(123 * 10000000 + 4567), Wire.Le16(0));
+            byte[] withSecond = Wire.Cat(head, (byte)0x80, (byte)0x21, rtc, Wire.Le16(0xBEEF),
+                Le32(987654321), Le32(1700000000), Wire.Le16(0), Wire.Le16(0x1234), Le32(0), Wire.Le16(0x8001, 0x7FFF, 0x8000, 0x0000, 0x8010, 0x8020));
             var a = new IRIGUDPRealtimeByteConverter(withSecond, 6);
             Assert.Equal(0xEB25, a.packetPattern);
             Assert.Equal(3, a.dataChannelID);
@@ -298,7 +293,7 @@ namespace DASLib.Tests
             Assert.Equal(1UL, a.udpSampleCount);
             Assert.Equal(new ushort[] { 1, 0xFFFF, 0, 0x8000, 0x10, 0x20 }, a.RtData);
 
-            byte[] oneHeader = Wire.Cat(head, (byte)0x00, (byte)0x21, rtc, Le16(0xBEEF), Le32(0), Le16(5, 6, 7, 8, 9, 10));
+            byte[] oneHeader = Wire.Cat(head, (byte)0x00, (byte)0x21, rtc, Wire.Le16(0xBEEF), Le32(0), Wire.Le16(5, 6, 7, 8, 9, 10));
             var b = new IRIGUDPRealtimeByteConverter(oneHeader, 2);
             Assert.Equal(123U, b.ptpTimeStampSec);
             Assert.Equal(456700U, b.ptpTimeStampNsec);

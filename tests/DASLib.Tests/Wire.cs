@@ -22,6 +22,9 @@ namespace DASLib.Tests
         public static byte[] F32(float v) { var b = new byte[4]; BinaryPrimitives.WriteSingleBigEndian(b, v); return b; }
         public static byte[] F64(double v) { var b = new byte[8]; BinaryPrimitives.WriteDoubleBigEndian(b, v); return b; }
 
+        /// <summary>16-bit words low byte first, as BIST, NAND and the realtime samples take them.</summary>
+        public static byte[] Le16(params int[] words) { return words.SelectMany(w => new[] { (byte)w, (byte)(w >> 8) }).ToArray(); }
+
         /// <summary>ASCII text in a zero-filled field of the given width.</summary>
         public static byte[] Str(string s, int width)
         {
