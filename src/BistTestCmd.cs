@@ -78,13 +78,13 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 _bist_report_t.startBootCount = ((uint)Response[3] << 16) | Response[2];
                 _bist_report_t.fpga_total_err = ((uint)Response[5] << 16) | Response[4];
                 _bist_report_t.nandReport.errCount = ((uint)Response[7] << 16) | Response[6];
-                _bist_report_t.nandReport.faultValue = ((uint)Response[9] << 16) | Response[8];
+                _bist_report_t.nandReport.faultValue = BitConverter.Int32BitsToSingle((int)(((uint)Response[9] << 16) | Response[8]));
                 _bist_report_t.nandReport.errPattern = Response[8];
                 _bist_report_t.nandReport.first.bootCount = ((uint)Response[11] << 16) | Response[10];
                 _bist_report_t.nandReport.first.loopCount = ((uint)Response[13] << 16) | Response[12];
                 _bist_report_t.nandReport.first.secSinceBoot = ((uint)Response[15] << 16) | Response[14];
                 _bist_report_t.nandReport.first.timestamp = ((uint)Response[17] << 16) | Response[16];
-                _bist_report_t.nandReport.first.tempreture = ((uint)Response[19] << 16) | Response[18];
+                _bist_report_t.nandReport.first.tempreture = BitConverter.Int32BitsToSingle((int)(((uint)Response[19] << 16) | Response[18]));
                 // The flag is the top bit of word 20.
                 _bist_report_t.nandReport.first.recorded = (Response[20] >> 15) == 1 ? true : false;
 

@@ -559,8 +559,8 @@ namespace RALMEDEX.DASLib.Command.SLICE
       public byte[] Data
       {
          get { return _data; }
-         // The parameter array is rebuilt to fit the data. The old contents are copied first so
-         // that the address already written in bytes 0 to 7 survives the resize.
+         // The parameter array is rebuilt to fit the data. The old 12-byte header is copied first
+         // so that the address already written in bytes 0 to 7 survives the resize.
          set
          {
             byte[] buffer;
@@ -572,7 +572,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             {
                buffer = new byte[8 + 4];
             }
-            command.Parameter.CopyTo(buffer, 0);
+            Array.Copy(command.Parameter, buffer, Math.Min(command.Parameter.Length, 8 + 4));
             command.Parameter = buffer;
             _data = value;
             // With null data only the 12-byte header is kept, and the length field is left as it
@@ -847,11 +847,12 @@ namespace RALMEDEX.DASLib.Command.SLICE
          lines.Add(new List<string>() { string.Format("    LongDelay: {0}, WriteTillDelay: {1}", this.LongDelay, this.WriteTillDelay) });
       }
       /// <summary>
-      /// The reply has no decoded fields, so this prints the same parameter lines as the request.
+      /// The reply has no decoded fields, so after the reply and its status this prints the same
+      /// parameter lines as the request.
       /// </summary>
       public override void ResponseToString(ref List<List<string>> lines)
       {
-         base.CommandToString(ref lines);
+         base.ResponseToString(ref lines);
          lines.Add(new List<string>() { "-> SelfTestFlash [" + command.SequenceNumber.ToString("00000000") + "]" });
          lines.Add(new List<string>() { string.Format("    Blocks to test: {0}, test type: {1}, blocks per mbw: {2}", this.BlocksToTest, this.TestType, this.BlocksPerMBW) });
          lines.Add(new List<string>() { string.Format("    SD Total Blocks: {0}, AU Write Size: {1}, AU_PreErase: {2}, Magic Blocks: {3}, EventSkipBlocks: {4}", this.PreErase, this.AU_WriteSize, this.AU_PreErase, this.MagicBlocks, this.EventSkipBlocks) });

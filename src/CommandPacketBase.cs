@@ -155,9 +155,13 @@ namespace RALMEDEX.DASLib.Command
             value.CopyTo(Place(position, value.Length));
         }
 
+        // A text ends with a zero when the parameter goes on past it, so a shorter text rewritten
+        // in place keeps no tail of the old one.
         public void SetParameter(int position, string value)
         {
-            SetParameter(position, Encoding.ASCII.GetBytes(value ?? string.Empty));
+            byte[] text = Encoding.ASCII.GetBytes(value ?? string.Empty);
+            SetParameter(position, text);
+            if (Parameter.Length > position + text.Length) Parameter[position + text.Length] = 0;
         }
         #endregion
 

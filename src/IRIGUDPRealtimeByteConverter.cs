@@ -97,9 +97,11 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
             bool csdwLen8Byte = ((packetFlags & ((byte)IRIGHeaderPacketOption.i106_secondHeaderPresent)) == ((byte)IRIGHeaderPacketOption.i106_secondHeaderPresent));
             int dataStart = 0;
-            // The 48-bit relative counter is read every time but used only when no secondary
-            // header is present.
+            // The 48-bit relative counter is read every time; it gives the time only when no
+            // secondary header is present.
             ulong rtc = irigGet48bitRtcULong(bytes, (int)UDP_BYTE_INDEX.REL_RTC_START);
+            relativeTime32 = (uint)rtc;
+            relativeTime16 = (ushort)(rtc >> 32);
 
             dataType = GetByte(bytes, (int)UDP_BYTE_INDEX.DATA_TYPE);
             hdrCrc16 = irigGetUShort(bytes, (int)UDP_BYTE_INDEX.HDR_CRC16);

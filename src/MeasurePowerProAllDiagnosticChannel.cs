@@ -331,9 +331,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             base.ResponseToString(ref lines);
             StringBuilder sb = new StringBuilder();
-            // Logs the four raw bytes of the status float in hexadecimal, lowest byte first, so
-            // the bits can be checked by hand.
-            BitConverter.GetBytes(this.Value[26]).ToList().ForEach(x => sb.Append(x.ToString("X") + " "));
+            // Logs the four bytes of the status word (Value[26] as an integer, as the status
+            // properties read it) in hexadecimal, lowest byte first, so the bits can be checked by hand.
+            BitConverter.GetBytes((Int32)this.Value[26]).ToList().ForEach(x => sb.Append(x.ToString("X") + " "));
             lines.Add(new List<string>(new String[]
             {
             String.Format("StatusBytes: {0}, InputCurrentTotal: {1}, ",sb.ToString(),this.InputCurrentTotal),

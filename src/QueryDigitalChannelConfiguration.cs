@@ -9,7 +9,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
     /// </summary>
     public class QueryDigitalChannelConfiguration : DiagnosticsCommands
     {
-        private byte _channelNo = 0;
+        private byte _channelNo = 1;
         private byte _outputMode = 0;
         private float _outputDelayMs = 0;
         private float _outputDurationMs = 0;

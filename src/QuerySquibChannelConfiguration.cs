@@ -10,7 +10,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
     /// </summary>
     public class QuerySquibChannelConfiguration : DiagnosticsCommands
     {
-        private byte _channelNo = 0;
+        private byte _channelNo = 1;
         private byte _outputMode = 0;
         private byte _recordType = 0;
 

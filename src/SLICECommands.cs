@@ -88,7 +88,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
             if (response.Status == CommandStatus.Success)                   // no error from the device
             {
-                // If the status is not NoError, StartAddress keeps the value the caller set.
+                // If the status is not Success, StartAddress keeps the value the caller set.
                 ulong val;
                 // The device echoes the start address at the same 8-byte offset it was sent at.
                 // Assigning through the property writes it back into the command buffer as well.
@@ -1170,7 +1170,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
             if (response.Status == CommandStatus.Success)                   // no error from the device
             {
-                // If the status is not NoError, Result and Length keep their earlier values, which
+                // If the status is not Success, Result and Length keep their earlier values, which
                 // are 0 on a fresh object.
                 this.response.GetParameter(ResultPosition, out _result);
                 // The length is read from PairPosition (offset 2), right after the 2-byte result
@@ -1308,7 +1308,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             if (response.Status == CommandStatus.Success)                   // no error from the device
             {
                 // The delay is a 4-byte value at offset 0, reported in nanoseconds as the DelayNs
-                // name implies. If the status is not NoError, it keeps its earlier value.
+                // name implies. If the status is not Success, it keeps its earlier value.
                 response.GetParameter(0, out _delay);
             }
 

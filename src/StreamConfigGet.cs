@@ -211,7 +211,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     this._stream_profile_number = 0;
                 }
             }
-            // Always reports a full package, even when the status is not Good, and in that case no
+            // Always reports a full package, even when the status is not Success, and in that case no
             // field is changed.
             return CommandReceiveAction.Complete;
         }

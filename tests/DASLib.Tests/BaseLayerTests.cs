@@ -76,6 +76,8 @@ namespace DASLib.Tests
             p.SetParameter(4, 1.5f);
             p.SetParameter(8, "AB");
             Assert.Equal(Wire.Cat(Wire.U16(0x1234), Wire.I16(-2), Wire.F32(1.5f), (byte)'A', (byte)'B'), p.Parameter);
+            p.SetParameter(8, "C");
+            Assert.Equal(new byte[] { (byte)'C', 0 }, p.Parameter[8..]);
 
             p.Parameter = Wire.Cat(Wire.U64(0x0102030405060708), Wire.Str("xyz", 5), Wire.U32(7));
             p.GetParameter(0, out ulong u64);

@@ -223,14 +223,15 @@ namespace DASLib.Tests
             var rec = new RecorderStandIn();
             var bist = new BistTestCmd(rec) { SubCmd = 2 };
             // First byte 0 (low byte of word 0) marks a report.
-            rec.QueueReply(QA, 35, CommandStatus.Success, Le16(0x0100, 3, 4, 0, 5, 0, 6, 0, 7, 0,
-                0x0008, 0x0001, 9, 0, 10, 0, 11, 0, 25, 0, 0x8000));
+            rec.QueueReply(QA, 35, CommandStatus.Success, Le16(0x0100, 3, 4, 0, 5, 0, 6, 0, 0, 0x41CC,
+                0x0008, 0x0001, 9, 0, 10, 0, 11, 0, 0, 0xC000, 0x8000));
             bist.SyncExecute();
             Sent(rec, QA, 35, new byte[] { 2 });
             bist_report_t r = bist.bist_report_t();
             Assert.Equal((0x00030100u, 4u, 5u), (r.totalCount, r.startBootCount, r.fpga_total_err));
-            Assert.Equal(6u, r.nandReport.errCount);
+            Assert.Equal((6u, 25.5f), (r.nandReport.errCount, r.nandReport.faultValue));
             bist_first_param_t first = r.nandReport.first;
+            Assert.Equal(-2f, first.tempreture);
             Assert.Equal((0x00010008u, 9u, 10u, 11u), (first.bootCount, first.loopCount, first.secSinceBoot, first.timestamp));
             Assert.True(first.recorded);
             Assert.Equal(32, r.fpgaBitReport.Length);

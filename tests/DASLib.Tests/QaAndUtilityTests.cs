@@ -82,8 +82,12 @@ namespace DASLib.Tests
             Assert.Equal(new byte[] { 0xAA, 0xBB, 0xCC }, read.Data);
             Assert.Equal(3u, read.Length);
 
-            new WriteArbitraryFlash(rec) { Address = 0x2000, Data = new byte[] { 1, 2, 3 } }.SyncExecute();
+            var write = new WriteArbitraryFlash(rec) { Address = 0x2000, Data = new byte[] { 1, 2, 3 } };
+            write.SyncExecute();
             Wire.Sent(rec, QA, 10, Wire.Cat(Wire.U64(0x2000), Wire.U32(3), (byte)1, (byte)2, (byte)3));
+            write.Data = new byte[] { 9 };
+            write.SyncExecute();
+            Wire.Sent(rec, QA, 10, Wire.Cat(Wire.U64(0x2000), Wire.U32(1), (byte)9));
 
             new SelfTestFlash(rec) { TestType = 2, LongDelay = 7 }.SyncExecute();
             Wire.Sent(rec, QA, 11, Wire.Cat((byte)2, Wire.U32(20000), Wire.U32(1024), Wire.U32(81920), Wire.U16(8192), Wire.U16(8192),
@@ -197,9 +201,9 @@ namespace DASLib.Tests
             Wire.Sent(rec, Diag, 28, Wire.Cat((byte)1, (byte)2, Wire.F32(3f), Wire.F32(4f)));
 
             var digital = new QueryDigitalChannelConfiguration(rec);
-            digital.SetDigitalChannelID(1);
             Run(rec, digital, Diag, 27, Wire.Cat((byte)1, (byte)3, Wire.F32(5f), Wire.F32(6f)));
             Wire.Sent(rec, Diag, 27, new byte[] { 1 });
+            Assert.Equal(1, digital.DigitalChannelGet);
             Assert.Equal(3, digital.DigitalOutputMode);
             Assert.Equal(5f, digital.DigitalDelayMs);
             Assert.Equal(6f, digital.DigitalDurationMs);
@@ -228,7 +232,8 @@ namespace DASLib.Tests
             Assert.Equal(1500u, OkThenFail(rec, new MeasureEventDelay(rec), QA, 28, Wire.U32(1500)).DelayNs);
             Assert.Equal(2500u, OkThenFail(rec, new MeasureStartDelay(rec), QA, 29, Wire.U32(2500)).DelayNs);
             Assert.Single(OkThenFail(rec, new QueryEthernetMacTable(rec), QA, 26, Wire.Cat(Wire.U16(1), new byte[12])).MacTable);
-            Assert.Equal(5, OkThenFail(rec, new QuerySquibChannelConfiguration(rec), Diag, 25, Wire.Cat((byte)1, (byte)5, new byte[21])).SquibOutputMode);
+            var squib = OkThenFail(rec, new QuerySquibChannelConfiguration(rec), Diag, 25, Wire.Cat((byte)1, (byte)5, new byte[21]));
+            Assert.Equal((5, 1), (squib.SquibOutputMode, squib.SquibChannelGet));
             Assert.Equal(6f, OkThenFail(rec, new QueryDigitalChannelConfiguration(rec), Diag, 27, Wire.Cat((byte)1, (byte)3, Wire.F32(5f), Wire.F32(6f))).DigitalDurationMs);
         }
 

@@ -277,7 +277,7 @@ namespace DASLib.Tests
             // 4-byte transfer header, then the little-endian Ch10 packet header.
             byte[] head = Wire.Cat(new byte[4], Wire.Le16(0xEB25), Wire.Le16(3), Le32(60), Le32(16), (byte)6, (byte)0x2A);
             byte[] rtc = Wire.Cat(Le32(123 * 10000000 + 4567), Wire.Le16(0));
-            byte[] withSecond = Wire.Cat(head, (byte)0x80, (byte)0x21, rtc, Wire.Le16(0xBEEF),
+            byte[] withSecond = Wire.Cat(head, (byte)0x80, (byte)0x21, new byte[] { 0xAB, 0x89, 0x67, 0x45, 0x23, 0x01 }, Wire.Le16(0xBEEF),
                 Le32(987654321), Le32(1700000000), Wire.Le16(0), Wire.Le16(0x1234), Le32(0), Wire.Le16(0x8001, 0x7FFF, 0x8000, 0x0000, 0x8010, 0x8020));
             var a = new IRIGUDPRealtimeByteConverter(withSecond, 6);
             Assert.Equal(0xEB25, a.packetPattern);
@@ -287,6 +287,8 @@ namespace DASLib.Tests
             Assert.Equal(0x2A, a.SequenceNumber);
             Assert.Equal(0x21, a.dataType);
             Assert.Equal(0xBEEF, a.hdrCrc16);
+            Assert.Equal(0x456789ABU, a.relativeTime32);
+            Assert.Equal(0x0123, a.relativeTime16);
             Assert.Equal(1700000000U, a.ptpTimeStampSec);
             Assert.Equal(987654321U, a.ptpTimeStampNsec);
             Assert.Equal(0x1234U, a.hdr2Crc16);
