@@ -459,17 +459,25 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         private void WaitForDiscoverResponses(System.Threading.ManualResetEvent completionEvent)
         {
+            try
+            {
             using (var receiver = SetupReceiver())
             {
                 List<byte> responseBuffer = new List<byte>();
                 int Timeout = this.UDPAsyncResponseTimeoutMS;
+                int interfaceDownWaitMs = 0;
             
                 while (true)
                 {
                     //got a strange NullReferenceException once when disposing this will add another test here
                     if (BindToAdapterIPAddress != IPAddress.Any && !IsNetworkInterfaceUp(BindToAdapterIPAddress))
                     {
+                        if (interfaceDownWaitMs >= Timeout)
+                        {
+                            break;
+                        }
                         System.Threading.Thread.Sleep(100);
+                        interfaceDownWaitMs += 100;
                         continue;
                     }
                     IAsyncResult a = receiver.BeginReceive(null, null);
@@ -517,9 +525,13 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     }
                 }
             }
+            }
+            finally
+            {
         // Set on every exit path that leaves the loop. Without it, MulticastExecute would block
         // forever on WaitOne.
         completionEvent.Set();
+            }
         }
 
         private bool IsMessageComplete(int lastPacketSize, int totalBufferSize)
