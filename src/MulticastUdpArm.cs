@@ -72,8 +72,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         /// <summary>
         /// Rebuilds the "address:port" text from RxMulticastAddress, for example "a.b.c.d:8503".
-        /// The parsed value overwrites _address, so a value assigned through Address is replaced by
-        /// the parse result. If TryParse fails, _address is left null and ToString throws.
+        /// If TryParse fails, _address is left null and ToString throws.
         /// </summary>
         private void SetMulticastConfig()
         {
@@ -108,14 +107,14 @@ namespace RALMEDEX.DASLib.Command.SLICE
         }
 
         /// <summary>
-        /// Calls SetMulticastConfig, which re-parses RxMulticastAddress and overwrites _address.
-        /// The assigned value therefore does not survive past this setter.
+        /// Makes the address the receive address, so the command names the group this command
+        /// listens on, and rewrites the text through SetMulticastConfig.
         /// </summary>
         public System.Net.IPAddress Address
         {
             set
             {
-                _address = value;
+                RxMulticastAddress = value?.ToString();
                 SetMulticastConfig();
             }
         }
