@@ -72,8 +72,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         /// <summary>
         /// Rebuilds the "address:port" text, for example "a.b.c.d:8503". RxMulticastAddress is
-        /// re-parsed into _address, so a value assigned directly to _address is overwritten. If the
-        /// parse fails, _address is null and ToString throws.
+        /// parsed into _address. If the parse fails, _address is null and ToString throws.
         /// </summary>
         private void SetMulticastConfig()
         {
@@ -108,14 +107,14 @@ namespace RALMEDEX.DASLib.Command.SLICE
         }
 
         /// <summary>
-        /// The assigned address does not last, because SetMulticastConfig immediately replaces
-        /// _address with the parsed RxMulticastAddress.
+        /// The assigned address becomes the receive address, which SetMulticastConfig parses into
+        /// _address.
         /// </summary>
         public System.Net.IPAddress Address
         {
             set
             {
-                _address = value;
+                RxMulticastAddress = value?.ToString();
                 SetMulticastConfig();
             }
         }
