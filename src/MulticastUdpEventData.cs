@@ -61,7 +61,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         public IPAddress Address
         {
-            set { _address = value; SetMulticastConfig(); }
+            set { RxMulticastAddress = value?.ToString(); SetMulticastConfig(); }
         }
 
         public int Port
@@ -175,7 +175,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             lines.Add(new List<string>()
             {
                 string.Format("Event ID: {0}", EventID),
-                string.Format("Payload(bytes): {0}", _data.Length),
+                string.Format("Payload(bytes): {0}", _data == null ? 0 : _data.Length),
                 string.Format("StartDataOffsetBytes: {0}", StartDataOffsetBytes),
             });
         }
