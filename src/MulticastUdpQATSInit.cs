@@ -77,7 +77,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         public IPAddress Address
         {
-            set { this._address = value; SetMulticastConfig(); }
+            set { RxMulticastAddress = value?.ToString(); SetMulticastConfig(); }
         }
 
         /// <summary>
