@@ -95,7 +95,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             set
             {
-                _address = value;
+                RxMulticastAddress = value?.ToString();
                 SetMulticastConfig();
             }
         }
