@@ -60,7 +60,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         public IPAddress Address
         {
-            set { _address = value; SetMulticastConfig(); }
+            set { RxMulticastAddress = value?.ToString(); SetMulticastConfig(); }
         }
 
         public int Port
