@@ -89,9 +89,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
             {
                int ReadPoint = 0;
 
-                // Eight consecutive bytes are read from the start of the response, one per index 0
-                // to 7 of the shunt array.
-                for (int i = 0; i < 8; i++)
+                // Up to eight consecutive bytes are read from the start of the response, one per
+                // index 0 to 7 of the shunt array, limited by the stack channel count.
+                for (int i = 0; i < 8 && i < _numChannels; i++)
                 {
                     response.GetParameter(ReadPoint, out _shuntvalue[i]);
                     ReadPoint++;
