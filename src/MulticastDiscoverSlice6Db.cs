@@ -142,7 +142,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         public IPAddress Address
         {
-            set { this._address = value; SetMulticastConfig(); }
+            set { RxMulticastAddress = value?.ToString(); SetMulticastConfig(); }
         }
 
         /// <summary>

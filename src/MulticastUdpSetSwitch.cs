@@ -61,7 +61,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         #endregion
 
         /// <summary>
-        /// Re-parses RxMulticastAddress into _address, overriding any value from Address, and
+        /// Re-parses RxMulticastAddress into _address, which Address sets, and
         /// writes "address:port". An unparsable address makes _address null and ToString throws.
         /// </summary>
         private void SetMulticastConfig()
@@ -93,7 +93,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             set
             {
-                _address = value;
+                RxMulticastAddress = value?.ToString();
                 SetMulticastConfig();
             }
         }

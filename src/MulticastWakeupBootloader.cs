@@ -47,7 +47,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         public System.Net.IPAddress Address
         {
-            set { _address = value; SetMulticastConfig(); }
+            set { RxMulticastAddress = value?.ToString(); SetMulticastConfig(); }
         }
 
         /// <summary>
