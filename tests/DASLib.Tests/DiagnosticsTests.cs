@@ -104,6 +104,10 @@ namespace DASLib.Tests
             tcShunt.SyncExecute();
             Sent(rec, Diag, 2, eight);
             Assert.Equal(new byte[] { 10, 11, 12, 13, 14, 15, 16, 17 }, tcShunt.shuntvalue);
+            var twoShunts = new QueryChannelTcShunt(rec) { StackChannelList = new byte[] { 0, 1 } };
+            rec.QueueReply(Diag, 2, CommandStatus.Success, 10, 11);
+            twoShunts.SyncExecute();
+            Assert.Equal(new byte[] { 10, 11 }, twoShunts.shuntvalue);
 
             var info = new QueryChannelTcInfor(rec) { StackChannelList = new byte[] { 0, 1 } };
             rec.QueueReply(Diag, 2, CommandStatus.Success, Cat(Str("SN12", 4), 3, 4, 5, 0xEE,

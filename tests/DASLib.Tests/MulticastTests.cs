@@ -1,7 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
+using System.Net;
 using System.Threading;
+using System.Threading.Tasks;
 using RALMEDEX.DASLib.Command;
 using RALMEDEX.DASLib.Command.SLICE;
 using RALMEDEX.Utilities;
@@ -132,6 +134,21 @@ namespace DASLib.Tests
             Assert.Empty(elsewhere.Requests);
         }
 
+        // MC-1: listening ends after the timeout when the chosen adapter is not up, and at once
+        // when the response port is held by another socket.
+        [Fact]
+        public void Transport_ListeningEndsWhenTheAdapterIsDownOrThePortIsTaken()
+        {
+            using var elsewhere = new MulticastResponder();
+            var down = new MulticastUdpArm(null) { BindToAdapterIPAddress = IPAddress.Loopback, CommandPort = elsewhere.ResponsePort };
+            var taken = new MulticastUdpArm(null) { ResponsePort = elsewhere.CommandPort };
+            foreach (var cmd in new[] { down, taken })
+            {
+                cmd.UDPAsyncResponseTimeoutMS = 300;
+                Assert.True(Task.Run(() => cmd.MulticastExecute()).Wait(5000));
+            }
+        }
+
         // MC-2: two recorders answer one discovery (a third reply belongs to another host); the
         // request advertises the address the class listens on.
         [Fact]
@@ -228,6 +245,9 @@ namespace DASLib.Tests
             var erase = Run(new MulticastUdpErase(null), Status(Host, "SN-3", 0, 33));
             AssertRequest(23, ClassRequest(0));
             AssertStatus(erase, "SN-3", 0, 33);
+
+            Run(new MulticastUdpArm(null) { Address = IPAddress.Parse("127.0.0.2") }, Status(Host, "SN-4", 1, 44));
+            Assert.Equal(Str("127.0.0.2:8503", 22), dev.LastRequest.Parameter[41..]);
         }
 
         // MC-6: QATS status, QATS init and prepare-to-shutdown.
