@@ -25,7 +25,7 @@ namespace DASLib.Tests
         }
 
         [Fact]
-        public void Dia1_MeasureOneDiagnosticChannelPerModel()
+        public void MeasureOneDiagnosticChannelPerModel()
         {
             var rec = new RecorderStandIn();
             var bridgeTc = new MeasureBridgeDiagnosticChannel(rec) { ChannelTC = MeasureBridgeDiagnosticChannel.BridgeDiagnosticChannelListTC.TC_ONBOARD_TEMP };
@@ -51,7 +51,7 @@ namespace DASLib.Tests
         }
 
         [Fact]
-        public void Dia2_MeasureAllDiagnosticChannelsInOneReply()
+        public void MeasureAllDiagnosticChannelsInOneReply()
         {
             var rec = new RecorderStandIn();
             rec.MinProto[ProtocolLimited.Commands.UPDATE_SYSTEMHEALTH] = 9;
@@ -78,7 +78,7 @@ namespace DASLib.Tests
         }
 
         [Fact]
-        public void Dia3_ShuntCalSignalAndTcResultsPerChannel()
+        public void ShuntCalSignalAndTcResultsPerChannel()
         {
             var rec = new RecorderStandIn();
             var shunt = new QueryChannelShuntResults(rec) { StackChannelList = new byte[] { 1, 3 } };
@@ -124,7 +124,7 @@ namespace DASLib.Tests
         }
 
         [Fact]
-        public void Dia4_ChannelOffsetsSetAndMeasure()
+        public void ChannelOffsetsSetAndMeasure()
         {
             var rec = new RecorderStandIn();
             var set = new OffsetChannel(rec)
@@ -154,7 +154,7 @@ namespace DASLib.Tests
         }
 
         [Fact]
-        public void Dia5_BridgeSquibResistanceAndNoisePerChannel()
+        public void BridgeSquibResistanceAndNoisePerChannel()
         {
             var rec = new RecorderStandIn();
             var bridge = new MeasureStackChannelBridgeResistance(rec) { StackChannelList = new byte[] { 1, 2 } };
@@ -178,7 +178,7 @@ namespace DASLib.Tests
         }
 
         [Fact]
-        public void Dia6_Slice2VoltageInsertion()
+        public void Slice2VoltageInsertion()
         {
             var rec = new RecorderStandIn();
             rec.MinProto[ProtocolLimited.Commands.DiagnosticVoltageInsertion_SLICE2] = 4;
@@ -197,7 +197,7 @@ namespace DASLib.Tests
         }
 
         [Fact]
-        public void Dia7_DefaultModuleMif()
+        public void DefaultModuleMif()
         {
             var rec = new RecorderStandIn();
             rec.MinProto[ProtocolLimited.Commands.SET_SLICE_DEFAULT_MIF] = 6;
@@ -210,7 +210,7 @@ namespace DASLib.Tests
         }
 
         [Fact]
-        public void Dia8_UartDiagnostics()
+        public void UartDiagnostics()
         {
             var rec = new RecorderStandIn();
             var uart = new QueryBaseUARTDiagnostics(rec) { PPS = 1, Size = 9 };
@@ -222,7 +222,7 @@ namespace DASLib.Tests
         }
 
         [Fact]
-        public void Dia9_BuiltInSelfTestReport()
+        public void BuiltInSelfTestReport()
         {
             var rec = new RecorderStandIn();
             var bist = new BistTestCmd(rec) { SubCmd = 2 };
@@ -243,7 +243,7 @@ namespace DASLib.Tests
         }
 
         [Fact]
-        public void Dia10_TiltSensorQueriesAndWrites()
+        public void TiltSensorQueriesAndWrites()
         {
             var rec = new RecorderStandIn();
             var data = new QueryTiltSensorData(rec);
@@ -278,7 +278,7 @@ namespace DASLib.Tests
         }
 
         [Fact]
-        public void Dia11_NandInfoBlock()
+        public void NandInfoBlock()
         {
             var rec = new RecorderStandIn();
             var words = new int[764];

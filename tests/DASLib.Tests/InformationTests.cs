@@ -14,7 +14,7 @@ namespace DASLib.Tests
         private const CommandPacket.CommandType Fw = CommandPacket.CommandType.FirmwareUpdate;
 
         [Fact]
-        public void IdentityAndVersionStrings() // INF-1
+        public void IdentityAndVersionStrings()
         {
             var rec = new RecorderStandIn();
             rec.QueueReply(Info, 2, CommandStatus.Success, 9, 1);
@@ -43,7 +43,7 @@ namespace DASLib.Tests
         }
 
         [Fact]
-        public void SystemInformationRecordForAChannelList() // INF-2
+        public void SystemInformationRecordForAChannelList()
         {
             var rec = new RecorderStandIn();
             byte[] reply = Wire.Cat(new byte[] { 1, 2, 3, 4 }, new byte[] { 5, 6 }, (byte)7, (byte)8,
@@ -77,7 +77,7 @@ namespace DASLib.Tests
         }
 
         [Fact]
-        public void StackContentsListsEveryModule() // INF-3
+        public void StackContentsListsEveryModule()
         {
             var rec = new RecorderStandIn();
             rec.QueueReply(Info, 1, CommandStatus.Success, Wire.Cat(
@@ -98,7 +98,7 @@ namespace DASLib.Tests
         }
 
         [Fact]
-        public void RecorderClockIsMillisecondsFromYearOne() // INF-4
+        public void RecorderClockIsMillisecondsFromYearOne()
         {
             var rec = new RecorderStandIn();
             ulong ms = (ulong)(new DateTime(2024, 5, 6, 7, 8, 9, 250).Ticks / 10000);
@@ -111,7 +111,7 @@ namespace DASLib.Tests
         }
 
         [Fact]
-        public void CommunicationTestKeepsTheEchoLength() // INF-5
+        public void CommunicationTestKeepsTheEchoLength()
         {
             var rec = new RecorderStandIn();
             rec.QueueReply(QA, 17, CommandStatus.Success, new byte[299]);
@@ -123,7 +123,7 @@ namespace DASLib.Tests
         }
 
         [Fact]
-        public void FirmwareModeQuery() // INF-6
+        public void FirmwareModeQuery()
         {
             var rec = new RecorderStandIn();
             rec.QueueReply(Fw, 8, CommandStatus.Success, 2);
@@ -137,7 +137,7 @@ namespace DASLib.Tests
         }
 
         [Fact]
-        public void RebootSendsNoParameter() // INF-7
+        public void RebootSendsNoParameter()
         {
             var rec = new RecorderStandIn();
             var cmd = new Reboot(rec);

@@ -113,7 +113,7 @@ namespace DASLib.Tests
             return Run(cmd, Cat(Macs(Host, Dev1), value));
         }
 
-        // MC-1: the instance's own addresses and ports win over MulticastVariables; the frame
+        // The instance's own addresses and ports win over MulticastVariables; the frame
         // header; a single-reply command keeps the first reply and stops listening.
         [Fact]
         public void Transport_UsesInstanceAddressesAndStopsAfterFirstReply()
@@ -134,7 +134,7 @@ namespace DASLib.Tests
             Assert.Empty(elsewhere.Requests);
         }
 
-        // MC-1: listening ends after the timeout when the chosen adapter is not up, and at once
+        // Listening ends after the timeout when the chosen adapter is not up, and at once
         // when the response port is held by another socket.
         [Fact]
         public void Transport_ListeningEndsWhenTheAdapterIsDownOrThePortIsTaken()
@@ -149,7 +149,7 @@ namespace DASLib.Tests
             }
         }
 
-        // MC-2: two recorders answer one discovery (a third reply belongs to another host); the
+        // Two recorders answer one discovery (a third reply belongs to another host); the
         // request advertises the address the class listens on.
         [Fact]
         public void AutoDiscover_TwoRecordersGiveTwoEntries()
@@ -173,7 +173,7 @@ namespace DASLib.Tests
             Assert.Equal((MulticastCommands.DeviceClasses.Slice6, "10.0.0.11", "S6-002"), (b.DevClass, b.Ip, b.Serial));
         }
 
-        // MC-2: the Slice 6 door box's table of downstream MACs.
+        // The Slice 6 door box's table of downstream MACs.
         [Fact]
         public void DiscoverSlice6Db_ReadsTheMacTable()
         {
@@ -190,7 +190,7 @@ namespace DASLib.Tests
             Assert.Equal(new byte[] { 7, 8, 9, 10, 11, 12 }, t[1].MAC);
         }
 
-        // MC-3: get and set the network settings of the recorder with a given client MAC.
+        // Get and set the network settings of the recorder with a given client MAC.
         [Fact]
         public void NetworkSettings_GetAndSetByClientMac()
         {
@@ -218,7 +218,7 @@ namespace DASLib.Tests
             Assert.Equal(Cat(Macs(Host, Dev1), 1), r[9].Parameter);
         }
 
-        // MC-4: identify, reset and wake the bootloader are sent without waiting for a reply.
+        // Identify, reset and wake the bootloader are sent without waiting for a reply.
         [Fact]
         public void IdentifyResetAndWakeupBootloader_SendTheirFrames()
         {
@@ -234,7 +234,7 @@ namespace DASLib.Tests
             Assert.Equal(ClassRequest(16), r[2].Parameter);
         }
 
-        // MC-5: arm and erase read the status block; with two recorders answering the last wins.
+        // Arm and erase read the status block; with two recorders answering the last wins.
         [Fact]
         public void UdpArmAndErase_ReadTheStatusBlock()
         {
@@ -250,7 +250,7 @@ namespace DASLib.Tests
             Assert.Equal(Str("127.0.0.2:8503", 22), dev.LastRequest.Parameter[41..]);
         }
 
-        // MC-6: QATS status, QATS init and prepare-to-shutdown.
+        // QATS status, QATS init and prepare-to-shutdown.
         [Fact]
         public void Qats_QueryInitAndPrepareToShutdown()
         {
@@ -268,7 +268,7 @@ namespace DASLib.Tests
             Assert.Equal((Ok, "Q-3"), (init.ResponseStatus, init.SerialNumber));
         }
 
-        // MC-7: query and set one switch.
+        // Query and set one switch.
         [Fact]
         public void UdpSwitch_QueryAndSet()
         {
@@ -292,7 +292,7 @@ namespace DASLib.Tests
             return Cat(head, body, new byte[512 - head.Length - body.Length]);
         }
 
-        // MC-8: the device MAC/IP map, by query and by zero-heat.
+        // The device MAC/IP map, by query and by zero-heat.
         [Fact]
         public void UdpQueryMapAndZeroHeat_ReadTheMacIpMap()
         {
@@ -313,7 +313,7 @@ namespace DASLib.Tests
             Assert.Equal(Str("SN-C", 10), h.Sn);
         }
 
-        // MC-9: event info, then event data whose reply frame comes in two datagrams.
+        // Event info, then event data whose reply frame comes in two datagrams.
         [Fact]
         public void UdpEventInfoAndData_SplitReplyIsPutBackTogether()
         {

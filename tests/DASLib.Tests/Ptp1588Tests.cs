@@ -13,7 +13,7 @@ namespace DASLib.Tests
         private const CommandPacket.CommandType Ptp = CommandPacket.CommandType.Ptp1588;
 
         [Fact]
-        public void Ptp1_SetsAndReadsModeAndReadsSyncStatus()
+        public void SetsAndReadsModeAndReadsSyncStatus()
         {
             var rec = new RecorderStandIn();
             new Ptp1588SetMode(rec)
@@ -40,7 +40,7 @@ namespace DASLib.Tests
         }
 
         [Fact]
-        public void Ptp2_SetsAndReadsClockAndAutoTriggerTime()
+        public void SetsAndReadsClockAndAutoTriggerTime()
         {
             var rec = new RecorderStandIn();
             new Ptp1588SetTime(rec) { Seconds = 1700000000, Nanoseconds = 123456789 }.SyncExecute();
@@ -66,7 +66,7 @@ namespace DASLib.Tests
         }
 
         [Fact]
-        public void Ptp3_EnablesTimestampingAndReadsATimestamp()
+        public void EnablesTimestampingAndReadsATimestamp()
         {
             var rec = new RecorderStandIn();
             new Ptp1588SetEnableTimestamping(rec) { Enable = true }.SyncExecute();
@@ -83,7 +83,7 @@ namespace DASLib.Tests
         }
 
         [Fact]
-        public void Ptp4_SetsAdcClockRunsAdjustmentAndReadsClockSyncCalibration()
+        public void SetsAdcClockRunsAdjustmentAndReadsClockSyncCalibration()
         {
             var rec = new RecorderStandIn();
             new Ptp1588SetAdcClockFrequency(rec) { RequestedFrequency = 25000000 }.SyncExecute();
@@ -110,7 +110,7 @@ namespace DASLib.Tests
         }
 
         [Fact]
-        public void Ptp5_SetsAndReadsSyncProfile()
+        public void SetsAndReadsSyncProfile()
         {
             var rec = new RecorderStandIn();
             new Ptp1588SetSyncProfile(rec) { Profile = 4 }.SyncExecute();
