@@ -20,7 +20,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             set
             {
-                _subcmd = Convert.ToByte(value);
+                _subcmd = value;
                 command.SetParameter(0, value);
             }
         }
@@ -55,10 +55,8 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             if (response.Status == CommandStatus.Success && response.Parameter[0] == 0)
             {
-                bist_fpga_err_report_t[] fpgaBitReport = new bist_fpga_err_report_t[32];
-                _bist_report_t.fpgaBitReport = fpgaBitReport;
-                bist_err_report_t[] excitationReport = new bist_err_report_t[4];
-                _bist_report_t.excitationReport = excitationReport;
+                _bist_report_t.fpgaBitReport = new bist_fpga_err_report_t[32];
+                _bist_report_t.excitationReport = new bist_err_report_t[4];
                 ushort nResponse = this.response.ParameterLength;
                 byte[] ResponseTemp = new byte[nResponse];
                 // The reply is regrouped into little-endian 16-bit words; an odd trailing byte is

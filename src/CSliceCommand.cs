@@ -897,13 +897,13 @@ namespace RALMEDEX.DASLib.Command.SLICE
          // The minimum protocol version comes from the connection's table for
          // GetEventLocationFlash, so whether this command is allowed depends on the connected
          // device's protocol.
-         this.MinimumProtocolVersion = (int)sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.GetEventLocationFlash);
+         this.MinimumProtocolVersion = sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.GetEventLocationFlash);
       }
 
       public QueryEventPhysicalStartAddress(RALMEDEX.DASLib.Communication.ICommunication sock, int TimeoutMillisec) : base(sock, TimeoutMillisec)
       {
          command.Parameter = new byte[POSITION2];
-         this.MinimumProtocolVersion = (int)sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.GetEventLocationFlash);
+         this.MinimumProtocolVersion = sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.GetEventLocationFlash);
       }
 
       /// <summary>

@@ -85,8 +85,7 @@ namespace RALMEDEX.DASLib.Command
 
         public void ComputeCRCs()
         {
-            byte[] header = ToBytes();
-            HeaderCRC = Crc16(header, 0, 10);
+            HeaderCRC = Crc16(ToBytes(), 0, 10);
             DataCRC = Crc16(Parameter, 0, Parameter.Length);
         }
 

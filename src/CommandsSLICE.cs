@@ -430,7 +430,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
             // The value is passed as a UInt16, which fixes the width of the value sent for this
             // key.
-            SetValue((AttributeTypes.SystemAttributes_Bridge_SLICE2)AttributeTypes.SystemAttributes_Bridge_SLICE2.HardwareConfiguration, value, true);
+            SetValue(AttributeTypes.SystemAttributes_Bridge_SLICE2.HardwareConfiguration, value, true);
             this.SyncExecute();
         }
     }

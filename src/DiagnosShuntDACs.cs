@@ -86,13 +86,13 @@ namespace RALMEDEX.DASLib.Command.SLICE
             : base(sock)
         {
             // The protocol version required for this command comes from the communication object.
-            MinimumProtocolVersion = (int)sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.DiagnosShuntDACs);
+            MinimumProtocolVersion = sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.DiagnosShuntDACs);
         }
 
         public DiagnosShuntDACs(ICommunication sock, int TimeoutMillisec)
             : base(sock, TimeoutMillisec)
         {
-            MinimumProtocolVersion = (int)sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.DiagnosShuntDACs);
+            MinimumProtocolVersion = sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.DiagnosShuntDACs);
         }
 
         public override void CommandToString(ref List<List<string>> lines)

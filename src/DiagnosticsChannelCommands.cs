@@ -376,7 +376,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 _measuredOffset = new float[_numChannels];
                 // Example for 3 channels: the floats start at bytes 3, 7 and 11.
                 for ( int n = 0 ; n < _numChannels ; ++n)
-                    response.GetParameter((int)(_numChannels + (4*n)), ref _measuredOffset[n]);
+                    response.GetParameter(_numChannels + (4*n), ref _measuredOffset[n]);
             }
             return CommandReceiveAction.Complete;
         }
@@ -450,7 +450,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 // reply.
                 MeasuredInternalOffset = new float[_numChannels];
                 for (int n = 0; n < _numChannels; ++n)
-                    response.GetParameter((int)(_numChannels + (4 * n)), ref MeasuredInternalOffset[n]);
+                    response.GetParameter(_numChannels + (4 * n), ref MeasuredInternalOffset[n]);
             }
             return CommandReceiveAction.Complete;
         }

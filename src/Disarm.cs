@@ -50,7 +50,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
     public class QueryFlashEraseStatus: ArmCommands
     {
         private float _percentcomplete = 0;
-        private byte _lasterror = (byte)0;
+        private byte _lasterror = 0;
 
         protected override Commands _Command {
             get { return Commands.QueryFlashEraseStatus; }

@@ -218,9 +218,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 // The payload is 16-bit words shared among channels, e.g. 600 bytes with 3
                 // channels gives 100 samples per channel; any leftover words are dropped.
                 this._samplesDownloaded = (ulong)(this.response.Parameter.Length / 2) / (ulong)this._channelsDownloaded;
-                this._data = new ushort[(ulong)this._samplesDownloaded * (ulong)this._channelsDownloaded];
+                this._data = new ushort[this._samplesDownloaded * (ulong)this._channelsDownloaded];
 
-                for (int i = 0; (ulong)i < (ulong)this._samplesDownloaded * (ulong)this._channelsDownloaded; i++)
+                for (int i = 0; (ulong)i < this._samplesDownloaded * (ulong)this._channelsDownloaded; i++)
                 {
                     this.response.GetParameter((2 * i), out this._data[i]);
                 }
@@ -257,15 +257,15 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
             short[] work = new short[this._samplesDownloaded];
 
-            int moduleNumber = channel / (int)3;
+            int moduleNumber = channel / 3;
             // Three-channel groups are stored in reverse module order in each sample frame, so the
             // group index is counted from the end; it is clamped to 0 when fewer than three
             // channels were downloaded.
-            int channelIndex = ((this._channelsDownloaded / (int)3) - moduleNumber - 1) * (int)3;
-            if (channelIndex < (int)0)
+            int channelIndex = ((this._channelsDownloaded / 3) - moduleNumber - 1) * 3;
+            if (channelIndex < 0)
                 channelIndex = 0;
 
-            int channelOffset = channel % (int)3;
+            int channelOffset = channel % 3;
 
             for (int i = 0; i < work.Length; i++)
             {

@@ -315,7 +315,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             {
                 return CommandReceiveAction.Complete;
             }
-            this.response.GetParameter((Int32)(nextParamPosition - 1), out this._numberOfchannel);
+            this.response.GetParameter(nextParamPosition - 1, out this._numberOfchannel);
                 // Each value takes four bytes. For example, a count of 27 reads bytes 1 to 108
                 // into Value[0..26]. Entries beyond the count keep their old values.
                 for (int i = 0; i < this._numberOfchannel; i++) 

@@ -16,12 +16,12 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             // The command may only be sent to units whose protocol version is at least the minimum
             // the link reports for this command.
-            MinimumProtocolVersion = (int) sock.GetMinProto(ProtocolLimited.Commands.QueryAllDiagnosticMeasurementChannel);
+            MinimumProtocolVersion = sock.GetMinProto(ProtocolLimited.Commands.QueryAllDiagnosticMeasurementChannel);
         }
 
         public MeasureSPDBAllDiagnosticChannel(ICommunication sock, int TimeoutMillisec) : base(sock, TimeoutMillisec)
         {
-            MinimumProtocolVersion = (int)sock.GetMinProto(ProtocolLimited.Commands.QueryAllDiagnosticMeasurementChannel);
+            MinimumProtocolVersion = sock.GetMinProto(ProtocolLimited.Commands.QueryAllDiagnosticMeasurementChannel);
         }
 
         /// <summary>

@@ -40,8 +40,8 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             // A failed command or a reply without a parameter sets the frequency to 0, so the
             // property never shows a value left from an earlier reply.
-            if (this.response.Status == CommandStatus.Success && ((CommandPacketBase)this.response).ParameterLength > 0)
-                ((CommandPacketBase)this.response).GetParameter(0, ref this._frequency);
+            if (this.response.Status == CommandStatus.Success && this.response.ParameterLength > 0)
+                this.response.GetParameter(0, ref this._frequency);
             else
                 this._frequency = 0.0f;
             return CommandReceiveAction.Complete;
@@ -53,7 +53,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             // Added after the base class rows, so the cutoff is always the last line.
             lines.Add(new List<string>()
       {
-        string.Format("Cutoff Frequency Hz: {0}", (object) this.FrequencyHz)
+        string.Format("Cutoff Frequency Hz: {0}", this.FrequencyHz)
       });
         }
     }

@@ -32,7 +32,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             if (this.response.Status == CommandStatus.Success)
             {
                 ulong num;
-                ((CommandPacketBase)this.response).GetParameter(0, out num);
+                this.response.GetParameter(0, out num);
                 // The device count is milliseconds from DateTime.MinValue, at 10000 ticks each, so
                 // 1500 gives 00:00:01.5. A count past DateTime.MaxValue makes AddTicks throw.
                 this.Value = new DateTime(0L).AddTicks(10000L * (long)num);

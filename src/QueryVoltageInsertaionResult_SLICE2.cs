@@ -97,13 +97,13 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             // The version limit is looked up under the DiagnosticVoltageInsertion_SLICE2 entry,
             // not this command's own entry.
-            MinimumProtocolVersion = (int)sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.DiagnosticVoltageInsertion_SLICE2);
+            MinimumProtocolVersion = sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.DiagnosticVoltageInsertion_SLICE2);
         }
 
         public QueryVoltageInsertaionResult_SLICE2(ICommunication sock, int TimeoutMillisec)
             : base(sock, TimeoutMillisec)
         {
-            MinimumProtocolVersion = (int)sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.DiagnosticVoltageInsertion_SLICE2);
+            MinimumProtocolVersion = sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.DiagnosticVoltageInsertion_SLICE2);
         }
 
         protected override CommandReceiveAction WholePackage()

@@ -64,7 +64,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             : base(sock)
         {
             command.Parameter = new byte[CommandLength];
-            MinimumProtocolVersion = (int)sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.SetEventPhysicalStartAddress);
+            MinimumProtocolVersion = sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.SetEventPhysicalStartAddress);
         }
 
         //
@@ -74,7 +74,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             : base(sock, TimeoutMillisec)
         {
             command.Parameter = new byte[CommandLength];
-            MinimumProtocolVersion = (int)sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.SetEventPhysicalStartAddress);
+            MinimumProtocolVersion = sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.SetEventPhysicalStartAddress);
         }
 
         //
@@ -178,7 +178,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             command.Parameter = new byte[2];
             // The requested length defaults to 0 until ResponseLength is set.
             command.SetParameter(0, (UInt16)0);
-            MinimumProtocolVersion = (int)sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.TestCommunication);
+            MinimumProtocolVersion = sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.TestCommunication);
         }
 
         //
@@ -189,7 +189,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             command.Parameter = new byte[2];
             command.SetParameter(0, (UInt16)0);
-            MinimumProtocolVersion = (int)sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.TestCommunication);
+            MinimumProtocolVersion = sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.TestCommunication);
         }
 
         //
@@ -291,7 +291,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             // The length field defaults to 0. The device receives this 2-byte value with the
             // low-power request.
             command.SetParameter(0, (UInt16)0);
-            MinimumProtocolVersion = (int)sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.SetStackLowPowerMode);
+            MinimumProtocolVersion = sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.SetStackLowPowerMode);
         }
 
         //
@@ -302,7 +302,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             command.Parameter = new byte[2];
             command.SetParameter(0, (UInt16)0);
-            MinimumProtocolVersion = (int)sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.SetStackLowPowerMode);
+            MinimumProtocolVersion = sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.SetStackLowPowerMode);
         }
 
         //

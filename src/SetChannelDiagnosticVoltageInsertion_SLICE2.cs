@@ -99,13 +99,13 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             // Same version lookup as the result query, so both commands need the same minimum
             // protocol.
-            MinimumProtocolVersion = (int)sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.DiagnosticVoltageInsertion_SLICE2);
+            MinimumProtocolVersion = sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.DiagnosticVoltageInsertion_SLICE2);
         }
 
         public SetChannelDiagnosticVoltageInsertion_SLICE2(ICommunication sock, int TimeoutMillisec)
             : base(sock, TimeoutMillisec)
         {
-            MinimumProtocolVersion = (int)sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.DiagnosticVoltageInsertion_SLICE2);
+            MinimumProtocolVersion = sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.DiagnosticVoltageInsertion_SLICE2);
         }
 
         /// <summary>
@@ -113,7 +113,6 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         protected override CommandReceiveAction WholePackage()
         {
-            var status = response.Status;
             return CommandReceiveAction.Complete;
         }
 

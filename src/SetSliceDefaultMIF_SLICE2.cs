@@ -20,13 +20,13 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             // The minimum protocol version comes from the communication object's limit for
             // SET_SLICE_DEFAULT_MIF.
-            this.MinimumProtocolVersion = (int)sock.GetMinProto(ProtocolLimited.Commands.SET_SLICE_DEFAULT_MIF);
+            this.MinimumProtocolVersion = sock.GetMinProto(ProtocolLimited.Commands.SET_SLICE_DEFAULT_MIF);
         }
 
         public SetSliceDefaultMIF_SLICE2(ICommunication sock, int TimeoutMillisec)
             : base(sock, TimeoutMillisec)
         {
-            this.MinimumProtocolVersion = (int)sock.GetMinProto(ProtocolLimited.Commands.SET_SLICE_DEFAULT_MIF);
+            this.MinimumProtocolVersion = sock.GetMinProto(ProtocolLimited.Commands.SET_SLICE_DEFAULT_MIF);
         }
     }
 
@@ -54,7 +54,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         public SetSliceDefaultMIF_SLICE6(ICommunication sock, int TimeoutMillisec)
             : base(sock, TimeoutMillisec)
         {
-            this.MinimumProtocolVersion = (int)sock.GetMinProto(ProtocolLimited.Commands.SET_SLICE_DEFAULT_MIF);
+            this.MinimumProtocolVersion = sock.GetMinProto(ProtocolLimited.Commands.SET_SLICE_DEFAULT_MIF);
         }
     }
 }

@@ -38,13 +38,13 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             // The minimum protocol version is read from the link, so whatever device is attached
             // sets the limit.
-            base.MinimumProtocolVersion = (int)sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.StartTimeStampStreamMode);
+            base.MinimumProtocolVersion = sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.StartTimeStampStreamMode);
         }
 
         public StartTimeStampStreamMode(ICommunication sock, int timeoutMillisec)
             : base(sock, timeoutMillisec)
         {
-            base.MinimumProtocolVersion = (int)sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.StartTimeStampStreamMode);
+            base.MinimumProtocolVersion = sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.StartTimeStampStreamMode);
         }
         private byte _numChannels;
 

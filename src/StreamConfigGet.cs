@@ -181,7 +181,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     // The array has 29 elements but only 28 are filled (offsets 1 to 28). The last
                     // element stays 0.
                     this._updipport = new byte[29];
-                    for (int ii = 0; ii < (int)(28); ii++)
+                    for (int ii = 0; ii < 28; ii++)
                     {
                         this.response.GetParameter(1 + ii, out this._updipport[ii]);
                     }
