@@ -721,8 +721,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         protected object StringToAttributeObject(string s)
         {
             object dataObject;
-            AttributeTypes.AttributeDataTypes dataType = (AttributeTypes.AttributeDataTypes)_datatype;
-            switch (dataType)
+            switch (DataType)
             {
                 case AttributeTypes.AttributeDataTypes.Ascii:
                     dataObject = s;

@@ -21,10 +21,10 @@ namespace RALMEDEX.DASLib.Command.SLICE
             {
                 // A new coder is built on every call, and nothing is cached or shared between
                 // calls, so concurrent lookups do not touch common state in this class.
-                var uiTypesAttribute =
+                var coder =
                     new SystemAttributesAttributeEnumCoder();
                 // The result is the enum form of the tag on the member passed in.
-                return uiTypesAttribute.DecodeAttributeValue(target);
+                return coder.DecodeAttributeValue(target);
             }
             catch (Exception ex)
             {
@@ -41,9 +41,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             try
             {
-                var uiTypesAttribute =
+                var coder =
                     new SystemAttributesSLICE2AttributeEnumCoder();
-                return uiTypesAttribute.DecodeAttributeValue(target);
+                return coder.DecodeAttributeValue(target);
             }
             catch (Exception ex)
             {
@@ -58,9 +58,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             try
             {
-                var uiTypesAttribute =
+                var coder =
                     new SystemAttributesSLICE6AttributeEnumCoder();
-                return uiTypesAttribute.DecodeAttributeValue(target);
+                return coder.DecodeAttributeValue(target);
             }
             catch (Exception ex)
             {
@@ -76,9 +76,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             try
             {
-                var uiTypesAttribute =
+                var coder =
                     new SystemAttributesSLICE6AIRAttributeEnumCoder();
-                return uiTypesAttribute.DecodeAttributeValue(target);
+                return coder.DecodeAttributeValue(target);
             }
             catch (Exception ex)
             {
@@ -94,9 +94,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             try
             {
-                var uiTypesAttribute =
+                var coder =
                     new SystemAttributesSLICE6ABRAttributeEnumCoder();
-                return uiTypesAttribute.DecodeAttributeValue(target);
+                return coder.DecodeAttributeValue(target);
             }
             catch (Exception ex)
             {
@@ -112,9 +112,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             try
             {
-                var uiTypesAttribute =
+                var coder =
                     new SystemAttributesTSRAIRAttributeEnumCoder();
-                return uiTypesAttribute.DecodeAttributeValue(target);
+                return coder.DecodeAttributeValue(target);
             }
             catch (Exception ex)
             {
@@ -130,9 +130,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             try
             {
-                var uiTypesAttribute =
+                var coder =
                     new SystemAttributesSLICETCAttributeEnumCoder();
-                return uiTypesAttribute.DecodeAttributeValue(target);
+                return coder.DecodeAttributeValue(target);
             }
             catch (Exception ex)
             {
@@ -148,9 +148,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             try
             {
-                var uiTypesAttribute =
+                var coder =
                     new SystemAttributesSLICEPRODBAttributeEnumCoder();
-                return uiTypesAttribute.DecodeAttributeValue(target);
+                return coder.DecodeAttributeValue(target);
             }
             catch (Exception ex)
             {
@@ -166,9 +166,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             try
             {
-                var uiTypesAttribute =
+                var coder =
                     new SystemAttributesSLICE6DBAttributeEnumCoder();
-                return uiTypesAttribute.DecodeAttributeValue(target);
+                return coder.DecodeAttributeValue(target);
             }
             catch (Exception ex)
             {
@@ -184,9 +184,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             try
             {
-                var uiTypesAttribute =
+                var coder =
                     new SystemAttributesSLICE6DB3AttributeEnumCoder();
-                return uiTypesAttribute.DecodeAttributeValue(target);
+                return coder.DecodeAttributeValue(target);
             }
             catch (Exception ex)
             {
@@ -204,9 +204,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             try
             {
-                var uiTypesAttribute =
+                var coder =
                     new SystemAttributesPOWERPROAttributeEnumCoder();
-                return uiTypesAttribute.DecodeAttributeValue(target);
+                return coder.DecodeAttributeValue(target);
             }
             catch (Exception ex)
             {
@@ -222,9 +222,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             try
             {
-                var uiTypesAttribute =
+                var coder =
                     new SystemAttributesBridgeAttributeEnumCoder();
-                return uiTypesAttribute.DecodeAttributeValue(target);
+                return coder.DecodeAttributeValue(target);
             }
             catch (Exception ex)
             {
@@ -242,8 +242,8 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             try
             {
-                var uiTypesAttribute = new SystemAttributesBridgeSlice6AttributeEnumCoder();
-                return uiTypesAttribute.DecodeAttributeValue(target);
+                var coder = new SystemAttributesBridgeSlice6AttributeEnumCoder();
+                return coder.DecodeAttributeValue(target);
             }
             catch (Exception ex)
             {
@@ -259,8 +259,8 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 // This coder's class name says SliceTC while the enum is
                 // SystemAttributes_BridgeSTC. The pairing is set by the coder's generic argument,
                 // not by its name.
-                var uiTypesAttribute = new SystemAttributesBridgeSliceTCAttributeEnumCoder();
-                return uiTypesAttribute.DecodeAttributeValue(target);
+                var coder = new SystemAttributesBridgeSliceTCAttributeEnumCoder();
+                return coder.DecodeAttributeValue(target);
             }
             catch (Exception ex)
             {
@@ -273,9 +273,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             try
             {
-                var uiTypesAttribute =
+                var coder =
                     new SystemAttributesBridgeSlice6ABRAttributeEnumCoder();
-                return uiTypesAttribute.DecodeAttributeValue(target);
+                return coder.DecodeAttributeValue(target);
             }
             catch (Exception ex)
             {
@@ -291,9 +291,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             try
             {
-                var uiTypesAttribute =
+                var coder =
                     new SystemAttributesBridgeSlice6AirAttributeEnumCoder();
-                return uiTypesAttribute.DecodeAttributeValue(target);
+                return coder.DecodeAttributeValue(target);
             }
             catch (Exception ex)
             {
@@ -309,10 +309,10 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             try
             {
-                var uiTypesAttribute =
+                var coder =
                     new SystemAttributesBridgeTSRAirAttributeEnumCoder();
                 // The tag is read from the SystemAttributes_BridgeTSRAir member passed in.
-                return uiTypesAttribute.DecodeAttributeValue(target);
+                return coder.DecodeAttributeValue(target);
             }
             catch (Exception ex)
             {
@@ -328,9 +328,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             try
             {
-                var uiTypesAttribute =
+                var coder =
                     new SystemAttributesBridgeSLICE2AttributeEnumCoder();
-                return uiTypesAttribute.DecodeAttributeValue(target);
+                return coder.DecodeAttributeValue(target);
             }
             catch (Exception ex)
             {
@@ -346,9 +346,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             try
             {
-                var uiTypesAttribute =
+                var coder =
                     new SystemAttributesBridgeSLICE2GEN3AttributeEnumCoder();
-                return uiTypesAttribute.DecodeAttributeValue(target);
+                return coder.DecodeAttributeValue(target);
             }
             catch (Exception ex)
             {
@@ -363,9 +363,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
             {
                 // The coder for SystemAttributes_Bridge_SLICE_TOM is named with SLICE2TOM. The
                 // pairing comes from its generic argument.
-                var uiTypesAttribute =
+                var coder =
                     new SystemAttributesBridgeSLICE2TOMAttributeEnumCoder();
-                return uiTypesAttribute.DecodeAttributeValue(target);
+                return coder.DecodeAttributeValue(target);
             }
             catch (Exception ex)
             {
@@ -381,11 +381,11 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             try
             {
-                var uiTypesAttribute =
+                var coder =
                     new SystemAttributesIEPEAttributeEnumCoder();
                 // IEPE settings have their own enum, so they are looked up separately from the
                 // bridge families.
-                return uiTypesAttribute.DecodeAttributeValue(target);
+                return coder.DecodeAttributeValue(target);
             }
             catch (Exception ex)
             {
@@ -403,11 +403,11 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             try
             {
-                var uiTypesAttribute =
+                var coder =
                     new ArmAndEventAttributesAttributeEnumCoder();
                 // Arm and event settings are tagged with the same attribute type as the system
                 // settings, so both return values from the same AttributeDataTypes enum.
-                return uiTypesAttribute.DecodeAttributeValue(target);
+                return coder.DecodeAttributeValue(target);
             }
             catch (Exception ex)
             {
@@ -424,9 +424,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             try
             {
-                var uiTypesAttribute =
+                var coder =
                     new SliceUserAttributesAttributeEnumCoder();
-                return uiTypesAttribute.DecodeAttributeValue(target);
+                return coder.DecodeAttributeValue(target);
             }
             catch (Exception ex)
             {
@@ -445,10 +445,10 @@ namespace RALMEDEX.DASLib.Command.SLICE
             // number.
             try
             {
-                var uiTypesAttribute =
+                var coder =
                     new SystemAttributesAttributeDataTypesAttributeCoder();
                 // This returns the byte form, ready to place in a command to the device.
-                return uiTypesAttribute.DecodeAttributeValue(target);
+                return coder.DecodeAttributeValue(target);
             }
             catch (Exception ex)
             {
@@ -465,10 +465,10 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             try
             {
-                var uiTypesAttribute =
+                var coder =
                     new ArmAndEventAttributesAttributeDataTypesAttributeCoder();
                 // This returns the byte form of the arm and event tag for the command protocol.
-                return uiTypesAttribute.DecodeAttributeValue(target);
+                return coder.DecodeAttributeValue(target);
             }
             catch (Exception ex)
             {

@@ -293,9 +293,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     byte[] currentMac = new byte[6];
                     for (int j = 0; j < currentMac.Length; ++j)
                     {
-                        byte tempByte;
-                        this.response.GetParameter(START_OF_MAC_TABLE + (i * SIZE_OF_MAC_RECORD) + MAC_OFFSET + j, out tempByte);
-                        currentMac[j] = tempByte;
+                        this.response.GetParameter(START_OF_MAC_TABLE + (i * SIZE_OF_MAC_RECORD) + MAC_OFFSET + j, out currentMac[j]);
                     }
 
                     macAddresses.Add(new MACTableEntry(age, port, filter, currentMac));

@@ -83,11 +83,8 @@ namespace RALMEDEX.DASLib.Command.SLICE
                         this.response.GetParameter(4, out this._totalByteCount);
                         this.response.GetParameter(12, out this._triggerByteCount);
                         this.response.GetParameter(20, out this._faultByteCount);
-                        UInt32 dataStartTimeStampTemp;
-                        this.response.GetParameter(28, out dataStartTimeStampTemp);
-                        this._DataStartTimeStamp[0] = dataStartTimeStampTemp;
-                        this.response.GetParameter(32, out dataStartTimeStampTemp);
-                        this._DataStartTimeStamp[1] = dataStartTimeStampTemp;
+                        this.response.GetParameter(28, out this._DataStartTimeStamp[0]);
+                        this.response.GetParameter(32, out this._DataStartTimeStamp[1]);
                     }
                     else
                         this._eventID = 0;

@@ -590,9 +590,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     Buffer.BlockCopy(response.Parameter, pos, byteAddress, 0, 6);
                     pos = (ushort) (pos + 6);
 
-                    EthernetMacTableEntry entry = new EthernetMacTableEntry(age, port, filter, byteAddress);
-
-                    MacTable.Add(entry);
+                    MacTable.Add(new EthernetMacTableEntry(age, port, filter, byteAddress));
                 }
 
             }
@@ -804,8 +802,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     pos = (ushort) (pos+10);
                     Buffer.BlockCopy(response.Parameter, pos, version, 0, 6);
                     pos = (ushort) (pos+6);
-                    EthernetMacIpTableEntry entry = new EthernetMacIpTableEntry(port, down, mac, ip, sn, loc, version);
-                    MacIpTable.Add(entry);
+                    MacIpTable.Add(new EthernetMacIpTableEntry(port, down, mac, ip, sn, loc, version));
                 }
 
             }
