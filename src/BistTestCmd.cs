@@ -58,33 +58,33 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 _bist_report_t.fpgaBitReport = new bist_fpga_err_report_t[32];
                 _bist_report_t.excitationReport = new bist_err_report_t[4];
                 ushort nResponse = this.response.ParameterLength;
-                byte[] ResponseTemp = new byte[nResponse];
+                byte[] responseBytes = new byte[nResponse];
                 // The reply is regrouped into little-endian 16-bit words; an odd trailing byte is
                 // dropped. Each 32-bit field is two words with the low word first, so words
                 // 0x0001,0x0002 give 0x00020001. The reply must hold at least 21 words or the
                 // indexing throws.
-                ushort[] Response = new ushort[nResponse / 2];
+                ushort[] responseWords = new ushort[nResponse / 2];
                 for (int i = 0; i < nResponse; i++)
                 {
-                    response.GetParameter(i, out ResponseTemp[i]);
+                    response.GetParameter(i, out responseBytes[i]);
                 }
                 for (int i = 0; i < nResponse / 2; i++)
                 {
-                    Response[i] = (ushort)((ResponseTemp[2*i+1] << 8) | (ResponseTemp[2*i+0]));
+                    responseWords[i] = (ushort)((responseBytes[2*i+1] << 8) | (responseBytes[2*i+0]));
                 }
-                _bist_report_t.totalCount = ((uint)Response[1] << 16) | Response[0];
-                _bist_report_t.startBootCount = ((uint)Response[3] << 16) | Response[2];
-                _bist_report_t.fpga_total_err = ((uint)Response[5] << 16) | Response[4];
-                _bist_report_t.nandReport.errCount = ((uint)Response[7] << 16) | Response[6];
-                _bist_report_t.nandReport.faultValue = BitConverter.Int32BitsToSingle((int)(((uint)Response[9] << 16) | Response[8]));
-                _bist_report_t.nandReport.errPattern = Response[8];
-                _bist_report_t.nandReport.first.bootCount = ((uint)Response[11] << 16) | Response[10];
-                _bist_report_t.nandReport.first.loopCount = ((uint)Response[13] << 16) | Response[12];
-                _bist_report_t.nandReport.first.secSinceBoot = ((uint)Response[15] << 16) | Response[14];
-                _bist_report_t.nandReport.first.timestamp = ((uint)Response[17] << 16) | Response[16];
-                _bist_report_t.nandReport.first.tempreture = BitConverter.Int32BitsToSingle((int)(((uint)Response[19] << 16) | Response[18]));
+                _bist_report_t.totalCount = ((uint)responseWords[1] << 16) | responseWords[0];
+                _bist_report_t.startBootCount = ((uint)responseWords[3] << 16) | responseWords[2];
+                _bist_report_t.fpga_total_err = ((uint)responseWords[5] << 16) | responseWords[4];
+                _bist_report_t.nandReport.errCount = ((uint)responseWords[7] << 16) | responseWords[6];
+                _bist_report_t.nandReport.faultValue = BitConverter.Int32BitsToSingle((int)(((uint)responseWords[9] << 16) | responseWords[8]));
+                _bist_report_t.nandReport.errPattern = responseWords[8];
+                _bist_report_t.nandReport.first.bootCount = ((uint)responseWords[11] << 16) | responseWords[10];
+                _bist_report_t.nandReport.first.loopCount = ((uint)responseWords[13] << 16) | responseWords[12];
+                _bist_report_t.nandReport.first.secSinceBoot = ((uint)responseWords[15] << 16) | responseWords[14];
+                _bist_report_t.nandReport.first.timestamp = ((uint)responseWords[17] << 16) | responseWords[16];
+                _bist_report_t.nandReport.first.tempreture = BitConverter.Int32BitsToSingle((int)(((uint)responseWords[19] << 16) | responseWords[18]));
                 // The flag is the top bit of word 20.
-                _bist_report_t.nandReport.first.recorded = (Response[20] >> 15) == 1 ? true : false;
+                _bist_report_t.nandReport.first.recorded = (responseWords[20] >> 15) == 1 ? true : false;
 
             }
 

@@ -341,7 +341,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// <summary>
         /// Header length: 2-byte file ID followed by 4-byte start offset, 6 bytes total.
         /// </summary>
-        private static byte PARAM_NUM = sizeof(ushort) + sizeof(int);
+        private static byte HEADER_LENGTH = sizeof(ushort) + sizeof(int);
 
         private readonly ushort _fileID;
         private uint _startByteCount;
@@ -374,12 +374,12 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     throw new ArgumentOutOfRangeException("value");
                 
                 _data = value;
-                byte[] newParam = new byte[value.Length + PARAM_NUM];
-                Buffer.BlockCopy(command.Parameter, 0, newParam, 0, PARAM_NUM);
+                byte[] newParam = new byte[value.Length + HEADER_LENGTH];
+                Buffer.BlockCopy(command.Parameter, 0, newParam, 0, HEADER_LENGTH);
                 
                 _size = value.Length;
                 command.Parameter = newParam;
-                Buffer.BlockCopy(_data, 0, command.Parameter, PARAM_NUM, _data.Length);
+                Buffer.BlockCopy(_data, 0, command.Parameter, HEADER_LENGTH, _data.Length);
             }
         }
 
@@ -395,7 +395,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         public Load_SliceProStackFirmwareImage(ICommunication sock) : base(sock)
         {
-            command.Parameter = new byte[PARAM_NUM];
+            command.Parameter = new byte[HEADER_LENGTH];
             
             // The minimum protocol version is borrowed from another command's entry in the
             // protocol limit table.
@@ -412,7 +412,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         public Load_SliceProStackFirmwareImage(ICommunication sock, int TimeoutMillisec) : base(sock, TimeoutMillisec)
         {
-            command.Parameter = new byte[PARAM_NUM];
+            command.Parameter = new byte[HEADER_LENGTH];
             this.MinimumProtocolVersion = sock.GetMinProto(ProtocolLimited.Commands.RF433SetFrequency);
 
             _data = null;

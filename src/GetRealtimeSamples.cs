@@ -97,22 +97,22 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     {
                         #region NEW PARSING CODE
 
-                        for (int nChannels = 0; nChannels < _channels; nChannels++)
+                        for (int channel = 0; channel < _channels; channel++)
                         {
                             // Channels are stored in groups of three in reverse group order. With
                             // 6 channels, channel 0 sits at word 3 and channel 3 at word 0;
                             // channels past the last full group get negative positions.
-                            int groupNumber = nChannels / 3;
+                            int groupNumber = channel / 3;
                             int numberInBytes = ((_channels / 3) - groupNumber - 1) * 3;
-                            int numberInSet = nChannels % 3;
+                            int numberInSet = channel % 3;
                             int modifyNumber = numberInBytes + numberInSet;
 
                             ushort responseData;
                             // The offset skips the leading 8 bytes, then earlier samples of 8 +
                             // 2*channels bytes each, then the channel's word.
                             response.GetParameter(8 + (sample * (8 + (_channels * 2))) + (2 * modifyNumber), out responseData);
-                            alldata[nChannels][sample] = responseData;
-                            _data[nChannels][sample] = (short)(alldata[nChannels][sample] - ADC_OFFSET); //signed data to convert
+                            alldata[channel][sample] = responseData;
+                            _data[channel][sample] = (short)(alldata[channel][sample] - ADC_OFFSET); //signed data to convert
                         }
 
                         #endregion

@@ -44,14 +44,14 @@ namespace RALMEDEX.DASLib.Command.SLICE {
 
 					var param_ptr = 8;
 					for (int sample = 0; sample < samples; sample++){ 
-						for (int nChannels = 0; nChannels < _channels; nChannels++)
+						for (int channel = 0; channel < _channels; channel++)
 						{
 							ushort responseData;
 
 							response.GetParameter(param_ptr, out responseData);
 							// Swaps the two bytes and adds 32768, which flips the sign bit, giving
 							// a signed reading.
-							_data[nChannels][sample] = (short)((((responseData & 0xFF) << 8) | ((responseData >> 8) & 0xFF)) + 32768);
+							_data[channel][sample] = (short)((((responseData & 0xFF) << 8) | ((responseData >> 8) & 0xFF)) + 32768);
 							param_ptr += 2;
 						}
 					}

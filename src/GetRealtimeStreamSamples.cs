@@ -90,20 +90,20 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     {
                         #region NEW PARSING CODE
 
-                        for (int nChannels = 0; nChannels < _channels; nChannels++)
+                        for (int channel = 0; channel < _channels; channel++)
                         {
-                            int groupNumber = nChannels / 3;
+                            int groupNumber = channel / 3;
                             // Groups of three are reversed: with 6 channels, channels 0 to 2 come
                             // from words 3 to 5.
                             int numberInBytes = ((_channels / 3) - groupNumber - 1) * 3;
-                            int numberInSet = nChannels % 3;
+                            int numberInSet = channel % 3;
                             int modifyNumber = numberInBytes + numberInSet;
                             ushort responseData;
                             // This offset adds the leading 8 bytes, the stride of earlier samples,
                             // and twice the channel position.
                             response.GetParameter(8 + (sample * (8 + (_channels * 2))) + (2 * modifyNumber), out responseData);
-                            alldata[nChannels][sample] = responseData;
-                            _data[nChannels][sample] = (short)(alldata[nChannels][sample] - ADC_OFFSET); //signed data to convert
+                            alldata[channel][sample] = responseData;
+                            _data[channel][sample] = (short)(alldata[channel][sample] - ADC_OFFSET); //signed data to convert
                         }
 
                         #endregion

@@ -77,8 +77,8 @@ namespace RALMEDEX.DASLib.Command.SLICE
         private void SetMulticastConfig()
         {
             System.Net.IPAddress.TryParse(RxMulticastAddress, out _address);
-            String String = _address.ToString() + ":" + _port.ToString();
-            command.SetParameter((int)ParameterId.MulticastConfig, String);
+            String multicastConfig = _address.ToString() + ":" + _port.ToString();
+            command.SetParameter((int)ParameterId.MulticastConfig, multicastConfig);
         }
 
         /// <summary>

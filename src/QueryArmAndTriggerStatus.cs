@@ -589,13 +589,12 @@ namespace RALMEDEX.DASLib.Command.SLICE
             buf.Append("Fault Flags: ");
             if ((CurrentFaultFlags != null) && (CurrentFaultFlags.Count > 0))
             {
-                // Despite its name, this flag becomes true after the first item, so commas go only
-                // between entries.
-                bool first = false;
+                // The flag becomes true after the first item, so commas go only between entries.
+                bool needSeparator = false;
                 for (int i = 0; i < CurrentFaultFlags.Count; ++i)
                 {
-                    if (first) buf.Append(", ");
-                    first = true;
+                    if (needSeparator) buf.Append(", ");
+                    needSeparator = true;
                     buf.AppendFormat("{0}", CurrentFaultFlags[i].ToString());
                 }
             }
@@ -609,11 +608,11 @@ namespace RALMEDEX.DASLib.Command.SLICE
             buf.Append("Extended Fault Flags: ");
             if ((ExtendedFaultFlags != null) && (ExtendedFaultFlags.Count > 0))
             {
-                bool first = false;
+                bool needSeparator = false;
                 for (int i = 0; i < ExtendedFaultFlags.Count; ++i)
                 {
-                    if (first) buf.Append(", ");
-                    first = true;
+                    if (needSeparator) buf.Append(", ");
+                    needSeparator = true;
                     buf.AppendFormat("{0}", ExtendedFaultFlags[i].ToString());
                 }
             }

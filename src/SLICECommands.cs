@@ -690,7 +690,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         //------------------------------------------------------
         #region Constants
         const int COMMAND_PAYLOAD_SIZE = 1;
-        const int FilterPosition = 0;
+        const int UpdateBufferPosition = 0;
 
         const int CommandParameterLength = 6;
 
@@ -719,7 +719,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             set {
                 // A true value is sent as 1 and false as 0 in the single payload byte.
                 _updatebuffer = Convert.ToByte(value);
-                command.SetParameter(FilterPosition, _updatebuffer);
+                command.SetParameter(UpdateBufferPosition, _updatebuffer);
             }
 
         }
@@ -842,7 +842,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
     {
         #region Constants & Enums
         const int COMMAND_PAYLOAD_SIZE = 2;
-        const int FilterPosition = 0;
+        const int EnablePosition = 0;
 
         const int CommandParameterLength = 6;
 
@@ -871,7 +871,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             set {
                 _enable = Convert.ToByte(value);
                 // Byte 0 carries the enable state and byte 1 the save flag. Both default to 0.
-                command.SetParameter(FilterPosition, _enable);
+                command.SetParameter(EnablePosition, _enable);
             }
 
         }

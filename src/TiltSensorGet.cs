@@ -29,7 +29,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// Each item header in a reply is four bytes: sub-command, data type and a two-byte length.
         /// The payload follows the header.
         /// </summary>
-        private readonly byte _data_cmd = 4;
+        private readonly byte _item_header_size = 4;
 
         private uint _mifversion;  //4 byte
         private string _serialnumber;
@@ -381,8 +381,8 @@ namespace RALMEDEX.DASLib.Command.SLICE
                         this.response.GetParameter(offset, out _data_sub_cmd);
                         this.response.GetParameter(offset + 1, out _data_type);
                         this.response.GetParameter(offset + 2, out _data_length);
-                        parseData((TiltSensorMif)_data_sub_cmd, offset + _data_cmd);
-                        offset = offset + _data_cmd + _data_length;
+                        parseData((TiltSensorMif)_data_sub_cmd, offset + _item_header_size);
+                        offset = offset + _item_header_size + _data_length;
                     }
                 }
                 else if (_data_sub_cmd == 10)
