@@ -30,7 +30,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         private byte _responseOption;
         private IPAddress _address = null;
         private SortableBindingList<DiscoveredSlice> _discoveredDevices;
-        private int _port = 8503;
+        private int _port = (int)Ports.Response;
         private const bool AllowInternalNICIPs = false;
 
         private readonly HostInfo[] _hosts;

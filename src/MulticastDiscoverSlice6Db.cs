@@ -129,7 +129,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// Device Class
         /// </summary>
         public MulticastCommands.DeviceClasses DeviceClass
-        { set { _deviceClass = (uint)value; command.SetParameter(36, (int)_deviceClass); } }
+        { set { _deviceClass = (uint)value; command.SetParameter(DEVICE_CLASS_OFFSET, (int)_deviceClass); } }
 
         /// <summary>
         /// Response Option
@@ -173,7 +173,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// <summary>
         /// Multicast IP Port
         /// </summary>
-        private int _port = 8503;
+        private int _port = (int)Ports.Response;
 
         /// <summary>
         /// Constructor with default timeout setting
@@ -245,7 +245,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             {
                 // A response is accepted only if the host MAC echoed at offset 0 matches the one
                 // sent. A null or different MAC marks the response invalid.
-                this.response.GetParameter(0, ref this._responseHostMac);
+                this.response.GetParameter(HOST_MAC_ADDRESS_OFFSET, ref this._responseHostMac);
 
                 // Check to make sure packet came from a DAS (MAC address match with host)
                 if ((null == this._responseHostMac) || (!this._commandHostMac.Equals(this._responseHostMac)))
@@ -255,7 +255,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 }
 
                 // Capture response data
-                this.response.GetParameter(18, ref this._responseClientMac);
+                this.response.GetParameter(CLIENT_MAC_ADDRESS_OFFSET, ref this._responseClientMac);
                 // The device class is read back from the same offset where it was written in the
                 // command.
                 this.response.GetParameter(DEVICE_CLASS_OFFSET, out _deviceClass);

@@ -64,7 +64,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 // shared handling kept the reply (both MACs match).
                 if (response.Status == CommandStatus.Success)
                 {
-                    response.GetParameter(36, out _dhcp);
+                    response.GetParameter(FIRST_PARAMETER_OFFSET, out _dhcp);
                 }
             }
 

@@ -64,7 +64,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 // same 36 used by every address command of this set.
                 if (response.Status == CommandStatus.Success)
                 {
-                    response.GetParameter(36, ref _gateway);
+                    response.GetParameter(FIRST_PARAMETER_OFFSET, ref _gateway);
                 }
             }
 

@@ -64,7 +64,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 // same 36 used by every address command of this set.
                 if (response.Status == CommandStatus.Success)
                 {
-                    response.GetParameter(36, ref _ip);
+                    response.GetParameter(FIRST_PARAMETER_OFFSET, ref _ip);
                 }
             }
 

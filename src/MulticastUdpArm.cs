@@ -64,7 +64,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// The default port is used until the Port setter changes it. Every change rewrites the
         /// "address:port" string in the command.
         /// </summary>
-        private int _port = 8503; //Hard codes default value for Multicast port
+        private int _port = (int)Ports.Response; //Hard codes default value for Multicast port
         uint _deviceClass;
         byte _responseOption;
         System.Net.IPAddress _address;

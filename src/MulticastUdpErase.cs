@@ -64,7 +64,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// The port is combined with the parsed multicast address into one "address:port" string
         /// inside the command.
         /// </summary>
-        private int _port = 8503; //default port
+        private int _port = (int)Ports.Response; //default port
         uint _deviceClass;
         byte _responseOption;
         System.Net.IPAddress _address;

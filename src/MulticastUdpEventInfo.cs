@@ -13,7 +13,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         private const int COMMAND_PAYLOAD_SIZE = 71;
         private const int RESPONSE_PAYLOAD_SIZE = 99;
 
-        private int _port = 8503; //default port
+        private int _port = (int)Ports.Response; //default port
 
         ushort _eventID;
         ushort _dataDownloaded;
@@ -49,17 +49,17 @@ namespace RALMEDEX.DASLib.Command.SLICE
             IPAddress.TryParse(RxMulticastAddress, out _address);
 
             string host_port = _address.ToString() + ":" + _port.ToString();
-            command.SetParameter(41, host_port);
+            command.SetParameter((int)ParameterId.MulticastConfig, host_port);
         }
 
         public DeviceClasses DeviceClass
         {
-            set { _deviceClass = (uint)value; command.SetParameter(36, (int)_deviceClass); }
+            set { _deviceClass = (uint)value; command.SetParameter((int)ParameterId.DeviceClassFlags, (int)_deviceClass); }
         }
 
         public ResponseOptions ResponseOption
         {
-            set { _responseOption = (byte)value; command.SetParameter(40, _responseOption); }
+            set { _responseOption = (byte)value; command.SetParameter((int)ParameterId.ResponseOptions, _responseOption); }
         }
 
         public IPAddress Address
@@ -135,7 +135,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             if (response.Status == CommandStatus.Success) // Only if the response has a valid frame and payload length.
             {
 
-                response.GetParameter(0, ref _responseHostMac);
+                response.GetParameter(HOST_MAC_ADDRESS_OFFSET, ref _responseHostMac);
                 if ((_responseHostMac == null) || !_commandHostMac.Equals(_responseHostMac))
                 {
                     response.Status = CommandStatus.IncorrectHostMacReceived;
@@ -148,7 +148,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     return CommandReceiveAction.Complete;
                 }
 
-                response.GetParameter(18, ref _responseClientMac);
+                response.GetParameter(CLIENT_MAC_ADDRESS_OFFSET, ref _responseClientMac);
                 response.GetParameter(QATS_OFFSET, out _eventID);
                 response.GetParameter(QATS_OFFSET + 2, out _dataDownloaded);
                 response.GetParameter(QATS_OFFSET + 4, out _totalByteCount);

@@ -57,20 +57,20 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             System.Net.IPAddress.TryParse(RxMulticastAddress, out this._address);
             string multicastConfig = this._address.ToString() + ":" + _port.ToString();
-            this.command.SetParameter(41, multicastConfig);
+            this.command.SetParameter((int)ParameterId.MulticastConfig, multicastConfig);
         }
 
         /// <summary>
         /// Device Class
         /// </summary>
         public MulticastCommands.DeviceClasses DeviceClass
-        { set { _deviceClass = (uint)value; command.SetParameter(36, (int)_deviceClass); } }
+        { set { _deviceClass = (uint)value; command.SetParameter((int)ParameterId.DeviceClassFlags, (int)_deviceClass); } }
 
         /// <summary>
         /// Response Option
         /// </summary>
         public MulticastCommands.ResponseOptions ResponseOption
-        { set { _responseOption = (byte)value; command.SetParameter(40, _responseOption); } }
+        { set { _responseOption = (byte)value; command.SetParameter((int)ParameterId.ResponseOptions, _responseOption); } }
 
         /// <summary>
         /// Multicast IP Address
@@ -91,7 +91,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// <summary>
         /// Multicast IP Port
         /// </summary>
-        private int _port = 8503;
+        private int _port = (int)Ports.Response;
         
         /// <summary>
         /// Constructor
@@ -136,7 +136,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             if (this.response.Status == CommandStatus.Success)
             {
                 //Retrive Response Host MAC
-                this.response.GetParameter(0, ref this._responseHostMac);
+                this.response.GetParameter(HOST_MAC_ADDRESS_OFFSET, ref this._responseHostMac);
 
                 //Check to make sure packet came from a DAS
                 if ((null == this._responseHostMac) || (!this._commandHostMac.Equals(this._responseHostMac)))
@@ -156,7 +156,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     return CommandReceiveAction.Complete;
                 }
 
-                this.response.GetParameter(18, ref this._responseClientMac);
+                this.response.GetParameter(CLIENT_MAC_ADDRESS_OFFSET, ref this._responseClientMac);
 
                 // The serial number starts at offset 74, and the init status begins at 84.
                 this.response.GetParameter(QATS_OFFSET, ref this._qatsSerialNumber);

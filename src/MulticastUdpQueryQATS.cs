@@ -84,20 +84,20 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             System.Net.IPAddress.TryParse(RxMulticastAddress, out this._address);
             string multicastConfig = this._address.ToString() + ":" + _port.ToString();
-            this.command.SetParameter(41, multicastConfig);
+            this.command.SetParameter((int)ParameterId.MulticastConfig, multicastConfig);
         }
 
         /// <summary>
         /// Device Class
         /// </summary>
         public MulticastCommands.DeviceClasses DeviceClass
-        { set { _deviceClass = (uint)value; command.SetParameter(36, (int)_deviceClass); } }
+        { set { _deviceClass = (uint)value; command.SetParameter((int)ParameterId.DeviceClassFlags, (int)_deviceClass); } }
 
         /// <summary>
         /// Response Option
         /// </summary>
         public MulticastCommands.ResponseOptions ResponseOption
-        { set { _responseOption = (byte)value; command.SetParameter(40, _responseOption); } }
+        { set { _responseOption = (byte)value; command.SetParameter((int)ParameterId.ResponseOptions, _responseOption); } }
 
         /// <summary>
         /// Multicast IP Address
@@ -118,7 +118,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// <summary>
         /// Multicast IP Port
         /// </summary>
-        private int _port = 8503;
+        private int _port = (int)Ports.Response;
         private readonly short[] _sensorData = new short[6];
         
         /// <summary>
@@ -166,7 +166,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             if (this.response.Status == CommandStatus.Success)
             {
                 //Retrive Response Host MAC
-                this.response.GetParameter(0, ref this._responseHostMac);
+                this.response.GetParameter((int)ResponseOffset.HostMacAddress, ref this._responseHostMac);
 
                 //Check to make sure packet came from a DAS
                 if ((null == this._responseHostMac) || (!this._commandHostMac.Equals(this._responseHostMac)))
@@ -186,53 +186,53 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     return CommandReceiveAction.Complete;
                 }
 
-                this.response.GetParameter(18, ref this._responseClientMac);
+                this.response.GetParameter((int)ResponseOffset.ClientMacAddress1, ref this._responseClientMac);
 
                 // The serial number is read from offset 74, the value of QATS_OFFSET, and ends
                 // before the status bytes that start at 84.
-                this.response.GetParameter(74, ref this._qatsSerialNumber);
+                this.response.GetParameter(QATS_OFFSET, ref this._qatsSerialNumber);
 
                 //DEVICE STATUS GROUP
-                this.response.GetParameter(84, out this._armState);
-                this.response.GetParameter(85, out this._armMode);
-                this.response.GetParameter(86, out this._startRecordedFlag);
-                this.response.GetParameter(87, out this._eventTriggerFlag);
-                this.response.GetParameter(88, out this._faultFlag);
+                this.response.GetParameter((int)ResponseOffset.ArmState, out this._armState);
+                this.response.GetParameter((int)ResponseOffset.ArmMode, out this._armMode);
+                this.response.GetParameter((int)ResponseOffset.StartRecordFlag, out this._startRecordedFlag);
+                this.response.GetParameter((int)ResponseOffset.EventTriggerFlag, out this._eventTriggerFlag);
+                this.response.GetParameter((int)ResponseOffset.FaultFlag, out this._faultFlag);
                 // The offsets follow the field sizes: four bytes for the sample rate at 89, then
                 // eight-byte counts at 93, 101 and 111, a two-byte event number at 109 and two
                 // bytes at 119.
-                this.response.GetParameter(89, out this._sampleRate);
-                this.response.GetParameter(93, out this._totalSampleCount);
-                this.response.GetParameter(101, out this._eventCurrentSample);
-                this.response.GetParameter(109, out this._eventNumber);
-                this.response.GetParameter(111, out this._faultSampleNumber);
-                this.response.GetParameter(119, out this._legacyFaultFlag);
+                this.response.GetParameter((int)ResponseOffset.SampleRate, out this._sampleRate);
+                this.response.GetParameter((int)ResponseOffset.TotalSampleCount, out this._totalSampleCount);
+                this.response.GetParameter((int)ResponseOffset.EventCurrentSample, out this._eventCurrentSample);
+                this.response.GetParameter((int)ResponseOffset.EventNumber, out this._eventNumber);
+                this.response.GetParameter((int)ResponseOffset.FaultSampleNumber, out this._faultSampleNumber);
+                this.response.GetParameter((int)ResponseOffset.LegacyFaultFlag, out this._legacyFaultFlag);
                 
                 //HEALTH STATUS GROUP
-                this.response.GetParameter(121, ref this._inputVoltage);
+                this.response.GetParameter((int)ResponseOffset.InputVoltage, ref this._inputVoltage);
                 // Each float takes four bytes, so the health values sit at 121, 125 and 129, and
                 // the data group starts at 133.
-                this.response.GetParameter(125, ref this._backupVoltage);
-                this.response.GetParameter(129, ref this._batterSoC);
+                this.response.GetParameter((int)ResponseOffset.BackupVoltage, ref this._backupVoltage);
+                this.response.GetParameter((int)ResponseOffset.BatterSoC, ref this._batterSoC);
                 
                 //DATA STATUS GROUP
-                this.response.GetParameter(133, out this._actualCurrentSample);
-                this.response.GetParameter(141, out _estimateMaxSampleCount);
+                this.response.GetParameter((int)ResponseOffset.ActualCurrentSample, out this._actualCurrentSample);
+                this.response.GetParameter((int)ResponseOffset.EstimateMaxSampleCount, out _estimateMaxSampleCount);
                 // The tilt channels are two-byte shorts at 149, 151 and 153.
-                this.response.GetParameter(149, ref _tiltSensorCh1);
-                this.response.GetParameter(151, ref _tiltSensorCh2);
-                this.response.GetParameter(153, ref _tiltSensorCh3);
+                this.response.GetParameter((int)ResponseOffset.TiltSensorCh1, ref _tiltSensorCh1);
+                this.response.GetParameter((int)ResponseOffset.TiltSensorCh2, ref _tiltSensorCh2);
+                this.response.GetParameter((int)ResponseOffset.TiltSensorCh3, ref _tiltSensorCh3);
                 // The temperature is four bytes ending at 158. Bytes 159 to 202 are not read.
-                this.response.GetParameter(155, ref this._sysTempC);
+                this.response.GetParameter((int)ResponseOffset.SysTempC, ref this._sysTempC);
 
                 // QATS CLOCK GROUP
-                this.response.GetParameter(203, out this._syncClkEnable);
+                this.response.GetParameter((int)ResponseOffset.SyncClkEn, out this._syncClkEnable);
                 // The clock group is four single bytes at 203 to 206, followed by the eight-byte
                 // trigger sample at 207.
-                this.response.GetParameter(204, out this._adcExtClkSyncEnable);
-                this.response.GetParameter(205, out this._syncClkStatus);
-                this.response.GetParameter(206, out this._adcExtClkSyncStatus);
-                this.response.GetParameter(207, out this._eventTriggerSample);
+                this.response.GetParameter((int)ResponseOffset.AdcExtClkSync, out this._adcExtClkSyncEnable);
+                this.response.GetParameter((int)ResponseOffset.SyncStatus, out this._syncClkStatus);
+                this.response.GetParameter((int)ResponseOffset.AdcExtSyncStat, out this._adcExtClkSyncStatus);
+                this.response.GetParameter((int)ResponseOffset.TriggerSampleNumber, out this._eventTriggerSample);
 
             }                    
             // The result is Complete in every case. Callers must read response.Status to learn

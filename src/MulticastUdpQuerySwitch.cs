@@ -56,7 +56,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         #region Command parameters
 
         #region UDP packing/unpacking
-        private int _port = 8503; //default port
+        private int _port = (int)Ports.Response; //default port
         uint _deviceClass;
         byte _responseOption;
         System.Net.IPAddress _address;

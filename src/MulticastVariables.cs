@@ -7,9 +7,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
         private static volatile string _RxMulticastAddress = "239.4.5.6";
         public static string RxMulticastAddress { get => _RxMulticastAddress; set => _RxMulticastAddress = value; }
 
-        private static volatile int _CommandPort = 8501;
+        private static volatile int _CommandPort = (int)MulticastCommands.Ports.Command;
         public static int CommandPort { get => _CommandPort; set => _CommandPort = value; }
-        private static volatile int _ResponsePort = 8503;
+        private static volatile int _ResponsePort = (int)MulticastCommands.Ports.Response;
         public static int ResponsePort { get => _ResponsePort; set => _ResponsePort = value; }
 
     }

@@ -34,13 +34,13 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// Device Class
         /// </summary>
         public MulticastCommands.DeviceClasses DeviceClass
-        { set { _deviceClass = (uint)value; command.SetParameter(36, (int)_deviceClass); } }
+        { set { _deviceClass = (uint)value; command.SetParameter((int)ParameterId.DeviceClassFlags, (int)_deviceClass); } }
 
         /// <summary>
         /// Response Option
         /// </summary>
         public MulticastCommands.ResponseOptions ResponseOption
-        { set { _responseOption = (byte)value; command.SetParameter(40, _responseOption); } }
+        { set { _responseOption = (byte)value; command.SetParameter((int)ParameterId.ResponseOptions, _responseOption); } }
 
         /// <summary>
         /// Multicast IP Address
@@ -67,7 +67,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             // always that group, a colon and the current port.
             System.Net.IPAddress.TryParse(RxMulticastAddress, out this._address);
             string multicastConfig = this._address.ToString() + ":" + _port.ToString();
-            this.command.SetParameter(41, multicastConfig);
+            this.command.SetParameter((int)ParameterId.MulticastConfig, multicastConfig);
         }
 
         /// <summary>
@@ -81,7 +81,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// <summary>
         /// Multicast IP Port
         /// </summary>
-        private int _port = 8503;
+        private int _port = (int)Ports.Response;
 
         /// <summary>
         /// Constructor
