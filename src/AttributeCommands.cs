@@ -614,7 +614,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
 		protected override CommandReceiveAction WholePackage()
 		{
-			if (response.Status == 0)
+			if (response.Status == CommandStatus.Success)
 			{
 				ushort tempKey;
 				response.GetParameter(KeyPosition, out tempKey);
@@ -1104,7 +1104,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
 		protected override CommandReceiveAction WholePackage()
 		{
-			if (response.Status == 0)
+			if (response.Status == CommandStatus.Success)
 			{
 				// The whole reply parameter is the bitmap, with no header.
 				_toc = new byte[response.Parameter.Length];

@@ -42,13 +42,13 @@ namespace RALMEDEX.DASLib.Command.SLICE
       public byte Port
       {
          get { return _Port; }
-         set { _Port = value; command.SetParameter(1, value); }
+         set { _Port = value; command.SetParameter(POSITION1, value); }
       }
 
       public byte Pin
       {
          get { return _Pin; }
-         set { _Pin = value; command.SetParameter(2, value); }
+         set { _Pin = value; command.SetParameter(POSITION2, value); }
       }
 
       public QuerySwitchImmediate(RALMEDEX.DASLib.Communication.ICommunication sock) : base(sock)
@@ -129,7 +129,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
       public byte Port
       {
          get { return _Port; }
-         set { _Port = value; command.SetParameter(2, value); }
+         set { _Port = value; command.SetParameter(POSITION2, value); }
       }
 
       public byte Pin
@@ -882,7 +882,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
       public UInt16 EventNumber
       {
          get { return _eventnumber; }
-         set { _eventnumber = value; command.SetParameter(POSITION0, value); }
+         set { _eventnumber = value; command.SetParameter(EventNumberPosition, value); }
       }
 
       public UInt64 StartAddress
@@ -893,7 +893,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
       public QueryEventPhysicalStartAddress(RALMEDEX.DASLib.Communication.ICommunication sock) : base(sock)
       {
-         command.Parameter = new byte[POSITION2];
+         command.Parameter = new byte[CommandLength];
          // The minimum protocol version comes from the connection's table for
          // GetEventLocationFlash, so whether this command is allowed depends on the connected
          // device's protocol.
@@ -902,7 +902,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
       public QueryEventPhysicalStartAddress(RALMEDEX.DASLib.Communication.ICommunication sock, int TimeoutMillisec) : base(sock, TimeoutMillisec)
       {
-         command.Parameter = new byte[POSITION2];
+         command.Parameter = new byte[CommandLength];
          this.MinimumProtocolVersion = sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.GetEventLocationFlash);
       }
 

@@ -32,7 +32,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             try
             {
-                if (this.response.Status == 0)
+                if (this.response.Status == CommandStatus.Success)
                 {
                     // The first 8 parameter bytes come before the samples, which hold one 2-byte
                     // value per channel per sample. Integer division drops a trailing partial row:

@@ -52,7 +52,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             try
             {
-                if (response.Status == 0)
+                if (response.Status == CommandStatus.Success)
                 {
                     // The samples follow the first 8 bytes, one 2-byte value per channel per
                     // sample. The count truncates: with 4 channels and 30 bytes, size = 22 / 8 =

@@ -129,54 +129,54 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 // The float in Value[26] is converted to Int32 numerically, not reinterpreted,
                 // before its bits are read. Bits 28 to 31 of this BitArray are the flags used
                 // below.
-                return new BitArray(BitConverter.GetBytes((Int32)Value[26]));
+                return new BitArray(BitConverter.GetBytes((Int32)Value[(int)PowerProDiagnosticChannelList.ChannelStatus]));
             }
         }
         public ChannelStatus InputAmphenolChannelStatus
         {
             // Like ChannelFlags, the float is converted to Int32 numerically; each channel is
             // the four bits at 4 x its ChannelsList index.
-            get { return new ChannelStatus((Byte)(((Int32)Value[26] >> (4 * (Int32)ChannelsList.InputAmphenol)) & 0x0F)); }
+            get { return new ChannelStatus((Byte)(((Int32)Value[(int)PowerProDiagnosticChannelList.ChannelStatus] >> (4 * (Int32)ChannelsList.InputAmphenol)) & 0x0F)); }
         }
         public ChannelStatus InputLemoChannelStatus
         {
-            get { return new ChannelStatus((Byte)(((Int32)Value[26] >> (4 * (Int32)ChannelsList.InputLemo)) & 0x0F)); }
+            get { return new ChannelStatus((Byte)(((Int32)Value[(int)PowerProDiagnosticChannelList.ChannelStatus] >> (4 * (Int32)ChannelsList.InputLemo)) & 0x0F)); }
         }
         public ChannelStatus InputLemoWETCHARGERStatus
         {
-            get { return new ChannelStatus((Byte)(((Int32)Value[26] >> (4 * (Int32)ChannelsList.InputWETCHARGER)) & 0x0F)); }
+            get { return new ChannelStatus((Byte)(((Int32)Value[(int)PowerProDiagnosticChannelList.ChannelStatus] >> (4 * (Int32)ChannelsList.InputWETCHARGER)) & 0x0F)); }
         }
         public ChannelStatus OutputAmphenolStatus
         {
-            get { return new ChannelStatus((Byte)(((Int32)Value[26] >> (4 * (Int32)ChannelsList.OutputAmphenol)) & 0x0F)); }
+            get { return new ChannelStatus((Byte)(((Int32)Value[(int)PowerProDiagnosticChannelList.ChannelStatus] >> (4 * (Int32)ChannelsList.OutputAmphenol)) & 0x0F)); }
         }
         public ChannelStatus OutputLemoStatus
         {
-            get { return new ChannelStatus((Byte)(((Int32)Value[26] >> (4 * (Int32)ChannelsList.OutputLemo)) & 0x0F)); }
+            get { return new ChannelStatus((Byte)(((Int32)Value[(int)PowerProDiagnosticChannelList.ChannelStatus] >> (4 * (Int32)ChannelsList.OutputLemo)) & 0x0F)); }
         }
         public ChannelStatus OutputWETStatus
         {
-            get { return new ChannelStatus((Byte)(((Int32)Value[26] >> (4 * (Int32)ChannelsList.OutputWET)) & 0x0F)); }
+            get { return new ChannelStatus((Byte)(((Int32)Value[(int)PowerProDiagnosticChannelList.ChannelStatus] >> (4 * (Int32)ChannelsList.OutputWET)) & 0x0F)); }
         }
         public ChannelStatus OutputBatteryStatus
         {
-            get { return new ChannelStatus((Byte)(((Int32)Value[26] >> (4 * (Int32)ChannelsList.OutputBattery)) & 0x0F)); }
+            get { return new ChannelStatus((Byte)(((Int32)Value[(int)PowerProDiagnosticChannelList.ChannelStatus] >> (4 * (Int32)ChannelsList.OutputBattery)) & 0x0F)); }
         }
         public Boolean TemperatureOutOfOperationRangeStaus
         {
-            get { return ChannelFlags[28]; }
+            get { return ChannelFlags[(int)ChannelStatusList.HighTemperatureFault]; }
         }
         public Boolean RalmedexStatusInput
         {
-            get { return ChannelFlags[29]; }
+            get { return ChannelFlags[(int)ChannelStatusList.RalmedexStatus]; }
         }
         public Boolean RalmedexStartInput
         {
-            get { return ChannelFlags[30]; }
+            get { return ChannelFlags[(int)ChannelStatusList.RalmedexStart]; }
         }
         public Boolean RalmedexEventInput
         {
-            get { return ChannelFlags[31]; }
+            get { return ChannelFlags[(int)ChannelStatusList.RalmedexEvent]; }
         }
         public Single InputAmphenolVoltage
         {
@@ -333,7 +333,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             StringBuilder sb = new StringBuilder();
             // Logs the four bytes of the status word (Value[26] as an integer, as the status
             // properties read it) in hexadecimal, lowest byte first, so the bits can be checked by hand.
-            BitConverter.GetBytes((Int32)this.Value[26]).ToList().ForEach(x => sb.Append(x.ToString("X") + " "));
+            BitConverter.GetBytes((Int32)this.Value[(int)PowerProDiagnosticChannelList.ChannelStatus]).ToList().ForEach(x => sb.Append(x.ToString("X") + " "));
             lines.Add(new List<string>(new String[]
             {
             String.Format("StatusBytes: {0}, InputCurrentTotal: {1}, ",sb.ToString(),this.InputCurrentTotal),
@@ -368,10 +368,10 @@ namespace RALMEDEX.DASLib.Command.SLICE
             public ChannelStatus(Byte statusByte)
             {
                 BitArray statusbits = new BitArray(new Byte[] { statusByte });
-                this.Fault = statusbits[0];
-                this.Protection = statusbits[1];
-                this.CurrentOutOfRange = statusbits[2];
-                this.VoltageOutOfRange = statusbits[3];
+                this.Fault = statusbits[(int)StatusList.FaultStatus];
+                this.Protection = statusbits[(int)StatusList.ProtectionStatus];
+                this.CurrentOutOfRange = statusbits[(int)StatusList.CurrentOutOfRange];
+                this.VoltageOutOfRange = statusbits[(int)StatusList.VoltageOutOfRange];
             }
         }
         #endregion

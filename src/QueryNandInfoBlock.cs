@@ -57,9 +57,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 // Fresh arrays are made for every successful reply, so arrays taken from an
                 // earlier result are never refilled. There are two sub-blocks, each with 120 bad
                 // block addresses.
-                _nand_info_block_t.blkRec.subBlkID = new lun_bb_addr_t[2];
-                _nand_info_block_t.blkRec.subBlkID[0].badBlockAddr = new ushort[120];
-                _nand_info_block_t.blkRec.subBlkID[1].badBlockAddr = new ushort[120];
+                _nand_info_block_t.blkRec.subBlkID = new lun_bb_addr_t[SUB_BLOCK_MAX_COUNT];
+                _nand_info_block_t.blkRec.subBlkID[0].badBlockAddr = new ushort[MAX_BAD_BLOCK_ALLOW];
+                _nand_info_block_t.blkRec.subBlkID[1].badBlockAddr = new ushort[MAX_BAD_BLOCK_ALLOW];
                 _nand_info_block_t.goodBlkMap.map8 = new byte[VIRTUAL_BLOCK_MAP_BSIZE];
                 _nand_info_block_t.goodBlkMap.map16 = new ushort[VIRTUAL_BLOCK_MAP_WSIZE];
                 _nand_info_block_t.availableBlkMap.map8 = new byte[VIRTUAL_BLOCK_MAP_BSIZE];
@@ -93,11 +93,11 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 _nand_info_block_t.blkRec.total_virtual_blocks_bad = data2[7];
                 // After the 8 header words, sub-block 0 bad addresses sit at words 8-127 and
                 // sub-block 1 at words 128-247.
-                for (int i = 0; i < 120; i++)
+                for (int i = 0; i < MAX_BAD_BLOCK_ALLOW; i++)
                 {
                     _nand_info_block_t.blkRec.subBlkID[0].badBlockAddr[i] = data2[8 + i];
                 }
-                for (int i = 0; i < 120; i++)
+                for (int i = 0; i < MAX_BAD_BLOCK_ALLOW; i++)
                 {
                     _nand_info_block_t.blkRec.subBlkID[1].badBlockAddr[i] = data2[128 + i];
                 }

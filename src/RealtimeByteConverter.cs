@@ -53,10 +53,10 @@ namespace RALMEDEX.DASLib.Command.SLICE
         public RealtimeByteConverter(byte[] bytes)
         {
             // Command frame bytes
-            CommmandSyncByte = GetByte(bytes, 0);
-            CommmandType = GetByte(bytes, 1);
-            CommmandId = GetByte(bytes, 2);
-            CommmandStatus = GetByte(bytes, 3);
+            CommmandSyncByte = GetByte(bytes, (int)BYTE_INDEX.SYNC);
+            CommmandType = GetByte(bytes, (int)BYTE_INDEX.TYPE);
+            CommmandId = GetByte(bytes, (int)BYTE_INDEX.COMMAND);
+            CommmandStatus = GetByte(bytes, (int)BYTE_INDEX.STATUS);
 
             HeaderCrc16 = GetUShort(bytes, (int)BYTE_INDEX.HEADER_CRC);
 
@@ -71,7 +71,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             StreamSampleNumber = GetULong(bytes, (int)BYTE_INDEX.SAMPLE_NUMBER);
 
             // set up our data section.
-            RtData = new ushort[(bytes.Length - 34) / 2];
+            RtData = new ushort[(bytes.Length - (int)BYTE_INDEX.DATA_START) / 2];
 
             // The channel mask is read again and split into bits; only bits 0 to 5 are checked, so
             // at most six channels are listed.
@@ -91,7 +91,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             SequenceNumberPrev = SequenceNumber;
             for (int i = 0; i < RtData.Length; i++)
             {
-                RtData[i] = GetRTUShort(bytes, 34 + (i * 2));
+                RtData[i] = GetRTUShort(bytes, (int)BYTE_INDEX.DATA_START + (i * 2));
                 // Flipping the top bit maps offset binary to two's complement, so 0x8000 becomes 0
                 // when read as short.
                 RtData[i] = (ushort)(RtData[i] ^ 32768); //signed data to convert later

@@ -66,7 +66,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 response.GetParameter(SamplesPosition, out _samples);
                 // All bytes after the 2-byte count are channel words; an odd trailing byte is
                 // ignored.
-                int ch = (response.Parameter.Length - 2) / 2;
+                int ch = (response.Parameter.Length - DataPosition) / 2;
                 _data = new short[ch];
                 for (int i = 0; i < ch; i++)
                 {

@@ -177,7 +177,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             command.Parameter = new byte[2];
             // The requested length defaults to 0 until ResponseLength is set.
-            command.SetParameter(0, (UInt16)0);
+            command.SetParameter(LengthPosition, (UInt16)0);
             MinimumProtocolVersion = sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.TestCommunication);
         }
 
@@ -188,7 +188,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             : base(sock, TimeoutMillisec)
         {
             command.Parameter = new byte[2];
-            command.SetParameter(0, (UInt16)0);
+            command.SetParameter(LengthPosition, (UInt16)0);
             MinimumProtocolVersion = sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.TestCommunication);
         }
 
@@ -290,7 +290,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             command.Parameter = new byte[2];
             // The length field defaults to 0. The device receives this 2-byte value with the
             // low-power request.
-            command.SetParameter(0, (UInt16)0);
+            command.SetParameter(LengthPosition, (UInt16)0);
             MinimumProtocolVersion = sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.SetStackLowPowerMode);
         }
 
@@ -301,7 +301,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             : base(sock, TimeoutMillisec)
         {
             command.Parameter = new byte[2];
-            command.SetParameter(0, (UInt16)0);
+            command.SetParameter(LengthPosition, (UInt16)0);
             MinimumProtocolVersion = sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.SetStackLowPowerMode);
         }
 

@@ -373,7 +373,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 // Sub-command 11 is a reply that packs nine items back to back. Each item's offset
                 // moves by its four-byte header plus its own length; for example a 4-byte item at
                 // offset 1 puts the next header at 9.
-                if (_data_sub_cmd == 11)
+                if (_data_sub_cmd == (byte)TiltSensorMif.TiltSensorMultipleMIF)
                 {
                     int offset = 1;
                     for(int i = 0; i < 9; i++)
@@ -385,7 +385,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                         offset = offset + _item_header_size + _data_length;
                     }
                 }
-                else if (_data_sub_cmd == 10)
+                else if (_data_sub_cmd == (byte)TiltSensorMif.TiltSensorEEPROM)
                 {
                     //length of data
                     this.response.GetParameter(0, out _data_sub_cmd);
@@ -397,7 +397,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                         this.response.GetParameter(5 + i, out _data[i]);
                     }
                 }
-                else if (_data_sub_cmd == 14)
+                else if (_data_sub_cmd == (byte)TiltSensorMif.RtcRam)
                 {
                     this.response.GetParameter(0, out _data_sub_cmd);
                     this.response.GetParameter(1, out _data_offset);

@@ -253,7 +253,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 _mifversion = (uint)value;
                 command.SetParameter(5, _mifversion);
                 _data_length = 4;
-                _data_type = 4;
+                _data_type = (byte)AttributeTypes.AttributeDataTypes.UInt32;
             }
             if (cmd == TiltSensorMif.SerialNumber)
             {
@@ -261,28 +261,28 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 command.SetParameter(5, _serialnumber);
                 // The length is taken from the string's character count.
                 _data_length = (ushort)_serialnumber.Length;
-                _data_type = 10;
+                _data_type = (byte)AttributeTypes.AttributeDataTypes.Ascii;
             }
             if (cmd == TiltSensorMif.HardwareConfiguration)
             {
                 _hardwareconfiguration = (ushort)value;
                 command.SetParameter(5, _hardwareconfiguration);
                 _data_length = 2;
-                _data_type = 2;
+                _data_type = (byte)AttributeTypes.AttributeDataTypes.UInt16;
             }
             if (cmd == TiltSensorMif.TemperatureCF)
             {
                 _temperaturecf = (float)value;
                 command.SetParameter(5, _temperaturecf);
                 _data_length = 4;
-                _data_type = 8;
+                _data_type = (byte)AttributeTypes.AttributeDataTypes.Float32;
             }
             if (cmd == TiltSensorMif.TemperatureOffset)
             {
                 _temperatureoffset = (short)value;
                 command.SetParameter(5, _temperatureoffset);
                 _data_length = 2;
-                _data_type = 3;
+                _data_type = (byte)AttributeTypes.AttributeDataTypes.Int16;
             }
             if (cmd == TiltSensorMif.TiltSensorCF)
             {
@@ -291,7 +291,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 command.SetParameter(9, _tiltsensorCF[1]);
                 command.SetParameter(13, _tiltsensorCF[2]);
                 _data_length = 12;
-                _data_type = 24;
+                _data_type = (byte)AttributeTypes.AttributeDataTypes.Float32Star;
             }
             if (cmd == TiltSensorMif.TiltSensorOffset)
             {
@@ -300,7 +300,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 command.SetParameter(7, _tiltsensorOffset[1]);
                 command.SetParameter(9, _tiltsensorOffset[2]);
                 _data_length = 6;
-                _data_type = 19;
+                _data_type = (byte)AttributeTypes.AttributeDataTypes.Int16Star;
             }
             if (cmd == TiltSensorMif.TiltSensorRange)
             {
@@ -309,7 +309,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                 command.SetParameter(9, _tiltsensorRange[1]);
                 command.SetParameter(13, _tiltsensorRange[2]);
                 _data_length = 12;
-                _data_type = 24;
+                _data_type = (byte)AttributeTypes.AttributeDataTypes.Float32Star;
             }
             if (cmd == TiltSensorMif.TiltSensorCal)
             {
@@ -321,7 +321,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     command.SetParameter(5 + i * 4, _tiltsensorCalCF[i]);
                 }
                 _data_length = 72;
-                _data_type = 24;
+                _data_type = (byte)AttributeTypes.AttributeDataTypes.Float32Star;
 
             }
             command.SetParameter(2, _data_type);
@@ -371,7 +371,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
                 _sub_cmd = TiltSensorMif.MifVersion;
                 command.SetParameter(offset, Convert.ToByte(_sub_cmd));
-                _data_type = 4;
+                _data_type = (byte)AttributeTypes.AttributeDataTypes.UInt32;
                 command.SetParameter(offset + 1, _data_type);
                 _data_length = 4;
                 command.SetParameter(offset + 2, _data_length);
@@ -380,7 +380,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
                 _sub_cmd = TiltSensorMif.HardwareConfiguration;
                 command.SetParameter(offset, Convert.ToByte(_sub_cmd));
-                _data_type = 2;
+                _data_type = (byte)AttributeTypes.AttributeDataTypes.UInt16;
                 command.SetParameter(offset + 1, _data_type);
                 _data_length = 2;
                 command.SetParameter(offset + 2, _data_length);
@@ -389,7 +389,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
                 _sub_cmd = TiltSensorMif.TemperatureCF;
                 command.SetParameter(offset, Convert.ToByte(_sub_cmd));
-                _data_type = 8;
+                _data_type = (byte)AttributeTypes.AttributeDataTypes.Float32;
                 command.SetParameter(offset + 1, _data_type);
                 _data_length = 4;
                 command.SetParameter(offset + 2, _data_length);
@@ -398,7 +398,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
                 _sub_cmd = TiltSensorMif.TemperatureOffset;
                 command.SetParameter(offset, Convert.ToByte(_sub_cmd));
-                _data_type = 3;
+                _data_type = (byte)AttributeTypes.AttributeDataTypes.Int16;
                 command.SetParameter(offset + 1, _data_type);
                 _data_length = 2;
                 command.SetParameter(offset + 2, _data_length);
@@ -407,7 +407,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
                 _sub_cmd = TiltSensorMif.TiltSensorCF;
                 command.SetParameter(offset, Convert.ToByte(_sub_cmd));
-                _data_type = 24;
+                _data_type = (byte)AttributeTypes.AttributeDataTypes.Float32Star;
                 command.SetParameter(offset + 1, _data_type);
                 _data_length = 12;
                 command.SetParameter(offset + 2, _data_length);
@@ -418,7 +418,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
                 _sub_cmd = TiltSensorMif.TiltSensorOffset;
                 command.SetParameter(offset, Convert.ToByte(_sub_cmd));
-                _data_type = 19;
+                _data_type = (byte)AttributeTypes.AttributeDataTypes.Int16Star;
                 command.SetParameter(offset + 1, _data_type);
                 _data_length = 6;
                 command.SetParameter(offset + 2, _data_length);
@@ -429,7 +429,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
                 _sub_cmd = TiltSensorMif.TiltSensorRange;
                 command.SetParameter(offset, Convert.ToByte(_sub_cmd));
-                _data_type = 24;
+                _data_type = (byte)AttributeTypes.AttributeDataTypes.Float32Star;
                 command.SetParameter(offset + 1, _data_type);
                 _data_length = 12;
                 command.SetParameter(offset + 2, _data_length);
@@ -440,7 +440,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
                 _sub_cmd = TiltSensorMif.TiltSensorCal;
                 command.SetParameter(offset, Convert.ToByte(_sub_cmd));
-                _data_type = 24;
+                _data_type = (byte)AttributeTypes.AttributeDataTypes.Float32Star;
                 command.SetParameter(offset + 1, _data_type);
                 _data_length = 72;
                 command.SetParameter(offset + 2, _data_length);
@@ -452,7 +452,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
                 _sub_cmd = TiltSensorMif.SerialNumber;
                 command.SetParameter(offset, Convert.ToByte(_sub_cmd));
-                _data_type = 10;
+                _data_type = (byte)AttributeTypes.AttributeDataTypes.Ascii;
                 command.SetParameter(offset + 1, _data_type);
                 // The serial number must already be set here, or reading Length throws.
                 _data_length = (ushort)_serialnumber.Length;

@@ -84,8 +84,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             // lower one.
             ptpTimeStampSec = GetUInt(bytes, (int)UDP_BYTE_INDEX.PTP_U32_MSW);
             ptpTimeStampNsec = GetUInt(bytes, ((int)UDP_BYTE_INDEX.PTP_U32_LSW));
-            // This is read at the same offset as HDR2CRC16.
-            hdr2Crc16 = GetUShort(bytes, ((int)0x22));
+            hdr2Crc16 = GetUShort(bytes, (int)UDP_BYTE_INDEX.HDR2CRC16);
 
             switch(dataType)
             {
