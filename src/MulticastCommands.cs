@@ -461,76 +461,76 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             try
             {
-            using (var receiver = SetupReceiver())
-            {
-                List<byte> responseBuffer = new List<byte>();
-                int Timeout = this.UDPAsyncResponseTimeoutMS;
-                int interfaceDownWaitMs = 0;
-            
-                while (true)
+                using (var receiver = SetupReceiver())
                 {
-                    //got a strange NullReferenceException once when disposing this will add another test here
-                    if (BindToAdapterIPAddress != IPAddress.Any && !IsNetworkInterfaceUp(BindToAdapterIPAddress))
+                    List<byte> responseBuffer = new List<byte>();
+                    int Timeout = this.UDPAsyncResponseTimeoutMS;
+                    int interfaceDownWaitMs = 0;
+            
+                    while (true)
                     {
-                        if (interfaceDownWaitMs >= Timeout)
+                        //got a strange NullReferenceException once when disposing this will add another test here
+                        if (BindToAdapterIPAddress != IPAddress.Any && !IsNetworkInterfaceUp(BindToAdapterIPAddress))
                         {
-                            break;
-                        }
-                        System.Threading.Thread.Sleep(100);
-                        interfaceDownWaitMs += 100;
-                        continue;
-                    }
-                    IAsyncResult a = receiver.BeginReceive(null, null);
-                    // When no packet arrives within UDPAsyncResponseTimeoutMS, listening ends.
-                    // Unless StopAfterFirstMessage ends it at the first complete reply, listening
-                    // closes only once the line has been quiet for one full timeout, so a steady
-                    // stream of replies keeps the listener open.
-                    if (!a.AsyncWaitHandle.WaitOne(Timeout))
-                    {
-                        //timing is up we are done
-                        break;
-                    }
-                    try
-                    {
-                        IPEndPoint ep = null;
-                        var rxbytes = receiver.EndReceive(a, ref ep);
-                        // An empty datagram ends listening at once, even when a partial reply is
-                        // still in the buffer.
-                        if (rxbytes == null || rxbytes.Length == 0)
-                        {
-                            //nothing this is often the behavior when we send a multicast and there is no where to send it
-                            break;
-                        }
-                        //always add some bytes
-                        responseBuffer.AddRange(rxbytes);
-                        if (IsMessageComplete(rxbytes.Length, responseBuffer.Count))
-                        {
-                            //got everything
-                            ProcessResponse(responseBuffer.ToArray());
-                            // Clearing lets the next packets on the same socket start a new reply
-                            // instead of being appended to one already processed.
-                            responseBuffer.Clear();
-                            if (StopAfterFirstMessage)
+                            if (interfaceDownWaitMs >= Timeout)
                             {
                                 break;
                             }
+                            System.Threading.Thread.Sleep(100);
+                            interfaceDownWaitMs += 100;
+                            continue;
                         }
-                    }
-                    catch (Exception ex)
-                    {
-                        APILogger.Log(ex);
-                        // Any failure ends listening. Bytes still buffered for an unfinished reply
-                        // are dropped.
-                        break;//we fell in we have no choice but to exit
+                        IAsyncResult a = receiver.BeginReceive(null, null);
+                        // When no packet arrives within UDPAsyncResponseTimeoutMS, listening ends.
+                        // Unless StopAfterFirstMessage ends it at the first complete reply, listening
+                        // closes only once the line has been quiet for one full timeout, so a steady
+                        // stream of replies keeps the listener open.
+                        if (!a.AsyncWaitHandle.WaitOne(Timeout))
+                        {
+                            //timing is up we are done
+                            break;
+                        }
+                        try
+                        {
+                            IPEndPoint ep = null;
+                            var rxbytes = receiver.EndReceive(a, ref ep);
+                            // An empty datagram ends listening at once, even when a partial reply is
+                            // still in the buffer.
+                            if (rxbytes == null || rxbytes.Length == 0)
+                            {
+                                //nothing this is often the behavior when we send a multicast and there is no where to send it
+                                break;
+                            }
+                            //always add some bytes
+                            responseBuffer.AddRange(rxbytes);
+                            if (IsMessageComplete(rxbytes.Length, responseBuffer.Count))
+                            {
+                                //got everything
+                                ProcessResponse(responseBuffer.ToArray());
+                                // Clearing lets the next packets on the same socket start a new reply
+                                // instead of being appended to one already processed.
+                                responseBuffer.Clear();
+                                if (StopAfterFirstMessage)
+                                {
+                                    break;
+                                }
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            APILogger.Log(ex);
+                            // Any failure ends listening. Bytes still buffered for an unfinished reply
+                            // are dropped.
+                            break;//we fell in we have no choice but to exit
+                        }
                     }
                 }
             }
-            }
             finally
             {
-        // Set on every exit path that leaves the loop. Without it, MulticastExecute would block
-        // forever on WaitOne.
-        completionEvent.Set();
+                // Set on every exit path, an exception included. Without it, MulticastExecute would
+                // block forever on WaitOne.
+                completionEvent.Set();
             }
         }
 
