@@ -317,14 +317,21 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
             byte[] datagram = new byte[0];
             IAsyncResult ar = null;
+            int interfaceDownWaitMs = 0;
             do
             {
                 // With a specific adapter address the loop only polls every 100 ms until that
-                // interface is up again; with IPAddress.Any it always receives.
+                // interface is up again, for at most one timeout; with IPAddress.Any it always
+                // receives.
                 if (BindToAdapterIPAddress != IPAddress.Any && !MulticastCommands.IsNetworkInterfaceUp(BindToAdapterIPAddress))
                 {
+                    if (interfaceDownWaitMs >= TIMEOUT.TotalMilliseconds)
+                    {
+                        break;
+                    }
                     // using an IP address and the NIC is not operational, so attempting a Receive here (and in the IAsyncResult.AsyncWaitHandle.WaitOne) will throw an exception
                     Thread.Sleep(100);
+                    interfaceDownWaitMs += 100;
                 }
                 else
                 {

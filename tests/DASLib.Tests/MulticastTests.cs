@@ -134,8 +134,8 @@ namespace DASLib.Tests
             Assert.Empty(elsewhere.Requests);
         }
 
-        // Listening ends after the timeout when the chosen adapter is not up, and at once
-        // when the response port is held by another socket.
+        // Listening, discovery's too, ends after the timeout when the chosen adapter is not up,
+        // and at once when the response port is held by another socket.
         [Fact]
         public void Transport_ListeningEndsWhenTheAdapterIsDownOrThePortIsTaken()
         {
@@ -147,6 +147,8 @@ namespace DASLib.Tests
                 cmd.UDPAsyncResponseTimeoutMS = 300;
                 Assert.True(Task.Run(() => cmd.MulticastExecute()).Wait(5000));
             }
+            var discover = new MulticastAutoDiscover(Host) { BindToAdapterIPAddress = IPAddress.Loopback, CommandPort = elsewhere.ResponsePort };
+            Assert.True(Task.Run(() => discover.MulticastExecute(CancellationToken.None)).Wait(10000));
         }
 
         // Two recorders answer one discovery (a third reply belongs to another host); the
