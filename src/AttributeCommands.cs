@@ -716,7 +716,8 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         /// <summary>
         /// Parses text into the type selected by the current _datatype, using the current culture's
-        /// number format. A type not listed gives null, which makes Value send an empty Blob.
+        /// number format. Unicode text becomes its UTF-8 bytes. Any other type not listed gives
+        /// null, which makes Value send an empty Blob.
         /// </summary>
         protected object StringToAttributeObject(string s)
         {
@@ -755,6 +756,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     break;
                 case AttributeTypes.AttributeDataTypes.Int8:
                     dataObject = unchecked((Byte)sbyte.Parse(s));
+                    break;
+                case AttributeTypes.AttributeDataTypes.Unicode:
+                    dataObject = Encoding.UTF8.GetBytes(s);
                     break;
                 default:
                     dataObject = null;

@@ -575,11 +575,10 @@ namespace RALMEDEX.DASLib.Command.SLICE
             Array.Copy(command.Parameter, buffer, Math.Min(command.Parameter.Length, 8 + 4));
             command.Parameter = buffer;
             _data = value;
-            // With null data only the 12-byte header is kept, and the length field is left as it
-            // was copied.
+            // With null data only the 12-byte header is kept, with length 0.
+            command.SetParameter(8, Length);
             if (_data != null)
             {
-               command.SetParameter(8, _data.Length);
                command.SetParameter(8 + 4, _data);
             }
          }

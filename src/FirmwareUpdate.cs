@@ -210,10 +210,6 @@ namespace RALMEDEX.DASLib.Command.SLICE
             }
         }
 
-        /// <summary>
-        /// The setter only acts on true; assigning false leaves both the field and the packet
-        /// unchanged.
-        /// </summary>
         public bool Upper
         {
             get
@@ -225,11 +221,8 @@ namespace RALMEDEX.DASLib.Command.SLICE
             }
             set
             {
-                if (value == true)
-                {
-                    _upperlower = 1;
-                    command.SetParameter(8, _upperlower);
-                }
+                _upperlower = (ushort)(value ? 1 : 0);
+                command.SetParameter(8, _upperlower);
             }
         }
 

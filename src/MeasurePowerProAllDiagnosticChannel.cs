@@ -126,41 +126,41 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             get
             {
-                // The float in Value[26] is converted to Int32 numerically, not reinterpreted,
-                // before its bits are read. Bits 28 to 31 of this BitArray are the flags used
-                // below.
-                return new BitArray(BitConverter.GetBytes((Int32)Value[(int)PowerProDiagnosticChannelList.ChannelStatus]));
+                // The float in Value[26] is converted to an integer numerically, not reinterpreted,
+                // through Int64 so that a word of 2^31 or more keeps bit 31. Bits 28 to 31 of this
+                // BitArray are the flags used below.
+                return new BitArray(BitConverter.GetBytes((Int32)(Int64)Value[(int)PowerProDiagnosticChannelList.ChannelStatus]));
             }
         }
         public ChannelStatus InputAmphenolChannelStatus
         {
             // Like ChannelFlags, the float is converted to Int32 numerically; each channel is
             // the four bits at 4 x its ChannelsList index.
-            get { return new ChannelStatus((Byte)(((Int32)Value[(int)PowerProDiagnosticChannelList.ChannelStatus] >> (4 * (Int32)ChannelsList.InputAmphenol)) & 0x0F)); }
+            get { return new ChannelStatus((Byte)(((Int32)(Int64)Value[(int)PowerProDiagnosticChannelList.ChannelStatus] >> (4 * (Int32)ChannelsList.InputAmphenol)) & 0x0F)); }
         }
         public ChannelStatus InputLemoChannelStatus
         {
-            get { return new ChannelStatus((Byte)(((Int32)Value[(int)PowerProDiagnosticChannelList.ChannelStatus] >> (4 * (Int32)ChannelsList.InputLemo)) & 0x0F)); }
+            get { return new ChannelStatus((Byte)(((Int32)(Int64)Value[(int)PowerProDiagnosticChannelList.ChannelStatus] >> (4 * (Int32)ChannelsList.InputLemo)) & 0x0F)); }
         }
         public ChannelStatus InputLemoWETCHARGERStatus
         {
-            get { return new ChannelStatus((Byte)(((Int32)Value[(int)PowerProDiagnosticChannelList.ChannelStatus] >> (4 * (Int32)ChannelsList.InputWETCHARGER)) & 0x0F)); }
+            get { return new ChannelStatus((Byte)(((Int32)(Int64)Value[(int)PowerProDiagnosticChannelList.ChannelStatus] >> (4 * (Int32)ChannelsList.InputWETCHARGER)) & 0x0F)); }
         }
         public ChannelStatus OutputAmphenolStatus
         {
-            get { return new ChannelStatus((Byte)(((Int32)Value[(int)PowerProDiagnosticChannelList.ChannelStatus] >> (4 * (Int32)ChannelsList.OutputAmphenol)) & 0x0F)); }
+            get { return new ChannelStatus((Byte)(((Int32)(Int64)Value[(int)PowerProDiagnosticChannelList.ChannelStatus] >> (4 * (Int32)ChannelsList.OutputAmphenol)) & 0x0F)); }
         }
         public ChannelStatus OutputLemoStatus
         {
-            get { return new ChannelStatus((Byte)(((Int32)Value[(int)PowerProDiagnosticChannelList.ChannelStatus] >> (4 * (Int32)ChannelsList.OutputLemo)) & 0x0F)); }
+            get { return new ChannelStatus((Byte)(((Int32)(Int64)Value[(int)PowerProDiagnosticChannelList.ChannelStatus] >> (4 * (Int32)ChannelsList.OutputLemo)) & 0x0F)); }
         }
         public ChannelStatus OutputWETStatus
         {
-            get { return new ChannelStatus((Byte)(((Int32)Value[(int)PowerProDiagnosticChannelList.ChannelStatus] >> (4 * (Int32)ChannelsList.OutputWET)) & 0x0F)); }
+            get { return new ChannelStatus((Byte)(((Int32)(Int64)Value[(int)PowerProDiagnosticChannelList.ChannelStatus] >> (4 * (Int32)ChannelsList.OutputWET)) & 0x0F)); }
         }
         public ChannelStatus OutputBatteryStatus
         {
-            get { return new ChannelStatus((Byte)(((Int32)Value[(int)PowerProDiagnosticChannelList.ChannelStatus] >> (4 * (Int32)ChannelsList.OutputBattery)) & 0x0F)); }
+            get { return new ChannelStatus((Byte)(((Int32)(Int64)Value[(int)PowerProDiagnosticChannelList.ChannelStatus] >> (4 * (Int32)ChannelsList.OutputBattery)) & 0x0F)); }
         }
         public Boolean TemperatureOutOfOperationRangeStaus
         {

@@ -9,10 +9,6 @@ namespace RALMEDEX.DASLib.Command.SLICE {
     public class Ptp1588RunClockAdjustmentCalibration : Ptp1588Commands {
         private const int COMMAND_PAYLOAD_SIZE = 3;
 
-        /// <summary>
-        /// The 60 is only the logged value; the parameter block starts zeroed and only gets a
-        /// duration once Duration is set.
-        /// </summary>
         private UInt16 _durationSeconds = 60;
         private byte _saveAtribute;
 
@@ -31,11 +27,13 @@ namespace RALMEDEX.DASLib.Command.SLICE {
         public Ptp1588RunClockAdjustmentCalibration(Communication.ICommunication sock)
             : base(sock) {
             command.Parameter = new byte[COMMAND_PAYLOAD_SIZE];
+            Duration = _durationSeconds;
         }
 
         public Ptp1588RunClockAdjustmentCalibration(Communication.ICommunication sock, int TimeoutMillisec)
             : base(sock, TimeoutMillisec) {
             command.Parameter = new byte[COMMAND_PAYLOAD_SIZE];
+            Duration = _durationSeconds;
         }
 
         public override void CommandToString(ref List<List<string>> lines) {

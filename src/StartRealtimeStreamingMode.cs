@@ -36,11 +36,13 @@ namespace RALMEDEX.DASLib.Command.SLICE
         public StartRealtimeStreamingMode(ICommunication sock)
             : base(sock)
         {
+            this.command.Parameter = new byte[1];
         }
 
         public StartRealtimeStreamingMode(ICommunication sock, int timeoutMillisec)
             : base(sock, timeoutMillisec)
         {
+            this.command.Parameter = new byte[1];
         }
         private byte _numChannels;
         public byte NumberOfChannels

@@ -36,6 +36,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         public StartTimeStampStreamMode(ICommunication sock)
             : base(sock)
         {
+            this.command.Parameter = new byte[1];
             // The minimum protocol version is read from the link, so whatever device is attached
             // sets the limit.
             base.MinimumProtocolVersion = sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.StartTimeStampStreamMode);
@@ -44,6 +45,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         public StartTimeStampStreamMode(ICommunication sock, int timeoutMillisec)
             : base(sock, timeoutMillisec)
         {
+            this.command.Parameter = new byte[1];
             base.MinimumProtocolVersion = sock.GetMinProto(RALMEDEX.DASLib.Communication.ProtocolLimited.Commands.StartTimeStampStreamMode);
         }
         private byte _numChannels;

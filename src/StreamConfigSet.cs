@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using RALMEDEX.DASLib.Communication;
 
@@ -56,9 +57,10 @@ namespace RALMEDEX.DASLib.Command.SLICE
             set
             {
                 this._updipport = value;
-                // Starts at offset 1. An array longer than 28 bytes runs into Irig106Config0 at
-                // offset 29.
-                this.command.SetParameter(1, this._updipport);
+                // The 28-byte field at offset 1, zero-filled after the text.
+                byte[] ipPort = new byte[28];
+                Array.Copy(this._updipport, ipPort, Math.Min(this._updipport.Length, ipPort.Length));
+                this.command.SetParameter(1, ipPort);
             }
         }
         public ushort Irig106Config0

@@ -111,6 +111,9 @@ namespace DASLib.Tests
             set.SyncExecute();
             Assert.Equal(11, rec.LastRequest.GetCommand());
             Assert.Equal(Wire.Cat(Wire.U16(7), Wire.U16(13), (byte)6, (byte)0, Wire.U64(0x0102030405060708)), rec.LastRequest.Parameter);
+            set.SetValue(ArmAndEventAttributes.Name, "Crash 12", true);
+            set.SyncExecute();
+            Assert.Equal(Wire.Cat(Wire.U16(7), Wire.U16(1), (byte)0x0B, (byte)1, Encoding.UTF8.GetBytes("Crash 12")), rec.LastRequest.Parameter);
         }
 
         [Fact]

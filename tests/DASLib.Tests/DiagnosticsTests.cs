@@ -69,6 +69,12 @@ namespace DASLib.Tests
                 power.OutputAmphenolStatus, power.OutputLemoStatus, power.OutputWETStatus, power.OutputBatteryStatus };
             Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 0 },
                 st.Select(s => (s.Fault ? 1 : 0) | (s.Protection ? 2 : 0) | (s.CurrentOutOfRange ? 4 : 0) | (s.VoltageOutOfRange ? 8 : 0)));
+            // A status word with bit 31 set keeps its bits.
+            values[26] = 0x80654300;
+            rec.QueueReply(Diag, 31, CommandStatus.Success, Cat((byte)27, Floats(values)));
+            power.SyncExecute();
+            Assert.True(power.RalmedexEventInput);
+            Assert.False(power.RalmedexStartInput || power.InputAmphenolChannelStatus.Fault);
 
             var spdb = new MeasureSPDBAllDiagnosticChannel(rec);
             float[] spdbValues = Enumerable.Range(0, 33).Select(i => i * 1.5f).ToArray();

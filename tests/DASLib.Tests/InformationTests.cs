@@ -198,6 +198,9 @@ namespace DASLib.Tests
             block.SyncExecute();
             Assert.Equal(1, block.BlockSize);
             Wire.Sent(rec, Fw, 5, Wire.Cat(Wire.U32(0x00010004), Wire.U16(1), Wire.U16(0xCAFE), Wire.U16(1), (byte)0x99));
+            block.Upper = false;
+            block.SyncExecute();
+            Wire.Sent(rec, Fw, 5, Wire.Cat(Wire.U32(0x00010004), Wire.U16(1), Wire.U16(0xCAFE), Wire.U16(0), (byte)0x99));
 
             var finish = new FinishFirmwareUpdate(rec) { ImageCRC16 = 0x1234 };
             finish.SyncExecute();

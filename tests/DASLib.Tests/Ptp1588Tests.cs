@@ -90,6 +90,8 @@ namespace DASLib.Tests
             Wire.Sent(rec, Ptp, 11, Wire.U32(25000000));
             new Ptp1588RunClockAdjustmentCalibration(rec) { Duration = 300, SaveAttribute = true }.SyncExecute();
             Wire.Sent(rec, Ptp, 12, Wire.Cat(Wire.U16(300), (byte)1));
+            new Ptp1588RunClockAdjustmentCalibration(rec).SyncExecute();
+            Wire.Sent(rec, Ptp, 12, Wire.Cat(Wire.U16(60), (byte)0));
 
             rec.QueueReply(Ptp, 15, CommandStatus.Success, Wire.Cat(Wire.U32(2), Wire.U32(100), Wire.U32(200),
                 Wire.U32(101), Wire.U32(300), Wire.U32(400), Wire.U32(500), Wire.U16(9)));

@@ -88,6 +88,9 @@ namespace DASLib.Tests
             write.Data = new byte[] { 9 };
             write.SyncExecute();
             Wire.Sent(rec, QA, 10, Wire.Cat(Wire.U64(0x2000), Wire.U32(1), (byte)9));
+            write.Data = null;
+            write.SyncExecute();
+            Wire.Sent(rec, QA, 10, Wire.Cat(Wire.U64(0x2000), Wire.U32(0)));
 
             new SelfTestFlash(rec) { TestType = 2, LongDelay = 7 }.SyncExecute();
             Wire.Sent(rec, QA, 11, Wire.Cat((byte)2, Wire.U32(20000), Wire.U32(1024), Wire.U32(81920), Wire.U16(8192), Wire.U16(8192),

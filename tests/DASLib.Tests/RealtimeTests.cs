@@ -188,6 +188,10 @@ namespace DASLib.Tests
             Assert.Equal(7, stamped.MinimumProtocolVersion);
             Assert.Equal(9, rec.LastRequest.GetCommand());
             Assert.Equal(new byte[] { 1, 2, 3, 4 }, rec.LastRequest.Parameter);
+            new StartRealtimeStreamingMode(rec).SyncExecute();
+            Assert.Equal(new byte[1], rec.LastRequest.Parameter);
+            new StartTimeStampStreamMode(rec).SyncExecute();
+            Assert.Equal(new byte[1], rec.LastRequest.Parameter);
 
             rec.QueueReply(RT, 8, CommandStatus.Success, SixChannelBlocks());
             var get = new GetRealtimeStreamSamples(rec) { Channels = 6 };
@@ -335,6 +339,15 @@ namespace DASLib.Tests
             Assert.Equal(new uint[] { 11, 12, 13, 14, 15, 16, 17, 18 }, new[] { get.TMNS_PCMSUBFRAMEID, get.TMNS_MSGID,
                 get.TMNS_PCMMINORPERMAJOR, get.TMNS_TMATSPORTNUMBER, get.IENAUDP_PORTNUMBER, get.TMNS5, get.TMNS6, get.TMNS7 });
             Assert.Equal(0x0506, get.UartChannelID);
+
+            // Read-modify-write with the 29 bytes read back, and a shorter address after a longer one.
+            set.UpdIpPort = get.UpdIpPort;
+            set.SyncExecute();
+            Assert.Equal(block, rec.LastRequest.Parameter);
+            set.UpdIpPort = Wire.Str("192.168.100.200:50000", 21);
+            set.UpdIpPort = Wire.Str("10.0.0.7:5000", 13);
+            set.SyncExecute();
+            Assert.Equal(block, rec.LastRequest.Parameter);
         }
 
         [Fact]
