@@ -187,14 +187,11 @@ namespace RALMEDEX.DASLib.Command.SLICE
             SetMulticastConfig();
         }
 
-        /// <summary>
-        /// This form sets no device class, so the class flags stay zero unless DeviceClass is
-        /// assigned later.
-        /// </summary>
         public MulticastAutoDiscover(ICommunication sock, int TimeoutMillisec)
             : base(sock, TimeoutMillisec)
         {
             command.Parameter = new byte[COMMAND_PAYLOAD_SIZE];
+            DeviceClass = DeviceClasses.Slice6Air;
             ResponseOption = ResponseOptions.AlwaysRespond;
             SetMulticastConfig();
         }

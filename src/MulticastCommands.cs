@@ -612,12 +612,12 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         public static string GetMacAddress()
         {
-            // Returns the MAC of the first up, multicast-capable interface in enumeration order,
-            // colon-separated. This can be loopback, which may give an empty string. Returns null
-            // when no interface qualifies.
+            // Returns the MAC of the first up, multicast-capable interface other than loopback in
+            // enumeration order, colon-separated. Returns null when no interface qualifies.
             foreach (NetworkInterface netInterface in NetworkInterface.GetAllNetworkInterfaces())
             {
                 if (netInterface.OperationalStatus == OperationalStatus.Up &&
+                    netInterface.NetworkInterfaceType != NetworkInterfaceType.Loopback &&
                     netInterface.SupportsMulticast)
                 {
                     var byAddress = netInterface.GetPhysicalAddress().GetAddressBytes();

@@ -275,7 +275,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     return CommandReceiveAction.Complete;
                 }
 
-                List<MACTableEntry> macAddresses = new List<MACTableEntry>();
+                List<MACTableEntry> macAddresses = new List<MACTableEntry>(this.ConnectedDownstreamMACAddresses ?? new MACTableEntry[0]);
 
                 for (int i = 0; i < numberOfRecords; i++)
                 {
@@ -299,7 +299,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
                     macAddresses.Add(new MACTableEntry(age, port, filter, currentMac));
                 }
                 // StopAfterFirstMessage is false, so several responses may arrive. Each successful
-                // one replaces the whole table rather than adding to it.
+                // one adds its records to the table.
                 this.ConnectedDownstreamMACAddresses = macAddresses.ToArray();
             }
 

@@ -86,6 +86,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         private void SetMulticastConfig()
         {
             System.Net.IPAddress.TryParse(RxMulticastAddress, out this._address);
+            this._port = ResponsePort;
             string multicastConfig = this._address.ToString() + ":" + _port.ToString();
             this.command.SetParameter((int)ParameterId.MulticastConfig, multicastConfig);
         }
@@ -115,7 +116,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         public int Port
         {
-            set { this._port = value; SetMulticastConfig(); }
+            set { ResponsePort = value; SetMulticastConfig(); }
         }
 
         /// <summary>
@@ -138,7 +139,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             // written at offset 36.
             this.DeviceClass =(MulticastCommands.DeviceClasses)this._deviceClass;
             this.ResponseOption = MulticastCommands.ResponseOptions.AlwaysRespond;
-            // Writes the group and port text at offset 41, with 8503 as the default port.
+            // Writes the group and port text at offset 41, with the port it listens on.
             SetMulticastConfig();
         }
 

@@ -61,8 +61,8 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         #region UDP packing/unpacking
         /// <summary>
-        /// The default port is used until the Port setter changes it. Every change rewrites the
-        /// "address:port" string in the command.
+        /// The port the command listens on (ResponsePort, which Port sets). Every change rewrites
+        /// the "address:port" string in the command.
         /// </summary>
         private int _port = (int)Ports.Response; //Hard codes default value for Multicast port
         uint _deviceClass;
@@ -71,12 +71,13 @@ namespace RALMEDEX.DASLib.Command.SLICE
         #endregion
 
         /// <summary>
-        /// Rebuilds the "address:port" text from RxMulticastAddress, for example "a.b.c.d:8503".
+        /// Rebuilds the "address:port" text from RxMulticastAddress and ResponsePort.
         /// If TryParse fails, _address is left null and ToString throws.
         /// </summary>
         private void SetMulticastConfig()
         {
             System.Net.IPAddress.TryParse(RxMulticastAddress, out _address);
+            _port = ResponsePort;
             String multicastConfig = _address.ToString() + ":" + _port.ToString();
             command.SetParameter((int)ParameterId.MulticastConfig, multicastConfig);
         }
@@ -123,7 +124,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             set
             {
-                _port = value;
+                ResponsePort = value;
                 SetMulticastConfig();
             }
         }

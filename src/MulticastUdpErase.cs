@@ -71,12 +71,13 @@ namespace RALMEDEX.DASLib.Command.SLICE
         #endregion
 
         /// <summary>
-        /// Rebuilds the "address:port" text, for example "a.b.c.d:8503". RxMulticastAddress is
+        /// Rebuilds the "address:port" text from ResponsePort and RxMulticastAddress, which is
         /// parsed into _address. If the parse fails, _address is null and ToString throws.
         /// </summary>
         private void SetMulticastConfig()
         {
             System.Net.IPAddress.TryParse(RxMulticastAddress, out _address);
+            _port = ResponsePort;
             String multicastConfig = _address.ToString() + ":" + _port.ToString();
             command.SetParameter((int)ParameterId.MulticastConfig, multicastConfig);
         }
@@ -123,7 +124,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             set 
             { 
-                _port = value;
+                ResponsePort = value;
                 SetMulticastConfig();
             }
         }

@@ -56,6 +56,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         private void SetMulticastConfig()
         {
             System.Net.IPAddress.TryParse(RxMulticastAddress, out this._address);
+            this._port = ResponsePort;
             string multicastConfig = this._address.ToString() + ":" + _port.ToString();
             this.command.SetParameter((int)ParameterId.MulticastConfig, multicastConfig);
         }
@@ -85,7 +86,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         public int Port
         {
-            set { this._port = value; SetMulticastConfig(); }
+            set { ResponsePort = value; SetMulticastConfig(); }
         }
 
         /// <summary>

@@ -83,6 +83,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         private void SetMulticastConfig()
         {
             System.Net.IPAddress.TryParse(RxMulticastAddress, out this._address);
+            this._port = ResponsePort;
             string multicastConfig = this._address.ToString() + ":" + _port.ToString();
             this.command.SetParameter((int)ParameterId.MulticastConfig, multicastConfig);
         }
@@ -112,7 +113,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         /// </summary>
         public int Port
         {
-            set { this._port = value; SetMulticastConfig(); }
+            set { ResponsePort = value; SetMulticastConfig(); }
         }
 
         /// <summary>
@@ -134,8 +135,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             // offset 36.
             this.DeviceClass =(MulticastCommands.DeviceClasses)this._deviceClass;
             this.ResponseOption = MulticastCommands.ResponseOptions.AlwaysRespond;
-            // Writes the group and port text at offset 41, using port 8503 unless Port is set
-            // later.
+            // Writes the group and port text at offset 41, with the port it listens on.
             SetMulticastConfig();
         }
 

@@ -69,6 +69,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         private void SetMulticastConfig()
         {
             System.Net.IPAddress.TryParse(RxMulticastAddress, out _address);
+            _port = ResponsePort;
             String multicastConfig = _address.ToString() + ":" + _port.ToString();
             command.SetParameter((int)ParameterId.MulticastConfig, multicastConfig);
         }
@@ -104,7 +105,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             set
             {
-                _port = value;
+                ResponsePort = value;
                 SetMulticastConfig();
             }
         }

@@ -67,6 +67,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         private void SetMulticastConfig()
         {
             System.Net.IPAddress.TryParse(RxMulticastAddress, out _address);
+            _port = ResponsePort;
             String multicastConfig = _address.ToString() + ":" + _port.ToString();
             command.SetParameter((int)ParameterId.MulticastConfig, multicastConfig);
         }
@@ -102,7 +103,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             set
             {
-                _port = value;
+                ResponsePort = value;
                 SetMulticastConfig();
             }
         }

@@ -44,6 +44,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             IPAddress.TryParse(RxMulticastAddress, out _address);
 
+            _port = ResponsePort;
             string host_port = _address.ToString() + ":" + _port.ToString();
             command.SetParameter((int)ParameterId.MulticastConfig, host_port);
         }
@@ -65,7 +66,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
         public int Port
         {
-            set { _port = value; SetMulticastConfig(); }
+            set { ResponsePort = value; SetMulticastConfig(); }
         }
 
         public byte State

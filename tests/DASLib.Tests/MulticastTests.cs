@@ -22,7 +22,7 @@ namespace DASLib.Tests
     public class MulticastTests : IDisposable
     {
         private const string Host = "02:00:00:00:00:01", Dev1 = "02:00:00:00:00:0A", Dev2 = "02:00:00:00:00:0B",
-            Other = "02:00:00:00:00:99", Cfg = "127.0.0.1:8503";
+            Other = "02:00:00:00:00:99";
         private const CommandStatus Ok = CommandStatus.Success;
 
         private readonly MulticastResponder dev = new MulticastResponder();
@@ -58,9 +58,9 @@ namespace DASLib.Tests
 
         private static byte[] Macs(string host, string client) => Cat(Str(host, 18), Str(client, 18));
 
-        /// <summary>The 63-byte device-class request: host MAC, no client MAC, class, option 0, "rx:port".</summary>
-        private static byte[] ClassRequest(int deviceClass, params object[] more) =>
-            Cat(new object[] { Str(Host, 18), new byte[18], I32(deviceClass), 0, Str(Cfg, 22) }.Concat(more).ToArray());
+        /// <summary>The 63-byte device-class request: host MAC, no client MAC, class, option 0, "rx:port" it listens on.</summary>
+        private byte[] ClassRequest(int deviceClass, params object[] more) =>
+            Cat(new object[] { Str(Host, 18), new byte[18], I32(deviceClass), 0, Str("127.0.0.1:" + dev.ResponsePort, 22) }.Concat(more).ToArray());
 
         /// <summary>A 278-byte discover reply in the ParameterId layout.</summary>
         private static byte[] Discovered(string host, string client, int cls, string ip, string serial, string connectedIp) =>
@@ -173,23 +173,29 @@ namespace DASLib.Tests
             Assert.Equal(("S6A-001", "Rack A", "2.1.0", "b42", "127.0.0.1"), (a.Serial, a.Location, a.Version, a.BuildId, a.ConnectedIp));
             var b = list.Single(s => s.Mac == Dev2);
             Assert.Equal((MulticastCommands.DeviceClasses.Slice6, "10.0.0.11", "S6-002"), (b.DevClass, b.Ip, b.Serial));
+
+            // The timeout form asks for the same device class as the others.
+            new MulticastAutoDiscover(null, 300) { UDPAsyncResponseTimeoutMS = 300 }.MulticastExecute(CancellationToken.None);
+            Assert.Equal(I32(16), dev.LastRequest.Parameter[36..40]);
         }
 
-        // The Slice 6 door box's table of downstream MACs.
+        // The Slice 6 door box's table of downstream MACs, from every recorder that answers.
         [Fact]
         public void DiscoverSlice6Db_ReadsTheMacTable()
         {
             var cmd = Run(new MulticastDiscoverSlice6Db(null), Cat(Macs(Host, Dev1), I32(8), U16(2), new byte[6],
-                U16(5), U16(2), U16(0), new byte[] { 1, 2, 3, 4, 5, 6 }, U16(9), U16(3), U16(1), new byte[] { 7, 8, 9, 10, 11, 12 }));
+                U16(5), U16(2), U16(0), new byte[] { 1, 2, 3, 4, 5, 6 }, U16(9), U16(3), U16(1), new byte[] { 7, 8, 9, 10, 11, 12 }),
+                Cat(Macs(Host, Dev2), I32(8), U16(1), new byte[6], U16(4), U16(1), U16(0), new byte[] { 13, 14, 15, 16, 17, 18 }));
 
             Assert.Equal(15, dev.LastRequest.GetCommand());
             Assert.Equal(Cat(Str(Host, 18), new byte[18], I32(8), 0, U32(15), Enumerable.Repeat((byte)0xFF, 6).ToArray(), new byte[29]),
                 dev.LastRequest.Parameter);
             var t = cmd.ConnectedDownstreamMACAddresses;
-            Assert.Equal(2, t.Length);
+            Assert.Equal(3, t.Length);
             Assert.Equal(((ushort)5, (ushort)2, (ushort)0), (t[0].Age, t[0].Port, t[0].Filter));
             Assert.Equal(((ushort)9, (ushort)3, (ushort)1), (t[1].Age, t[1].Port, t[1].Filter));
             Assert.Equal(new byte[] { 7, 8, 9, 10, 11, 12 }, t[1].MAC);
+            Assert.Equal(new byte[] { 13, 14, 15, 16, 17, 18 }, t[2].MAC);
         }
 
         // Get and set the network settings of the recorder with a given client MAC.
@@ -233,7 +239,7 @@ namespace DASLib.Tests
             Assert.Equal(new byte[] { 14, 12, 13 }, r.Select(x => x.GetCommand()));
             Assert.Equal(Macs(Host, Dev1), r[0].Parameter);
             Assert.Equal(Macs(Host, Dev1), r[1].Parameter);
-            Assert.Equal(ClassRequest(16), r[2].Parameter);
+            Assert.Equal(Cat(Str(Host, 18), new byte[18], I32(16), 0, Str("127.0.0.1:8503", 22)), r[2].Parameter);
         }
 
         // Arm and erase read the status block; with two recorders answering the last wins.
@@ -248,8 +254,12 @@ namespace DASLib.Tests
             AssertRequest(23, ClassRequest(0));
             AssertStatus(erase, "SN-3", 0, 33);
 
-            Run(new MulticastUdpArm(null) { Address = IPAddress.Parse("127.0.0.2") }, Status(Host, "SN-4", 1, 44));
-            Assert.Equal(Str("127.0.0.2:8503", 22), dev.LastRequest.Parameter[41..]);
+            // Address and Port name the group and port the command listens on.
+            using var elsewhere = new MulticastResponder();
+            MulticastVariables.ResponsePort = elsewhere.ResponsePort;
+            var moved = Run(new MulticastUdpArm(null) { Address = IPAddress.Parse("127.0.0.2"), Port = dev.ResponsePort }, Status(Host, "SN-4", 1, 44));
+            Assert.Equal(Str("127.0.0.2:" + dev.ResponsePort, 22), dev.LastRequest.Parameter[41..]);
+            AssertStatus(moved, "SN-4", 1, 44);
         }
 
         // QATS status, QATS init and prepare-to-shutdown.
