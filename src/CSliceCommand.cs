@@ -314,14 +314,17 @@ namespace RALMEDEX.DASLib.Command.SLICE
       { command.Parameter = new byte[1]; } // 0:channel
 
       /// <summary>
-      /// Unlike the switch and DAC queries, an error status leaves GainStep at its previous value
-      /// rather than resetting it.
+      /// As in the switch and DAC queries, an error status resets GainStep to 0.
       /// </summary>
       protected override CommandReceiveAction WholePackage()
       {
          if (response.Status == CommandStatus.Success)
          {
             response.GetParameter(POSITION0, out _gainstep);
+         }
+         else
+         {
+            _gainstep = 0;
          }
          return CommandReceiveAction.Complete;
       }

@@ -420,15 +420,10 @@ namespace RALMEDEX.DASLib.Command.SLICE
             }
             else
             {
-                // On failure the ADC readings are cleared. A timeout is then reported as Pass, so
-                // callers see zeros instead of an error.
+                // On failure the ADC readings are cleared and the status is kept.
                 _channel_1_adc = 0;
                 _channel_2_adc = 0;
                 _channel_3_adc = 0;
-                if (response.Status == CommandStatus.Timeout)
-                {
-                    response.Status = CommandStatus.Success;
-                }
             }
             return CommandReceiveAction.Complete;
         }

@@ -456,13 +456,13 @@ namespace DASLib.Tests
             bist.SyncExecute();
             Assert.Null(bist.bist_report_t().fpgaBitReport);
 
-            // TiltSensorGet reports a timeout as success with cleared readings.
+            // TiltSensorGet reports a timeout as a timeout, with cleared readings.
             var get = new TiltSensorGet(rec);
             rec.QueueReply(QA, 34, CommandStatus.Success, Cat(12, 8, U16(6), I16(1), I16(2), I16(3)));
             get.SyncExecute();
             rec.QueueFrame(QA, 34, null);
             get.SyncExecute();
-            Assert.Equal(CommandStatus.Success, get.ResponseStatus);
+            Assert.Equal(CommandStatus.Timeout, get.ResponseStatus);
             Assert.Equal((0, 0, 0), (get.Channel1ValueAdc, get.Channel2ValueAdc, get.Channel3ValueAdc));
         }
     }

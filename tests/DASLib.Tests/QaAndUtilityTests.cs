@@ -218,6 +218,7 @@ namespace DASLib.Tests
             var rec = new RecorderStandIn();
             Assert.Equal(0, OkThenFail(rec, new QuerySwitchImmediate(rec), QA, 1, 7).Setting);
             Assert.Equal(0, OkThenFail(rec, new QueryDACImmediate(rec), QA, 3, 0, 0, 9).Value);
+            Assert.Equal(0, OkThenFail(rec, new QueryGainImmediate(rec), QA, 5, 4).GainStep);
             Assert.Equal(0f, OkThenFail(rec, new QueryAAFilterImmediate(rec), QA, 7, Wire.F32(50f)).FrequencyHz);
             Assert.False(OkThenFail(rec, new QuerySwitchTestMode(rec), QA, 31, 1).Enabled);
             var zero = OkThenFail(rec, new QueryZeroHeatState(rec), QA, 37, 2, 1);
@@ -229,7 +230,6 @@ namespace DASLib.Tests
         public void AnErrorStatusKeepsTheLastValueOfTheOtherQueries()
         {
             var rec = new RecorderStandIn();
-            Assert.Equal(4, OkThenFail(rec, new QueryGainImmediate(rec), QA, 5, 4).GainStep);
             Assert.Equal(0x99UL, OkThenFail(rec, new QueryEventPhysicalStartAddress(rec), QA, 15, Wire.Cat(Wire.U16(0), Wire.U64(0x99))).StartAddress);
             Assert.Equal(7f, OkThenFail(rec, new TestEthernetCable(rec), QA, 27, Wire.Cat(Wire.U16(3), Wire.F32(7f))).Length);
             Assert.Equal(1500u, OkThenFail(rec, new MeasureEventDelay(rec), QA, 28, Wire.U32(1500)).DelayNs);
