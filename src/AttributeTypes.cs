@@ -101,7 +101,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             catch (Exception ex)
             {
                 throw new Exception(
-                    "encountered problem attempting to get SLICE6AIR system attribute data type from enum", ex);
+                    "encountered problem attempting to get SLICE6ABR system attribute data type from enum", ex);
             }
         }
 
@@ -191,7 +191,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             catch (Exception ex)
             {
                 throw new Exception(
-                    "encountered problem attempting to get SLICE6DB system attribute data type from enum", ex);
+                    "encountered problem attempting to get SLICE6DB3 system attribute data type from enum", ex);
             }
         }
 

@@ -642,7 +642,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
       const byte DefaultTestType = 0;
       const UInt32 DefaultBlocksPerMBW = 1024;
       /// <summary>
-      /// 1024 * 80 = 81920. The log labels this value "SD Total Blocks".
+      /// 1024 * 80 = 81920.
       /// </summary>
       const UInt32 DefaultPreErase = 1024 * 80;
       /// <summary>
@@ -843,7 +843,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
          base.CommandToString(ref lines);
          lines.Add(new List<string>() { "-> SelfTestFlash [" + command.SequenceNumber.ToString("00000000") + "]" });
          lines.Add(new List<string>() { string.Format("    Blocks to test: {0}, test type: {1}, blocks per mbw: {2}", this.BlocksToTest, this.TestType, this.BlocksPerMBW) });
-         lines.Add(new List<string>() { string.Format("    SD Total Blocks: {0}, AU Write Size: {1}, AU_PreErase: {2}, Magic Blocks: {3}, EventSkipBlocks: {4}", this.PreErase, this.AU_WriteSize, this.AU_PreErase, this.MagicBlocks, this.EventSkipBlocks) });
+         lines.Add(new List<string>() { string.Format("    PreErase: {0}, AU Write Size: {1}, AU_PreErase: {2}, Magic Blocks: {3}, EventSkipBlocks: {4}", this.PreErase, this.AU_WriteSize, this.AU_PreErase, this.MagicBlocks, this.EventSkipBlocks) });
          lines.Add(new List<string>() { string.Format("    FirstDualErase: {0}, DualPreEraseGarbageWrite: {1}, SecondDualErase: {2}", this.FirstDualErase, this.DualPreEraseGarbageWrite, this.SecondDualErase) });
          lines.Add(new List<string>() { string.Format("    PreEraseGarbageWriteA: {0}, PreEraseGarbageWriteB: {1}, PreWritePreErase: {2}", this.PreEraseGarbageWriteA, this.PreEraseGarbageWriteB, this.PreWritePreErase) });
          lines.Add(new List<string>() { string.Format("    LongDelay: {0}, WriteTillDelay: {1}", this.LongDelay, this.WriteTillDelay) });
@@ -857,7 +857,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
          base.ResponseToString(ref lines);
          lines.Add(new List<string>() { "-> SelfTestFlash [" + command.SequenceNumber.ToString("00000000") + "]" });
          lines.Add(new List<string>() { string.Format("    Blocks to test: {0}, test type: {1}, blocks per mbw: {2}", this.BlocksToTest, this.TestType, this.BlocksPerMBW) });
-         lines.Add(new List<string>() { string.Format("    SD Total Blocks: {0}, AU Write Size: {1}, AU_PreErase: {2}, Magic Blocks: {3}, EventSkipBlocks: {4}", this.PreErase, this.AU_WriteSize, this.AU_PreErase, this.MagicBlocks, this.EventSkipBlocks) });
+         lines.Add(new List<string>() { string.Format("    PreErase: {0}, AU Write Size: {1}, AU_PreErase: {2}, Magic Blocks: {3}, EventSkipBlocks: {4}", this.PreErase, this.AU_WriteSize, this.AU_PreErase, this.MagicBlocks, this.EventSkipBlocks) });
          lines.Add(new List<string>() { string.Format("    FirstDualErase: {0}, DualPreEraseGarbageWrite: {1}, SecondDualErase: {2}", this.FirstDualErase, this.DualPreEraseGarbageWrite, this.SecondDualErase) });
          lines.Add(new List<string>() { string.Format("    PreEraseGarbageWriteA: {0}, PreEraseGarbageWriteB: {1}, PreWritePreErase: {2}", this.PreEraseGarbageWriteA, this.PreEraseGarbageWriteB, this.PreWritePreErase) });
          lines.Add(new List<string>() { string.Format("    LongDelay: {0}, WriteTillDelay: {1}", this.LongDelay, this.WriteTillDelay) });
@@ -930,13 +930,12 @@ namespace RALMEDEX.DASLib.Command.SLICE
       }
 
       /// <summary>
-      /// The address is appended to the first line that base.ResponseToString produced. This
-      /// requires lines to hold at least one entry by this point.
+      /// The address is appended to the line that base.ResponseToString added.
       /// </summary>
       public override void ResponseToString(ref List<List<string>> lines)
       {
          base.ResponseToString(ref lines);
-         lines[0].Add("Physical Address: 0x" + StartAddress.ToString("X16"));
+         lines[lines.Count - 1].Add("Physical Address: 0x" + StartAddress.ToString("X16"));
       }
    }
 }

@@ -125,8 +125,7 @@ namespace RALMEDEX.DASLib.Command.SLICE {
         }
 
         /// <summary>
-        /// The correction index is not written out, and the lines carry no labels, so they are read
-        /// by position.
+        /// The lines carry no labels, so they are read by position.
         /// </summary>
         public override void ResponseToString(ref List<List<string>> lines) {
             base.ResponseToString(ref lines);
@@ -137,6 +136,7 @@ namespace RALMEDEX.DASLib.Command.SLICE {
             lines.Add(new List<string> { IrigBTimestampnsec.ToString() });
             lines.Add(new List<string> { _detlatime.ToString() });
             lines.Add(new List<string> { _irigbAdjust.ToString() });
+            lines.Add(new List<string> { _irigbCorrectionIndex.ToString() });
         }
     }
 }

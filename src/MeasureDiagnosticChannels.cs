@@ -237,11 +237,12 @@ namespace RALMEDEX.DASLib.Command.SLICE
         }
 
         /// <summary>
-        /// Does not call the base. It writes DeviceID and the channel under its
-        /// BridgeDiagnosticChannelList name even when set through ChannelTC.
+        /// Adds DeviceID and the channel under its BridgeDiagnosticChannelList name, even when set
+        /// through ChannelTC, to the base command text.
         /// </summary>
         public override void CommandToString(ref List<List<string>> lines)
         {
+            base.CommandToString(ref lines);
             lines.Add(new List<string>() { string.Format("Address: {0}, Channel: {1}", DeviceID, Channel) });
         }
 

@@ -39,12 +39,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
             }
         }
 
-        /// <summary>
-        /// Replaces the base command text rather than adding to it, so it logs only DeviceID and
-        /// the field.
-        /// </summary>
         public override void CommandToString(ref List<List<string>> lines)
         {
+            base.CommandToString(ref lines);
             lines.Add(new List<string>() { string.Format("Address: {0}, DiagnosticField: {1}", DeviceID, DiagnosticField) });
         }
 

@@ -316,7 +316,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             base.CommandToString(ref lines);
             // Shows the host MAC, group and port in the command description.
-            lines.Add(new List<string> { string.Format("AutoDiscover: [{0}] {1} : {2}", _commandHostMac, _address, _port) });
+            lines.Add(new List<string> { string.Format("DiscoverSlice6Db: [{0}] {1} : {2}", _commandHostMac, _address, _port) });
         }
 
     }

@@ -79,7 +79,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         public override void CommandToString(ref List<List<string>> lines)
         {
             base.CommandToString(ref lines);
-            lines.Add(new List<string>() { string.Format("MAC: {0} ", _responseClientMac) });
+            lines.Add(new List<string>() { string.Format("MAC: {0} ", _commandClientMac) });
         }
 
         /// <summary>
@@ -90,7 +90,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             base.ResponseToString(ref lines);
             // Prints the raw byte, for example "Dhcp: 1", not True or False.
-            lines.Add(new List<string>() { string.Format("MAC: {0} Dhcp: {1}", _responseClientMac, _dhcp) });
+            lines.Add(new List<string>() { string.Format("MAC: {0} Dhcp: {1}", _commandClientMac, _dhcp) });
         }
         #endregion
     }

@@ -171,7 +171,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             base.CommandToString(ref lines);
 
             lines.Add(new List<string>()
-            {  string.Format("UdpErase: [{0}] {1} : {2}", _commandHostMac, _address, _port)
+            {  string.Format("UdpEventInfo: [{0}] {1} : {2}", _commandHostMac, _address, _port)
             });
         }
 

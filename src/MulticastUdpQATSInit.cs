@@ -182,7 +182,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         public override void CommandToString(ref System.Collections.Generic.List<System.Collections.Generic.List<string>> lines)
         {
             base.CommandToString(ref lines);
-            lines.Add(new System.Collections.Generic.List<string> { string.Format("UdpQueryQATS: [{0}] {1} : {2}", this._commandHostMac, this._address, _port) });
+            lines.Add(new System.Collections.Generic.List<string> { string.Format("UdpQATSInit: [{0}] {1} : {2}", this._commandHostMac, this._address, _port) });
         }
     
 

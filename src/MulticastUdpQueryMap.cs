@@ -176,7 +176,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             base.CommandToString(ref lines);
 
             lines.Add(new List<string>()
-            {  string.Format("UdpQueryQATS: [{0}] {1} : {2}", _commandHostMac, _address, _port)
+            {  string.Format("UdpQueryMap: [{0}] {1} : {2}", _commandHostMac, _address, _port)
             });
         }
 

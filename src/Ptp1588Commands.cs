@@ -211,7 +211,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
             lines.Add(new System.Collections.Generic.List<string>()
             {
-                string.Format("ClockType: {0}", ClockType),
+                string.Format("ClockType: {0} DelayMechanism: {1}", ClockType, DelayMechanism),
             });
         }
     }

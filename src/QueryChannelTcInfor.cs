@@ -227,7 +227,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
             lines.Add(new List<string>
                       {
-                            string.Format("Target Deflection (mv): {0}, Actual Deflection (mv): {1}",
+                            string.Format("SN: {0}, HW: {1}",
                             ArrayToString.ArrayObjectToString(_sn),ArrayToString.ArrayObjectToString(_hw))
                       });
 

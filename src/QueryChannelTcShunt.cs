@@ -125,7 +125,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
 
             lines.Add(new List<string>
                       {
-                            string.Format("Target Deflection (mv): {0}",
+                            string.Format("Shunt Values: {0}",
                             ArrayToString.ArrayObjectToString(_shuntvalue))
                       });
 

@@ -281,7 +281,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
            
             base.ResponseToString(ref lines);
-            lines.Add(new List<string>() { string.Format("Target Deflection (mv): {0}, Actual Deflection (mv): {1}", 
+            lines.Add(new List<string>() { string.Format("SN: {0}, HW: {1}", 
                 RALMEDEX.Utilities.ArrayToString.ArrayObjectToString(_sn), RALMEDEX.Utilities.ArrayToString.ArrayObjectToString(_hw ))});
         }
     }

@@ -126,13 +126,13 @@ namespace RALMEDEX.DASLib.Command.SLICE
             base.ResponseToString(ref lines);
 
             List<string> aux = new List<string>();
-            // Values are listed without labels in field order; the fault byte count is not
-            // included.
+            // Values are listed without labels in field order.
             aux.Add(String.Format("{0}", this.EventID));
             aux.Add(String.Format("{0}", this.DataPresent));
             aux.Add(String.Format("{0}", this.DataDownloaded));
             aux.Add(String.Format("{0}", this.TotalByteCount));
             aux.Add(String.Format("{0}", this.TriggerByteCount));
+            aux.Add(String.Format("{0}", this.FaultByteCount));
             aux.Add(String.Format("{0}", this.UartStartTS));
             aux.Add(String.Format("{0}", this.UartStopTS));
             aux.Add(String.Format("{0}", this.Baudrate));

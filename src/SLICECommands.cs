@@ -234,9 +234,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             base.ResponseToString(ref lines);
 
-            // The length is appended to the first log line rather than added as a new line, so it
-            // joins the base response text.
-            lines[0].Add(string.Format("Actual Response Length: {0}", this.ActualLength));
+            // The length is appended to the line the base added rather than added as a new line,
+            // so it joins the base response text.
+            lines[lines.Count - 1].Add(string.Format("Actual Response Length: {0}", this.ActualLength));
         }
     }
 
@@ -345,7 +345,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             base.ResponseToString(ref lines);
 
-            lines[0].Add(string.Format("Actual Response Length: {0}", this.ActualLength));
+            lines[lines.Count - 1].Add(string.Format("Actual Response Length: {0}", this.ActualLength));
         }
     }
 

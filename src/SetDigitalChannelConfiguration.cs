@@ -70,7 +70,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
             {
                 // A rejected configuration throws rather than returning, unlike the query
                 // commands, which quietly keep their old values.
-                throw new Exception(MakeLogString("Can't set squib"));
+                throw new Exception(MakeLogString("Can't set digital channel"));
             }
             return CommandReceiveAction.Complete;
         }

@@ -219,8 +219,7 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             base.ResponseToString(ref lines);
             lines.Add(new List<string> { string.Format("Stream Profile Number: {0}", this._stream_profile_number) });
-            // Formats the array reference itself, not its bytes, so this line shows the type name.
-            lines.Add(new List<string> { string.Format("UPD IP PORT: {0}", this._updipport) });
+            lines.Add(new List<string> { string.Format("UPD IP PORT: {0}", System.Text.Encoding.ASCII.GetString(this._updipport ?? new byte[0]).Split('\0')[0]) });
             lines.Add(new List<string> { string.Format("Time Channel ID: {0}", this._timechannelid) });
             lines.Add(new List<string> { string.Format("Data Channel ID: {0}", this._datachannelid) });
 

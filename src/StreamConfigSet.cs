@@ -164,10 +164,9 @@ namespace RALMEDEX.DASLib.Command.SLICE
         {
             base.ResponseToString(ref lines);
             lines.Add(new List<string> { string.Format("Stream Profile Number: {0}", this._stream_profile_number) });
-            lines.Add(new List<string> { string.Format("UPD IP PORT: {0}", this._updipport) });
-            // Only Irig106Config0 is printed. Config1 and Config2 are not shown.
-            lines.Add(new List<string> { string.Format("Irig Config: {0}",
-                this._irig106config0) });
+            lines.Add(new List<string> { string.Format("UPD IP PORT: {0}", System.Text.Encoding.ASCII.GetString(this._updipport ?? new byte[0]).Split('\0')[0]) });
+            lines.Add(new List<string> { string.Format("Irig Config: {0}, {1}, {2}",
+                this._irig106config0, this._irig106config1, this._irig106config2) });
             lines.Add(new List<string>{string.Format("TMNS: {0}, {1}, {2}, {3}, {4}, {5}, {6}, {7},",
                             this._tmnsPcmSubFrameId,
                             this._tmnsMsgId,
